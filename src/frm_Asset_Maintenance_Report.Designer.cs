@@ -1,0 +1,193 @@
+namespace MiriZa
+{
+    partial class frm_Asset_Maintenance_Report
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_Asset_Maintenance_Report));
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.mtb_Date_Stop = new System.Windows.Forms.MaskedTextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.mtb_Date_Start = new System.Windows.Forms.MaskedTextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.rb_All = new System.Windows.Forms.RadioButton();
+            this.rb_Date = new System.Windows.Forms.RadioButton();
+            this.btn_Print = new System.Windows.Forms.Button();
+            this.label5 = new System.Windows.Forms.Label();
+            this.cbb_Dep_Id = new System.Windows.Forms.ComboBox();
+            this.groupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.label5);
+            this.groupBox1.Controls.Add(this.cbb_Dep_Id);
+            this.groupBox1.Controls.Add(this.mtb_Date_Stop);
+            this.groupBox1.Controls.Add(this.label2);
+            this.groupBox1.Controls.Add(this.mtb_Date_Start);
+            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.rb_All);
+            this.groupBox1.Controls.Add(this.rb_Date);
+            this.groupBox1.Location = new System.Drawing.Point(2, 12);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(780, 135);
+            this.groupBox1.TabIndex = 0;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "ประเภทรายงาน";
+            // 
+            // mtb_Date_Stop
+            // 
+            this.mtb_Date_Stop.Location = new System.Drawing.Point(334, 20);
+            this.mtb_Date_Stop.Mask = "00/00/0000";
+            this.mtb_Date_Stop.Name = "mtb_Date_Stop";
+            this.mtb_Date_Stop.Size = new System.Drawing.Size(84, 37);
+            this.mtb_Date_Stop.TabIndex = 2;
+            this.mtb_Date_Stop.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.mtb_Date_Stop.ValidatingType = typeof(System.DateTime);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(275, 23);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(53, 29);
+            this.label2.TabIndex = 5;
+            this.label2.Text = "ถึงวันที่";
+            // 
+            // mtb_Date_Start
+            // 
+            this.mtb_Date_Start.Location = new System.Drawing.Point(185, 20);
+            this.mtb_Date_Start.Mask = "00/00/0000";
+            this.mtb_Date_Start.Name = "mtb_Date_Start";
+            this.mtb_Date_Start.Size = new System.Drawing.Size(84, 37);
+            this.mtb_Date_Start.TabIndex = 1;
+            this.mtb_Date_Start.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.mtb_Date_Start.ValidatingType = typeof(System.DateTime);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(141, 23);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(38, 29);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "วันที่";
+            // 
+            // rb_All
+            // 
+            this.rb_All.AutoSize = true;
+            this.rb_All.Location = new System.Drawing.Point(505, 24);
+            this.rb_All.Name = "rb_All";
+            this.rb_All.Size = new System.Drawing.Size(103, 33);
+            this.rb_All.TabIndex = 3;
+            this.rb_All.TabStop = true;
+            this.rb_All.Text = "เลือกทั้งหมด";
+            this.rb_All.UseVisualStyleBackColor = true;
+            this.rb_All.CheckedChanged += new System.EventHandler(this.rb_All_CheckedChanged);
+            // 
+            // rb_Date
+            // 
+            this.rb_Date.AutoSize = true;
+            this.rb_Date.Location = new System.Drawing.Point(6, 24);
+            this.rb_Date.Name = "rb_Date";
+            this.rb_Date.Size = new System.Drawing.Size(105, 33);
+            this.rb_Date.TabIndex = 0;
+            this.rb_Date.TabStop = true;
+            this.rb_Date.Text = "เลือกจากช่วง";
+            this.rb_Date.UseVisualStyleBackColor = true;
+            this.rb_Date.CheckedChanged += new System.EventHandler(this.rb_Date_CheckedChanged);
+            // 
+            // btn_Print
+            // 
+            this.btn_Print.BackColor = System.Drawing.SystemColors.Control;
+            this.btn_Print.Image = global::MiriZa.Properties.Resources.print;
+            this.btn_Print.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btn_Print.Location = new System.Drawing.Point(311, 153);
+            this.btn_Print.Name = "btn_Print";
+            this.btn_Print.Size = new System.Drawing.Size(143, 45);
+            this.btn_Print.TabIndex = 0;
+            this.btn_Print.Text = "พิมพ์รายงาน";
+            this.btn_Print.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btn_Print.UseVisualStyleBackColor = false;
+            this.btn_Print.Click += new System.EventHandler(this.btn_Print_Click);
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.BackColor = System.Drawing.Color.Transparent;
+            this.label5.Location = new System.Drawing.Point(18, 86);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(95, 29);
+            this.label5.TabIndex = 42;
+            this.label5.Text = "หน่วยงานหลัก";
+            // 
+            // cbb_Dep_Id
+            // 
+            this.cbb_Dep_Id.FormattingEnabled = true;
+            this.cbb_Dep_Id.Location = new System.Drawing.Point(115, 83);
+            this.cbb_Dep_Id.Name = "cbb_Dep_Id";
+            this.cbb_Dep_Id.Size = new System.Drawing.Size(659, 37);
+            this.cbb_Dep_Id.TabIndex = 4;
+            // 
+            // frm_Asset_Maintenance_Report
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.BackColor = System.Drawing.Color.Azure;
+            this.ClientSize = new System.Drawing.Size(788, 211);
+            this.Controls.Add(this.btn_Print);
+            this.Controls.Add(this.groupBox1);
+            this.Font = new System.Drawing.Font("CordiaUPC", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Margin = new System.Windows.Forms.Padding(4, 7, 4, 7);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frm_Asset_Maintenance_Report";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "รายงานการซ่อมบำรุงสินทรัพย์";
+            this.Load += new System.EventHandler(this.frm_Asset1_Using_Report_Load);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.RadioButton rb_All;
+        private System.Windows.Forms.RadioButton rb_Date;
+        private System.Windows.Forms.MaskedTextBox mtb_Date_Stop;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.MaskedTextBox mtb_Date_Start;
+        private System.Windows.Forms.Button btn_Print;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.ComboBox cbb_Dep_Id;
+
+    }
+}
