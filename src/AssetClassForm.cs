@@ -3,14 +3,6 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 
-using Naga_Dynamic1Form;
-using wrControls;
-using App01;
-using mis;
-using App02;
-using wr_App;
-using wr_Library1;
-using wr_Form1;
 
 namespace MiriZa
 {

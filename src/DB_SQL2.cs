@@ -3,12 +3,9 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using wr_Library1;
-using VBReport1;
 using System.IO;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using Naga_DB1;
 
 namespace MiriZa
 {

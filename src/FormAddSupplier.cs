@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using wr_Report1;
 using System.Data;
 using Naga_OfficeLib1;
 namespace MiriZa
@@ -646,7 +645,7 @@ namespace MiriZa
 							MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation)==DialogResult.Yes)
 						{
 							wr_GenSQLStatement sqlPKS = new wr_GenSQLStatement(); 
-							wr_Lib1.Controls.wr_ComboBox wcb = new wr_Lib1.Controls.wr_ComboBox();
+							wr_ComboBox wcb = new wr_ComboBox();
 							sqlPKS.AddField("supp_id",supp_id.Text.Trim()); 
 							sqlPKS.AddField("supp_name",supp_name.Text.Trim()); 
 							sqlPKS.AddField("supp_address",supp_add.Text.Trim()); 
@@ -705,7 +704,7 @@ namespace MiriZa
 			
 			
 				wr_GenSQLStatement sqlPKS = new wr_GenSQLStatement(); 
-				wr_Lib1.Controls.wr_ComboBox wcb = new wr_Lib1.Controls.wr_ComboBox();
+				wr_ComboBox wcb = new wr_ComboBox();
 				sqlPKS.AddField("tax_no",tax_no.Text.Trim());
 				sqlPKS.AddField("supp_id",supp_id.Text.Trim()); 
 				sqlPKS.AddField("supp_name",supp_name.Text.Trim()); 

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 
 using System.Data.OleDb;
 
-using wr_Library;
-using WR_OfficeLib;
 using System.Security.Cryptography;
 
 using System.Resources;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using Naga_Function1;
-using wr_Library1;
 
 namespace MiriZa
 {

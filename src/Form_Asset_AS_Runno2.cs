@@ -1,9 +1,5 @@
 using System.Windows.Forms;
 using System.Collections;
-using Naga_Dynamic1;
-using Naga_Function1;
-using wr_ClassLibrary1;
-using wr_Library1;
 
 namespace MiriZa
 {

@@ -3,7 +3,6 @@
 using System.Windows.Forms;
 using System.Collections;
 
-using wr_Library1;
 
 #endregion
 

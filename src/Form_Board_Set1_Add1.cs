@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using System.Data.OleDb;
-using wrUtil;
 using wr_Lib1;
 using Naga_OfficeLib1;
 namespace MiriZa

@@ -4,7 +4,6 @@ using System.IO;
 using System.Net.Mail;
 using Naga_OfficeLib1;
 using System.Data.OleDb;
-using wr_Lib1;
 using Naga_OfficeLib1.msOffice;
 
 namespace MiriZa

@@ -131,7 +131,7 @@ namespace MiriZa
                             txt_Refer_No.Text = ds.Tables[0].Rows[0]["AFac_No"].ToString();
                             mtb_Refer_Date.Text = ChkDate(ds.Tables[0].Rows[0]["AFac_Date"].ToString());
                             txt_Actor_Name.Text = ds.Tables[0].Rows[0]["Actor_Name"].ToString();
-                            wr_Lib1.Controls.wr_ComboBox cbb = new wr_Lib1.Controls.wr_ComboBox();
+                            wr_ComboBox cbb = new wr_ComboBox();
                             cbb.setValue(cbb_Dep_Id, ds.Tables[0].Rows[0]["Dep_Id"].ToString());
                             // An accepted record switches to mode "2". Save acts only in modes "0"
                             // and "1", so an accepted record can be viewed and printed but not

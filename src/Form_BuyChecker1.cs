@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using wr_Class1;
 using wr_Lib1;
 using wr_Lib1.ThaiFunction;
 using Naga_OfficeLib1;

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using wr_Lib1;
-using wr_Lib1.Controls;
 using wr_Lib1.ThaiFunction;
 
 namespace MiriZa

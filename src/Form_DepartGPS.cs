@@ -1,7 +1,5 @@
 using System;
 using System.Diagnostics;
-using wr_Lib1;
-using Naga_OfficeLib1;
 
 namespace MiriZa
 {

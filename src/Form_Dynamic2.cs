@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using NagaThaiMis;
-using wr_Lib1;
 namespace MiriZa
 {
 	/// <summary>
@@ -339,7 +337,7 @@ namespace MiriZa
 
 
 						if(fil.Field_Default.Length>0){
-							wr_Lib1.Controls.wr_ComboBox wcb=new wr_Lib1.Controls.wr_ComboBox();
+							wr_ComboBox wcb=new wr_ComboBox();
 							wcb.setValue(TB1,fil.Field_Default);
 						}			
 						strs = strs.PadRight(Math.Min(fil.Field_Length,50),'A');
@@ -360,7 +358,7 @@ namespace MiriZa
 						if(cData.Tables.Count>0){
 							if(cData.Tables[0].Rows.Count>0){
 								if(cData.Tables[0].Rows[0][fil.Field_Name]!=null){
-									new wr_Lib1.Controls.wr_ComboBox().setValue(TB1, cData.Tables[0].Rows[0][fil.Field_Name].ToString().Substring(0,fil.Field_Length));
+									new wr_ComboBox().setValue(TB1, cData.Tables[0].Rows[0][fil.Field_Name].ToString().Substring(0,fil.Field_Length));
 								}
 							}
 						}

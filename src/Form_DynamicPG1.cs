@@ -7,11 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Naga_OfficeLib1;
 using Naga_OfficeLib1.msOffice;
-using wr_Library1;
-using wr_Library1.ListViewColumnPG;
-using wr_Library1.TextBoxPG;
-using wr_Library1.ModelsData;
-using wr_Library1.Models;
 
 namespace MiriZa
 {
@@ -241,7 +236,7 @@ namespace MiriZa
 			f1.SetTitle("กำลังอ่านข้อมูล...");
 			f1.Show();
 			f1.SetPos(0);
-			wr_Library1.DB_eProcurement cn = new wr_Library1.DB_eProcurement();
+			DB_eProcurement cn = new DB_eProcurement();
 			
 			if (txt_Serach.Text.Trim().Length==0)
 			{

@@ -8,10 +8,6 @@ using System.Globalization;
 
 using wr_Lib1;
 using wr_Lib1.ThaiFunction;
-using wr_Lib1.Controls;
-using wr_Lib1.Shorthands;
-using Naga_OfficeLib1;
-using Naga_Dynamic1;
 
 
 namespace MiriZa

@@ -2,10 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 
-using Naga1;
-using Naga_Dynamic1;
-using Naga_Util1;
-using WR1;
 
 namespace MiriZa {
     internal class Form_PC_ContractRunno1 : Form_DynamicPG1 {

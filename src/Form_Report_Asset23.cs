@@ -3,9 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using wr_Library1;
-using Naga_OfficeLib1;
-using Naga_OfficeLib1.msOffice;
 
 namespace MiriZa
 {

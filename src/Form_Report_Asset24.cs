@@ -6,7 +6,6 @@ namespace MiriZa
 	using System.Data;
 	using System.Data.SqlClient;
 	using System.Data.OleDb;
-	using PC_Lib;
 	using Naga_OfficeLib1.msOffice;
 	using Naga_OfficeLib1;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using wr_Library1;
 using System.Drawing.Printing;
 using System.Windows.Forms.DataVisualization.Charting;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Naga_OfficeLib1.msOffice;
 using System.Windows.Forms;
-using wr_Library1;
 
 namespace MiriZa {
   public partial class Form_Report_Meterial_Card1 : Form {

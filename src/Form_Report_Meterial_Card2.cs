@@ -315,7 +315,7 @@ namespace MiriZa
                 }
                 else
                 {
-                    msOffice.msWord mwd = new msOffice.msWord();
+                    Naga_OfficeLib1.msOffice.msWord mwd = new Naga_OfficeLib1.msOffice.msWord();
 
                     mwd.Open(new ProjectPublicDatas().getPathReport() + "MeterialCard" + nFile.ToString("0") + "_p.doc", false);
 
@@ -422,7 +422,7 @@ namespace MiriZa
                 else
                 {
 
-                    msOffice.msWord mwd = new msOffice.msWord();
+                    Naga_OfficeLib1.msOffice.msWord mwd = new Naga_OfficeLib1.msOffice.msWord();
 
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Naga_OfficeLib1.msOffice;
 
 namespace MiriZa
 {

@@ -9,7 +9,6 @@ namespace MiriZa
     using Naga_OfficeLib1.msOffice;
     using Naga_OfficeLib1;
     using wr_Lib1;
-    using wr_Lib1.Controls;
     using wr_Lib1.ThaiFunction;
 
     /// <summary>

@@ -8,7 +8,6 @@ using System.IO;
 using System.Diagnostics;
 
 using wr_Lib1;
-using wr_Lib1.Controls;
 using wr_Lib1.ThaiFunction;
 
 

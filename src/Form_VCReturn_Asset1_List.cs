@@ -9,7 +9,6 @@ namespace MiriZa
     using MiriZa.Properties;
     using Naga_OfficeLib1;
     using Naga_OfficeLib1.msOffice;
-    using wr_Library1;
 
     /// <summary>
     /// List screen for asset return requests. It searches, adds, edits, withdraws and prints

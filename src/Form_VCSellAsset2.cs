@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections;
 using System.Globalization;
-using wr_Lib1.Controls;
 using System.IO;
 using wr_Lib1.ThaiFunction;
 using Naga_OfficeLib1.msOffice;

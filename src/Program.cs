@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using wr_Library1;
 using Naga_OfficeLib1.msOffice;
 
 namespace MiriZa

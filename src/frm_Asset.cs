@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using wr_Lib1;
 using wr_Lib1.ThaiFunction;
 using System.Collections;
-using Naga_OfficeLib1;
 using System.IO;
 using System.Web.Services;
 using System.Drawing.Printing;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using Naga_OfficeLib1.msOffice;
-using wr_Library1;
 
 namespace MiriZa
 {

@@ -220,7 +220,7 @@ namespace MiriZa
 
         private void monthCalendar1_DateSelected(object sender, DateRangeEventArgs e)
         {
-            ThaiFunction.ThaiDate tDate = new ThaiFunction.ThaiDate();
+            wr_Lib1.ThaiFunction.ThaiDate tDate = new wr_Lib1.ThaiFunction.ThaiDate();
             tDate.setDate(monthCalendar1.SelectionEnd.Date.Day, monthCalendar1.SelectionEnd.Date.Month, monthCalendar1.SelectionEnd.Date.Year);
             mtb_Refer_Date.Text = tDate.getThaiDate();
             mtb_Refer_Date.Focus();
@@ -231,7 +231,7 @@ namespace MiriZa
         {
             // The checks stop at the first failure. The document date must pass CheckThaiDate and
             // a department must be chosen before the confirmation is asked.
-            if (!(new ThaiFunction.ThaiDate()).CheckThaiDate(mtb_Refer_Date.Text))
+            if (!(new wr_Lib1.ThaiFunction.ThaiDate()).CheckThaiDate(mtb_Refer_Date.Text))
             {
                 MessageBox.Show(this, "คุณใส่วันที่ตามเอกสารไม่ถูกต้องครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
@@ -243,7 +243,7 @@ namespace MiriZa
             {
                 DB_MIS1 Conn = new DB_MIS1();
                 wr_GenSQLStatement Gensql = new wr_GenSQLStatement();
-                ThaiFunction.ThaiDate tDate = new ThaiFunction.ThaiDate();
+                wr_Lib1.ThaiFunction.ThaiDate tDate = new wr_Lib1.ThaiFunction.ThaiDate();
                 if (MessageBox.Show(this, "คุณต้องการที่จะบันทึกข้อมูลนี้ หรือไม่", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     if (SET == 0)

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 //------------Add Librore-----
-using wr_Library1;
 using wr_Lib1;
 using wr_Lib1.ThaiFunction;
 using System.Data.SqlClient;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using wr_Library1;
 using System.IO;
 using Naga_OfficeLib1.msOffice;
 

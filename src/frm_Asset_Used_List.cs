@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using wr_Lib1.ThaiFunction;
 
 //Custom
-using Util;
 
 namespace MiriZa
 {

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using wr_ReportGen;
-using wr_WinFormLibs;
-using wr_NumberLib;
 namespace MiriZa
 {
     public partial class frm_Find_Asset_Outof : Form

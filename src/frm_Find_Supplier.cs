@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using wr_Lib1;
-using IT;
-using wr_DataSetDB;
 namespace MiriZa
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using wr_Library1;
 using System.Data;
 using System.Diagnostics;
 

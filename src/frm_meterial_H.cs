@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.IO;
-using wr_Lib1;
 
 namespace MiriZa
 {

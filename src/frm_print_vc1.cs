@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using wr_Library1;
 using Naga_OfficeLib1;
 using wr_Lib1;
 using System.Linq;

@@ -5,12 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using com.healthStation.dataSource;
-using com.healthStation.lib;
-using wr_Lib1.AppFun;
-using NagaExcel;
 using wr_Lib1;
-using wr_Lib1.ExFunction;
 
 
 

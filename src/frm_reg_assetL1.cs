@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Collections;
 
 using Naga_OfficeLib1;
-using wr_Library1;
 
-using NorveNex;
 using wr_Lib1;
 using wr_Lib1.ThaiFunction;
 using wr_Lib1.msOffice;
@@ -70,7 +68,7 @@ namespace MiriZa
                 // กรณีการเพิ่มรายการ ให้โหลดหมวดสินทรัพย์จาก เลขที่ทะเบียนสินทรัพย์ ใหม่ทุกครั้ง
                 if (cbb_asclass_id.Text.Trim().Length == 0)
                 {
-                    wr_Lib1.wr_ComboBox wr_combobox1 = new wr_ComboBox();
+                    wr_ComboBox wr_combobox1 = new wr_ComboBox();
                     wr_combobox1.setValue(cbb_asclass_id, dataset1.Tables[0].Rows[0]["ASClass_Id"].ToString());
                 }
                 lChkAddRunno = false;
@@ -85,7 +83,7 @@ namespace MiriZa
                     // กรณีการเพิ่มรายการ ให้โหลดหมวดสินทรัพย์จาก เลขที่ทะเบียนสินทรัพย์ ใหม่ทุกครั้ง
                     if (cbb_asclass_id.Text.Trim().Length == 0)
                     {
-                        wr_Lib1.wr_ComboBox wr_combobox1 = new wr_ComboBox();
+                        wr_ComboBox wr_combobox1 = new wr_ComboBox();
                         wr_combobox1.setValue(cbb_asclass_id, dataset2.Tables[0].Rows[0]["ASClass_Id"].ToString());
                     }
                 }
@@ -256,7 +254,7 @@ namespace MiriZa
                "where a.Dep_Id='" + cDepid + "' and a.ASType_Id='" + cbb_astype_id.Text.Substring(0, 13) + "'  order by  a.BYear desc ");
             if (dataset1.Tables.Count > 0 && dataset1.Tables[0].Rows.Count > 0)
             {
-                wr_Lib1.wr_ComboBox wr_combobox1 = new wr_ComboBox();
+                wr_ComboBox wr_combobox1 = new wr_ComboBox();
                 wr_combobox1.setValue(cbb_asclass_id, dataset1.Tables[0].Rows[0]["ASClass_Id"].ToString());
                 this.ActiveControl = txt_asset_name;
                 lChkAddRunno = false;
@@ -267,7 +265,7 @@ namespace MiriZa
                 dataset1 = db_mis1.DataSetSelect("select * from mis.AssetRunNoM where ASType_Id='" + cbb_astype_id.Text.Substring(0, 13) + "'  order by BYear desc ");
                 if (dataset1.Tables.Count > 0 && dataset1.Tables[0].Rows.Count > 0)
                 {
-                    wr_Lib1.wr_ComboBox wr_combobox1 = new wr_ComboBox();
+                    wr_ComboBox wr_combobox1 = new wr_ComboBox();
                     wr_combobox1.setValue(cbb_asclass_id, dataset1.Tables[0].Rows[0]["ASClass_Id"].ToString());
                     this.ActiveControl = txt_asset_name;
                 }
@@ -1030,7 +1028,7 @@ namespace MiriZa
                 txt_num.Text = arr[3].ToString().Replace(",", "");
                 txt_supp_id.Text = arr[5].ToString();
 
-                wr_Lib1.wr_ComboBox wrcom1 = new wr_ComboBox();
+                wr_ComboBox wrcom1 = new wr_ComboBox();
                 Naga_Function fn1 = new Naga_Function();
                 wrcom1.setValue(cbb_dep_id, arr[6].ToString());
                 wrcom1.setValue(cbb_budget_id, arr[7].ToString().Substring(0, 1));
@@ -1100,7 +1098,7 @@ namespace MiriZa
                     }
 
                     //
-                    wr_Lib1.wr_ComboBox wr_comcom1 = new wr_ComboBox();
+                    wr_ComboBox wr_comcom1 = new wr_ComboBox();
                     wr_comcom1.setValue(cbb_unit, dataset1.Tables[0].Rows[0]["Asset_Unit"].ToString().Trim());
                     //
                     txt_old_id.Text = "-";

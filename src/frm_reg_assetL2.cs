@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing.Printing;
-using wr_Library1;
 using wr_Lib1.msOffice;
 
 namespace MiriZa
@@ -47,7 +46,7 @@ namespace MiriZa
             mcd_end_grt.Hide();
             string xx;
 
-            wr_Library1.DataBase.con_db db2 = new wr_Library1.DataBase.con_db();
+            con_db db2 = new con_db();
             System.Data.DataSet dset2;
 
             //ประเภทสินทรัพย์
@@ -157,12 +156,12 @@ namespace MiriZa
                 {
                     this.txt_asset_id.Text = frm_f.getValue();
                     string qry = "select * from mis.Asset2 where Asset_Id='" + SqlText(this.txt_asset_id.Text) + "'";
-                    wr_Library1.DataBase.con_db db = new wr_Library1.DataBase.con_db();
+                    con_db db = new con_db();
                     System.Data.DataSet dset = db.DataSetSelect(qry);
 
                     if (dset.Tables.Count > 0 && dset.Tables[0].Rows.Count > 0)
                     {
-                        wr_Library1.wr_ComboBox fm = new wr_ComboBox();
+                        wr_ComboBox fm = new wr_ComboBox();
                         fm.setValue(this.cbb_asclass_id, dset.Tables[0].Rows[0]["ASClass_Id"].ToString());
                         fm.setValue(this.cbb_astype_id, dset.Tables[0].Rows[0]["ASType_Id"].ToString());
                         // Stored codes are cut to the same prefix lengths the save writes back: 1
@@ -228,7 +227,7 @@ namespace MiriZa
         private void cbb_astype_id_SelectedIndexChanged(object sender, EventArgs e)
         {
             string xx;
-            wr_Library1.DataBase.con_db db2 = new wr_Library1.DataBase.con_db();
+            con_db db2 = new con_db();
             // Fills the sub-type list with ids sharing the selected type's first two characters,
             // where characters 3-4 are not '00' and 6-8 are '000' (SQL substring is 1-based). Only
             // the first four characters of each id are listed. The selected text must have at
@@ -284,7 +283,7 @@ namespace MiriZa
                     MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    wr_Library1.DataBase.con_db db = new wr_Library1.DataBase.con_db();
+                    con_db db = new con_db();
                     string[] x_regDate = this.txt_regist_date.Text.Trim().Split('/');
                     // The guarantee date must be day/month/year split by '/'. It is rewritten as
                     // year-mm-dd with padding, e.g. "5/3/2020" becomes "2020-03-05". Fewer than
