@@ -35,6 +35,7 @@ namespace MiriZa
                     LogonDatas.cUserName = ds.Tables[0].Rows[0]["user_name"].ToString().Trim();
                     LogonDatas.cUserDepartment = ds.Tables[0].Rows[0]["user_department"].ToString();
                     LogonDatas.cUserRight = ds.Tables[0].Rows[0]["user_right"].ToString().Trim();
+                    LogonDatas.cBudgetYear = new ProjectPublicDatas().getBudgetYear();
 
                     chk = true;
                 }

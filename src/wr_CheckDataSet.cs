@@ -4,7 +4,7 @@ namespace MiriZa
 {
     public static class wr_CheckDataSet
     {
-        public static bool HaveDatas(DataSet xds)
+        public static bool HaveDatas(this DataSet xds)
         {
             bool chk = false;
             if (xds.Tables.Count > 0)
