@@ -41,7 +41,7 @@ namespace wr_Lib1.Security
             }
         }
 
-        /// <summary>Throws CryptographicException when the data was not made with this key.</summary>
+        /// <summary>Throws CryptographicException when the data is too short or (almost always) when it was made with another key.</summary>
         public string DecryptBinString(byte[] data, byte[] key)
         {
             using (Aes aes = NewAes(key))
