@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using wr_Lib1;
-using wr_Lib1.msOffice;
 using wr_Lib1.ThaiFunction;
 using Naga_OfficeLib1.msOffice;
 using Naga_OfficeLib1;
