@@ -9,7 +9,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 namespace MiriZa
 {
-    public class DB_SQL2
+    public class DB_SQL2_WS
     {
         private string cNamespace = "WS_WRS1";
         private string cClass = "";
