@@ -177,7 +177,10 @@ create table mis.asset1_pricelist (
   asset_name varchar,
   astype_id varchar,
   chk char(1),
-  item_count numeric
+  item_count numeric,
+  asset_price1 numeric(15,2),
+  asset_price2 numeric(15,2),
+  asset_price3 numeric(15,2)
 );
 
 create table mis.asset1_ret_head (
@@ -479,7 +482,11 @@ create table mis.asset_yearset (
 create table mis.assetcal1 (
   asset_id varchar,
   cal_date char(10),
-  chk char(1)
+  chk char(1),
+  vd_cal_amt numeric(15,2),
+  vd_total_amt numeric(15,2),
+  bal_amt numeric(15,2),
+  costperday numeric(15,2)
 );
 
 create table mis.assetchecker1_head (
@@ -503,7 +510,7 @@ create table mis.assetchecker1_item (
   checker_postition varchar,
   chk char(1),
   dep_id varchar,
-  order_no varchar,
+  order_no integer,
   p_id varchar,
   person_position varchar,
   post_date char(10),
@@ -529,7 +536,7 @@ create table mis.assetchecker2_item (
   checker_name varchar,
   checker_postition varchar,
   chk char(1),
-  order_no varchar,
+  order_no integer,
   p_id varchar,
   person_position varchar,
   post_date char(10),
@@ -629,14 +636,21 @@ create table mis.assetrunnom2 (
 create table mis.assetsellcomm1_head (
   byear varchar,
   check_no varchar,
-  command_type varchar
+  command_type varchar,
+  command_no varchar,
+  command_date char(10),
+  command_subject varchar,
+  chk char(1)
 );
 
 create table mis.assetsellcomm1_item (
   byear varchar,
   check_no varchar,
   command_type varchar,
-  order_no varchar
+  order_no integer,
+  board_name varchar,
+  board_postition varchar,
+  chk char(1)
 );
 
 create table mis.assettype (
@@ -776,7 +790,9 @@ create table mis.gf_buy_head (
   pgi_id varchar,
   resv_no varchar,
   unit_name varchar,
-  vat_rate numeric
+  vat_rate numeric,
+  buy_name1 varchar,
+  buy_rem1 varchar
 );
 
 create table mis.gf_buy_item (
@@ -794,7 +810,8 @@ create table mis.gf_buy_item (
   vat_type numeric,
   attfile1 varchar,
   attfile2 varchar,
-  chk char(1)
+  chk char(1),
+  total_amt numeric(15,2)
 );
 
 create table mis.gf_gpsc (
