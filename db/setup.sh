@@ -2,7 +2,7 @@
 # Prepares the local PostgreSQL 15 that stands in for the program's SQL web service.
 # Run as root; safe to run again: starts the cluster, creates role miriza and databases mis1
 # and eprocurement when missing, and loads compat + schema + seed only into a database that
-# does not have them yet.
+# does not have them yet. With --fresh, both databases are made anew first.
 set -euo pipefail
 cd "$(dirname "$0")"
 psql_pg() { su postgres -c "psql -v ON_ERROR_STOP=1 -qAt $*"; }
@@ -14,6 +14,9 @@ for i in $(seq 30); do su postgres -c "pg_isready -q" && break; sleep 1; done
 
 if [ "$(psql_pg "-c \"select 1 from pg_roles where rolname='miriza'\"")" != 1 ]; then
   psql_pg "-c \"create role miriza login password 'miriza'\""
+fi
+if [ "${1:-}" = --fresh ]; then # the tests start from the schema and seed alone
+  for db in mis1 eprocurement; do su postgres -c "dropdb --if-exists --force $db"; done
 fi
 for db in mis1 eprocurement; do
   if [ "$(psql_pg "-c \"select 1 from pg_database where datname='$db'\"")" != 1 ]; then

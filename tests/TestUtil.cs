@@ -51,7 +51,7 @@ namespace MiriZa.Tests
                 if (m != null)
                 {
                     try { return m.Invoke(o, args); }
-                    catch (TargetInvocationException e) { throw e.InnerException; }
+                    catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
                 }
             }
             throw new MissingMethodException(name);

@@ -3,7 +3,7 @@
 # tests, then runs the tests under Xvfb and Mono.
 set -uo pipefail
 cd "$(dirname "$0")/.."
-bash db/setup.sh || exit 1
+bash db/setup.sh --fresh || exit 1
 dotnet build tests/MiriZa.Tests.csproj -nologo -v q || exit 1
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
