@@ -3,6 +3,7 @@
 # tests, then runs the tests under Xvfb and Mono.
 set -uo pipefail
 cd "$(dirname "$0")/.."
+exec 9>/tmp/miriza-tests.lock && flock 9 # one run at a time on the shared PostgreSQL
 bash db/setup.sh --fresh || exit 1
 dotnet build tests/MiriZa.Tests.csproj -nologo -v q || exit 1
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
