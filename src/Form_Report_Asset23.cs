@@ -12,6 +12,13 @@ namespace MiriZa
         ArrayList aData2;
         ArrayList aData3;
         ArrayList aData4;
+        /// <summary>
+        /// Which assets the report lists, its template and the title written in A1 (none here:
+        /// the template has it). Form_Report_Asset22 sets them for work in progress.
+        /// </summary>
+        protected string cAssetWhere = "Regist_Date>='2539-10-01' and (not ((Regist_Date>='2539-10-01' and Regist_Date<='2545-09-30' and Asset_Price>=30000) or (Regist_Date>='2545-10-01' and Regist_Date<='2562-09-30' and Asset_Price>=5000) or (Regist_Date>='2562-10-01' and Asset_Price>=10000)))";
+        protected string cReport = "ASReport23";
+        protected string cTitle = "";
 
         public Form_Report_Asset23()
         {
@@ -231,7 +238,7 @@ namespace MiriZa
             // for their registration period: 30000 through 2545-09-30, 5000 through 2562-09-30,
             // and 10000 after that. Both ends of each period are inclusive. An asset registered
             // 2550-03-15 at 4999 is listed; at 5000 it is not.
-            cAsset = "select * from mis.Asset1 where Regist_Date>='2539-10-01' and (not ((Regist_Date>='2539-10-01' and Regist_Date<='2545-09-30' and Asset_Price>=30000) or (Regist_Date>='2545-10-01' and Regist_Date<='2562-09-30' and Asset_Price>=5000) or (Regist_Date>='2562-10-01' and Asset_Price>=10000)))";
+            cAsset = "select * from mis.Asset1 where " + cAssetWhere;
             // The filters in cWhere refer to alias a, the threshold-filtered asset rows. Assets
             // with no matching department still appear, under a fixed default name. The AssetType
             // join keeps assets that have no type name.
@@ -247,7 +254,7 @@ namespace MiriZa
 
                 // The report is written into a copy, so this method never writes to ASReport23.xls
                 // itself.
-                if (new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "ASReport23.xls", new ProjectPublicDatas().getPathReport() + "ASReport23_P.xls", true, true) == false)
+                if (new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + cReport + ".xls", new ProjectPublicDatas().getPathReport() + cReport + "_P.xls", true, true) == false)
                 {
                     MessageBox.Show("สำเนาแฟ้มไม่ได้");
                     return;
@@ -258,7 +265,11 @@ namespace MiriZa
 
 
 
-                excel.Open(new ProjectPublicDatas().getPathReport() + "ASReport23_P.xls", "Sheet1", false);
+                excel.Open(new ProjectPublicDatas().getPathReport() + cReport + "_P.xls", "Sheet1", false);
+                if (cTitle.Length > 0)
+                {
+                    excel.Cells(1, 1, cTitle);
+                }
 
                 // The template holds 18 data rows. With more assets, Count - 18 rows are inserted
                 // at row 5 before filling, so 25 assets insert 7 rows. With 18 or fewer, nothing

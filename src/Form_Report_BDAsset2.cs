@@ -25,6 +25,11 @@ namespace MiriZa
         private Label label4;
         private TextBox txt_Year2;
         private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// Column the chart groups by: the registration (budget) year here, the fund type
+        /// (Budget_Id) in Form_Report_BDAsset3, which names each group through getLabel.
+        /// </summary>
+        protected string cGroupBy = "Regist_Year";
 
         public Form_Report_BDAsset2()
         {
@@ -115,13 +120,13 @@ namespace MiriZa
                     }
                 }
 
-                string xSql= "select Regist_Year, count(*) as Item_Count, sum(Asset_Price * Asset_Num) as Asset_TotalAmt " +
+                string xSql= "select " + cGroupBy + ", count(*) as Item_Count, sum(Asset_Price * Asset_Num) as Asset_TotalAmt " +
                                "from mis.Asset1 " +
                               "where (len(Outof_Date) < 10 or isnull(Outof_Date,' ')= ' ') " +
                                 "and ASClass_Id in ('01.00', '02.00', '03.10', '03.20', '20.10', '20.20', '20.30', '20.40', '20.50', '20.60') " +
                                 "and (Regist_Year>='" + txt_Year1.Text.Trim() + "' and Regist_Year<='" + txt_Year2.Text.Trim() + "') " + xsub +
-                             " group by Regist_Year " +
-                             "order by Regist_Year ";
+                             " group by " + cGroupBy + " " +
+                             "order by " + cGroupBy + " ";
 
                 DB_MIS1 DB = new DB_MIS1();
                 DataSet ds1= DB.DataSetSelect(xSql);
@@ -136,13 +141,18 @@ namespace MiriZa
                     xValue = new double[ds1.Tables[0].Rows.Count];
                     for (int i = 0; i < ds1.Tables[0].Rows.Count; i++)
                     {
-                        xLabel[i] = ds1.Tables[0].Rows[i]["Regist_Year"].ToString().Trim();
+                        xLabel[i] = getLabel(ds1.Tables[0].Rows[i][cGroupBy].ToString().Trim());
                         xValue[i] = zFn.getDouble(ds1.Tables[0].Rows[i]["Asset_TotalAmt"].ToString().Trim());
                     }
                 }
                 WebModernChart(cbb_GraphType.Text.Trim(), xLabel, xValue);
 
             }
+        }
+
+        protected virtual string getLabel(string cId)
+        {
+            return cId;
         }
 
         private void WebModernChart(string cType, string[] aLabels, double[] aValues)

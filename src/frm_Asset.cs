@@ -28,6 +28,10 @@ namespace MiriZa
         #region Datatable
 
         DataTable dtAsset = new DataTable();
+        /// <summary>
+        /// Folder of the work files UpAsset1.txt / UpAsset2.txt: the program's report folder (setting PathReport).
+        /// </summary>
+        string cUpPath = new ProjectPublicDatas().getPathReport();
         #endregion
 
         public frm_Asset()
@@ -465,7 +469,7 @@ namespace MiriZa
                             // The file is truncated on each run and written in code page 874
                             // (Windows Thai), so the Thai text survives. The folder must already
                             // exist or the constructor throws.
-                            var write2 = new StreamWriter("C:\\MiriZa\\UpAsset1.txt", append: false, encoding: System.Text.Encoding.GetEncoding(874));
+                            var write2 = new StreamWriter(cUpPath + "UpAsset1.txt", append: false, encoding: System.Text.Encoding.GetEncoding(874));
 
                             // The first line resets the depreciation fields for every asset
                             // outside the excluded classes. Assets with no later per-asset line
@@ -1330,19 +1334,19 @@ namespace MiriZa
 
                             }
                             write2.Close();
-                            if (File.Exists("C:\\MiriZa\\UpAsset1.txt"))
+                            if (File.Exists(cUpPath + "UpAsset1.txt"))
                             {
                                 Str1[1] = DateTime.Now.ToShortTimeString();
                                 StreamReader sr = null;
                                 try
                                 {
-                                    sr = new StreamReader("C:\\MiriZa\\UpAsset1.txt", System.Text.Encoding.GetEncoding(874));
+                                    sr = new StreamReader(cUpPath + "UpAsset1.txt", System.Text.Encoding.GetEncoding(874));
                                     int l = 0;
                                     // The whole file is read a second time only to count lines for
                                     // the progress bar. The split on '\n' includes the trailing
                                     // empty piece, so the bar stays just below 100 until set at
                                     // the end.
-                                    string str12 = File.ReadAllText("C:\\MiriZa\\UpAsset1.txt");
+                                    string str12 = File.ReadAllText(cUpPath + "UpAsset1.txt");
                                     string[] str13 = str12.Split(new Char[] { '\n' });
                                     int strText = str13.Length;
                                     string buffer2;
@@ -1364,7 +1368,7 @@ namespace MiriZa
                                             }
                                             else
                                             {
-                                                var write3 = new StreamWriter("C:\\MiriZa\\UpAsset2.txt", append: true, encoding: System.Text.Encoding.GetEncoding(874));
+                                                var write3 = new StreamWriter(cUpPath + "UpAsset2.txt", append: true, encoding: System.Text.Encoding.GetEncoding(874));
                                                 ArrayList arr112 = str2.getStatement();
                                                 if (arr112.Count > 0)
                                                 {
@@ -1389,7 +1393,7 @@ namespace MiriZa
                                         }
                                         else
                                         {
-                                            var write3 = new StreamWriter("C:\\MiriZa\\UpAsset2.txt", append: true, encoding: System.Text.Encoding.GetEncoding(874));
+                                            var write3 = new StreamWriter(cUpPath + "UpAsset2.txt", append: true, encoding: System.Text.Encoding.GetEncoding(874));
                                             ArrayList arr112 = str2.getStatement();
                                             if (arr112.Count > 0)
                                             {

@@ -49,6 +49,11 @@ namespace MiriZa
         private GroupBox groupBox1;
         private TextBox txt_Serach;
         private ToolTip toolTip1;
+        /// <summary>
+        /// Register table and report title: durable materials here, equipment (mis.Asset1) in frm_Asset1_Report.
+        /// </summary>
+        protected string cAssetTable = "mis.Asset2";
+        protected string cReportTitle = "รายงานครุภัณฑ์ต่ำกว่าเกณฑ์ (คตก) ประจำปี";
 
         public frm_Asset2_Report()
         {
@@ -134,7 +139,7 @@ namespace MiriZa
             }
             // Keeps only assets whose Outof_Date is null, blank or shorter than 10 characters. SQL
             // Server ignores trailing spaces when comparing, so an empty string also equals ' '.
-            DataSet ds = nDB.DataSetSelect("select  a.*,b.ASClass_Name  from  mis.Asset2  a  left  join  mis.AssetClass  b  on  a.ASClass_Id = b.ASClass_Id" +
+            DataSet ds = nDB.DataSetSelect("select  a.*,b.ASClass_Name  from  " + cAssetTable + "  a  left  join  mis.AssetClass  b  on  a.ASClass_Id = b.ASClass_Id" +
                 "  where  a.Dep_id in " + cGrowp + " and  (len(a.Outof_Date)  < 10  or isnull(a.Outof_Date,' ')=' ') order by a.Regist_Year, a.Budget_Type_Id, a.Budget_Id,a.Regist_Date,a.Asset_Id ");
             DataSet ds1 = nDB.DataSetSelect("select  a.*,b.ASClass_Name  from  mis.Asset2_1  a  left  join  mis.AssetClass  b  on  a.ASClass_Id = b.ASClass_Id" +
                 "  where  a.Dep_id in " + cGrowp + " and  (len(a.Outof_Date)  < 10  or isnull(a.Outof_Date,' ') =' ') order by a.Regist_Year, a.Budget_Type_Id, a.Budget_Id,a.Regist_Date,a.Asset_Id ");
@@ -254,7 +259,7 @@ namespace MiriZa
                         // Used_Status gets only the first character of the chosen item, e.g. "3,
                         // ชำรุด(รอซ่อมบำรุง)" is stored as '3'. The row is keyed by Asset_Id plus
                         // the five-character Dep_id.
-                        aSQL.Add("Update  mis.Asset2  Set  Used_Status ='" + dataGridView1[int.Parse(nCol[0].ToString()), int.Parse(nRow[0].ToString())].Value.ToString().Substring(0, 1).Replace("'", "''") +
+                        aSQL.Add("Update  " + cAssetTable + "  Set  Used_Status ='" + dataGridView1[int.Parse(nCol[0].ToString()), int.Parse(nRow[0].ToString())].Value.ToString().Substring(0, 1).Replace("'", "''") +
                             "'  where  Asset_Id ='" + dataGridView1[1, int.Parse(nRow[0].ToString())].Value.ToString().Trim().Replace("'", "''") +
                             "'  and  Dep_id='" + dataGridView1[9, int.Parse(nRow[0].ToString())].Value.ToString().Substring(0, 5).Replace("'", "''") + "'"
                             );
@@ -279,7 +284,7 @@ namespace MiriZa
                         if (dataGridView1[int.Parse(nCol[0].ToString()), int.Parse(nRow[0].ToString())].Value.ToString() != aData[0].ToString())
                         {
                             dataGridView1[int.Parse(nCol[0].ToString()), int.Parse(nRow[0].ToString())].Value = dataGridView1[int.Parse(nCol[0].ToString()), int.Parse(nRow[0].ToString())].Value.ToString();
-                            aSQL.Add("Update  mis.Asset2  Set  Location_Name ='" + dataGridView1[int.Parse(nCol[0].ToString()), int.Parse(nRow[0].ToString())].Value.ToString().Trim().Replace("'", "''") +
+                            aSQL.Add("Update  " + cAssetTable + "  Set  Location_Name ='" + dataGridView1[int.Parse(nCol[0].ToString()), int.Parse(nRow[0].ToString())].Value.ToString().Trim().Replace("'", "''") +
                                 "'  where  Asset_Id ='" + dataGridView1[1, int.Parse(nRow[0].ToString())].Value.ToString().Trim().Replace("'", "''") +
                                 "'  and  Dep_id='" + dataGridView1[9, int.Parse(nRow[0].ToString())].Value.ToString().Substring(0, 5).Replace("'", "''") + "'"
                                 );
@@ -360,7 +365,7 @@ namespace MiriZa
                 {
                     nEx.InsertRows("A11", "R11", (nRR + nRR1) - 17);
                 }
-                nEx.Cells(1, 1, "รายงานครุภัณฑ์ต่ำกว่าเกณฑ์ (คตก) ประจำปี");
+                nEx.Cells(1, 1, cReportTitle);
                 if (dataGridView1.Rows.Count > 0)
                 {
                     // The department header is taken from the first grid row.

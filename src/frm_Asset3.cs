@@ -38,6 +38,10 @@ namespace MiriZa
         //  <summary>
         private IContainer components = null;
         private DataTable dtAsset = new DataTable();
+        /// <summary>
+        /// Folder of the work files UpAsset1.txt / UpAsset2.txt: the program's report folder (setting PathReport).
+        /// </summary>
+        private string cUpPath = new ProjectPublicDatas().getPathReport();
 
 
         public frm_Asset3()
@@ -374,7 +378,7 @@ namespace MiriZa
 
         /// <summary>
         /// Computes depreciation for every matching building or structure up to the date in
-        /// Mtb_Date_Calculated. It writes one update per asset to C:\MiriZa\UpAsset1.txt, then
+        /// Mtb_Date_Calculated. It writes one update per asset to UpAsset1.txt in cUpPath, then
         /// replays that file against the database in batches of 5000 lines. The lists aData2,
         /// aData3 and aData4 are cleared here because each run appends to them. Without the clear,
         /// a second click would carry the previous run's codes into the IN lists.
@@ -563,8 +567,8 @@ namespace MiriZa
                     wr_GenSQLStatement sqlCmd = new wr_GenSQLStatement();
                     // The file is opened with overwrite, so it holds only this run's statements.
                     // Windows-874 keeps Thai text intact, and the reader below must use the same
-                    // encoding. The folder C:\MiriZa must already exist.
-                    StreamWriter oWrite = new StreamWriter(@"C:\MiriZa\UpAsset1.txt", false, System.Text.Encoding.GetEncoding("Windows-874"));
+                    // encoding.
+                    StreamWriter oWrite = new StreamWriter(cUpPath + "UpAsset1.txt", false, System.Text.Encoding.GetEncoding("Windows-874"));
                     // The first line of the file zeroes the depreciation fields for every asset in
                     // the listed classes, whatever departments or budgets are selected. It must
                     // stay first so that the per-asset updates that follow overwrite it. Assets
@@ -1091,18 +1095,18 @@ namespace MiriZa
                     }
 
                     oWrite.Close();
-                    if (System.IO.File.Exists(@"C:\MiriZa\UpAsset1.txt"))
+                    if (System.IO.File.Exists(cUpPath + "UpAsset1.txt"))
                     {
                         
                         aa2[1] = System.DateTime.Now.ToShortTimeString();
-                        using (StreamReader sr = new StreamReader(@"C:\MiriZa\UpAsset1.txt", System.Text.Encoding.GetEncoding("Windows-874")))
+                        using (StreamReader sr = new StreamReader(cUpPath + "UpAsset1.txt", System.Text.Encoding.GetEncoding("Windows-874")))
                         {
                             i=0;
                             String line;
                             // The whole file is read once more only to count lines for the
                             // progress bar. Because i stays 0 in this loop, the bar stays at 0
                             // during the replay.
-                            String[] cCount=System.IO.File.ReadAllText(@"C:\MiriZa\UpAsset1.txt").Split('\n');
+                            String[] cCount=System.IO.File.ReadAllText(cUpPath + "UpAsset1.txt").Split('\n');
                             int iCount=cCount.Length;
                             while ((line = sr.ReadLine()) != null)
                             {
@@ -1120,7 +1124,7 @@ namespace MiriZa
                                     }
                                     else
                                     {
-                                        StreamWriter oWrite2 = new StreamWriter(@"C:\MiriZa\UpAsset2.txt", true, System.Text.Encoding.GetEncoding("Windows-874"));
+                                        StreamWriter oWrite2 = new StreamWriter(cUpPath + "UpAsset2.txt", true, System.Text.Encoding.GetEncoding("Windows-874"));
                                         ArrayList aStatement2 = sqlCmd.getStatement();
 
                                         if (aStatement2.Count > 0)
@@ -1147,7 +1151,7 @@ namespace MiriZa
                                 }
                                 else
                                 {
-                                    StreamWriter oWrite2 = new StreamWriter(@"C:\MiriZa\UpAsset2.txt", true, System.Text.Encoding.GetEncoding("Windows-874"));
+                                    StreamWriter oWrite2 = new StreamWriter(cUpPath + "UpAsset2.txt", true, System.Text.Encoding.GetEncoding("Windows-874"));
                                     ArrayList aStatement2 = sqlCmd.getStatement();
 
                                     if (aStatement2.Count > 0)

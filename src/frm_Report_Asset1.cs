@@ -23,6 +23,10 @@ namespace MiriZa
         private ArrayList aData2;
         private ArrayList aData3;
         private ArrayList aData4;
+        /// <summary>
+        /// Row order of the three reports: by asset id here, by equipment kind first in frm_Report_Asset2.
+        /// </summary>
+        protected string cOrderBy = "x.Asset_Id";
         
 
         public frm_Report_Asset1()
@@ -313,8 +317,8 @@ namespace MiriZa
                 // 2539-10-01 is left to Print4.
                 cSQL_s = @"select * from mis.Asset1 where ((Regist_Date >= '2539-10-01' and Regist_Date<='2545-09-30' and Asset_Price>=30000  ) or (Regist_Date >= '2545-10-01'  and  Regist_Date<='2562-09-30'  and Asset_Price>=5000) or (Regist_Date >= '2562-10-01'  and  Asset_Price>=10000) )";
                 // isnull supplies the fallback department name when dep_id has no Department row.
-                // Rows come out ordered by Asset_Id, which fixes the running numbers in column A.
-                cSQL = @" select x.*,y.ASType_Name from (SELECT a.Regist_Date,a.Asset_Id,a.Asset_Name,a.Asset_Detail,a.Asset_Price,a.Asset_Num,isnull(b.Dep_name,'สถาบันตัวอย่าง') AS Dep_name, a.Budget_Id,a.ASType_Id,a.Asset_Lot_No,a.Used_Status FROM (" + cSQL_s + ") a LEFT JOIN mis.Department b on a.dep_id=b.dep_id " + cSQL + " ) x left join mis.AssetType y on x.ASType_Id=y.ASType_Id  order by x.Asset_Id";
+                // Rows come out ordered by cOrderBy, which fixes the running numbers in column A.
+                cSQL = @" select x.*,y.ASType_Name from (SELECT a.Regist_Date,a.Asset_Id,a.Asset_Name,a.Asset_Detail,a.Asset_Price,a.Asset_Num,isnull(b.Dep_name,'สถาบันตัวอย่าง') AS Dep_name, a.Budget_Id,a.ASType_Id,a.Asset_Lot_No,a.Used_Status FROM (" + cSQL_s + ") a LEFT JOIN mis.Department b on a.dep_id=b.dep_id " + cSQL + " ) x left join mis.AssetType y on x.ASType_Id=y.ASType_Id  order by " + cOrderBy;
                 // Disabled while the query and the Excel export run, so a second click cannot
                 // start another run. It is enabled again at the end whether or not rows were
                 // found.
@@ -634,7 +638,7 @@ namespace MiriZa
                 // rule. Keep the period bounds and prices in step with Print2 when changing
                 // either.
                 cSQL_s = @"select * from mis.Asset1 where Regist_Date >= '2539-10-01'  and not ((Regist_Date >= '2539-10-01' and Regist_Date<='2545-09-30' and Asset_Price>=30000  ) or (Regist_Date >= '2545-10-01'  and  Regist_Date<='2562-09-30'  and Asset_Price>=5000) or (Regist_Date >= '2562-10-01'  and  Asset_Price>=10000) )";
-                cSQL = @" select x.*,y.ASType_Name from (SELECT a.Regist_Date,a.Asset_Id,a.Asset_Name,a.Asset_Detail,a.Asset_Price,a.Asset_Num,isnull(b.Dep_name,'สถาบันตัวอย่าง') AS Dep_name, a.Budget_Id,a.ASType_Id,a.Asset_Lot_No,a.Used_Status FROM (" + cSQL_s + ") a LEFT JOIN mis.Department b on a.dep_id=b.dep_id " + cSQL + " ) x left join mis.AssetType y on x.ASType_Id=y.ASType_Id  order by x.Asset_Id";
+                cSQL = @" select x.*,y.ASType_Name from (SELECT a.Regist_Date,a.Asset_Id,a.Asset_Name,a.Asset_Detail,a.Asset_Price,a.Asset_Num,isnull(b.Dep_name,'สถาบันตัวอย่าง') AS Dep_name, a.Budget_Id,a.ASType_Id,a.Asset_Lot_No,a.Used_Status FROM (" + cSQL_s + ") a LEFT JOIN mis.Department b on a.dep_id=b.dep_id " + cSQL + " ) x left join mis.AssetType y on x.ASType_Id=y.ASType_Id  order by " + cOrderBy;
                 // Disabled for the run and enabled again at the end, as in Print2.
                 btn_report3.Enabled = false;
                 dsx = con_db1.DataSetSelect(cSQL);
@@ -918,7 +922,7 @@ namespace MiriZa
                 // Registrations before 2539-10-01, with no price test, the period that the Print2
                 // and Print3 rules do not cover.
                 cSQL_s = @"select * from mis.Asset1 where Regist_Date<'2539-10-01' ";
-                cSQL = @" select x.*,y.ASType_Name from (SELECT a.Regist_Date,a.Asset_Id,a.Asset_Name,a.Asset_Detail,a.Asset_Price,a.Asset_Num,isnull(b.Dep_name,'สถาบันตัวอย่าง') AS Dep_name, a.Budget_Id,a.ASType_Id,a.Asset_Lot_No,a.Used_Status FROM (" + cSQL_s + ") a LEFT JOIN mis.Department b on a.dep_id=b.dep_id " + cSQL + " ) x left join mis.AssetType y on x.ASType_Id=y.ASType_Id  order by x.Asset_Id";
+                cSQL = @" select x.*,y.ASType_Name from (SELECT a.Regist_Date,a.Asset_Id,a.Asset_Name,a.Asset_Detail,a.Asset_Price,a.Asset_Num,isnull(b.Dep_name,'สถาบันตัวอย่าง') AS Dep_name, a.Budget_Id,a.ASType_Id,a.Asset_Lot_No,a.Used_Status FROM (" + cSQL_s + ") a LEFT JOIN mis.Department b on a.dep_id=b.dep_id " + cSQL + " ) x left join mis.AssetType y on x.ASType_Id=y.ASType_Id  order by " + cOrderBy;
                 // Disabled for the run and enabled again at the end, as in Print2.
                 btn_report2.Enabled = false;
                 dsx = con_db1.DataSetSelect(cSQL);
