@@ -88,7 +88,7 @@ namespace MiriZa
                     }
                     // Life and rate belong to an asset or an asset type, not to a department.
                     E.CellsArray("A" + i.ToString() + ":K" + i.ToString(), new object[] { (l + 1).ToString(), "'" + r["Group_Id"].ToString().Trim(), r["Group_Name"].ToString().Trim(), r["Item_Count"].ToString(),
-                        nMode == 2 ? "" : r["Max_Age"].ToString(), nMode == 2 ? "" : r["DRate"].ToString(),
+                        nMode == 2 ? "" : nFunc.getDouble(r["Max_Age"].ToString()).ToString("0.##"), nMode == 2 ? "" : nFunc.getDouble(r["DRate"].ToString()).ToString("0.##"),
                         aVal[0].ToString("#,##0.00"), aVal[1].ToString("#,##0.00"), aVal[2].ToString("#,##0.00"), aVal[3].ToString("#,##0.00"), aVal[4].ToString("#,##0.00") });
                     i = i + 1;
                 }
