@@ -181,9 +181,12 @@ namespace MiriZa.Tests
             ComboBox dep = TestUtil.Get<ComboBox>(f, "cbb_Dep_Id");
             dep.SelectedIndex = dep.Items.Cast<object>().ToList().FindIndex(x => x.ToString().StartsWith("T9001"));
             TestUtil.Click(f, "btn_Show_Click");
-            var points = TestUtil.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(f, "chart1").Series[0].Points;
-            Assert.Equal(new[] { "X, เงินทดสอบ", "Y, เงินรายได้ทดสอบ" }, points.Select(p => p.AxisLabel).ToArray());
-            Assert.Equal(new[] { 1300000.0, 500000.0 }, points.Select(p => p.YValues[0]).ToArray());
+            // The chart's points (the test project does not reference the charting assembly).
+            object chart = TestUtil.Get<object>(f, "chart1");
+            object series = ((System.Collections.IList)chart.GetType().GetProperty("Series").GetValue(chart))[0];
+            var points = ((System.Collections.IEnumerable)series.GetType().GetProperty("Points").GetValue(series)).Cast<object>().ToList();
+            Assert.Equal(new[] { "X, เงินทดสอบ", "Y, เงินรายได้ทดสอบ" }, points.Select(p => TestUtil.Get<string>(p, "AxisLabel")).ToArray());
+            Assert.Equal(new[] { 1300000.0, 500000.0 }, points.Select(p => TestUtil.Get<double[]>(p, "YValues")[0]).ToArray());
             f.Dispose();
         }
     }
