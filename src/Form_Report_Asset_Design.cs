@@ -62,7 +62,7 @@ namespace MiriZa
             DB_MIS1 cmisdb = new DB_MIS1();
             string cSql = @"select a.*, isnull(b.FundCenter_Name,' ') as FundCenter_Name from (
 select a.*, isnull(b.Asset_inType_Name,' ') as Asset_inType_Name from (
-select a.*, isnull(b.BudgetType_Name,' ') as BudgetType_Name from (
+select a.*, isnull(b.BudgetType_Name,' ') as Budget_Name from (
 select a.*, isnull(b.Used_Status_Name,' ') as Used_Status_Name from (
 select a.*, isnull(b.ASType_Name,' ') as ASType_Name from (
 select * from  mis.Asset1 where (len(Outof_Date)<10 or isnull(Outof_Date,' ')=' ') and (" + cKey + @")
@@ -114,7 +114,7 @@ order by a.ASType_Id, a.Asset_Id";
                         r["Supp_Id"].ToString().Trim() + ", " + r["Supp_Name"].ToString().Trim(),  //ผู้ขาย
                         r["ASType_Id"].ToString().Trim() + ", " + r["ASType_Name"].ToString().Trim(),
                         r["Regist_Year"].ToString().Trim(),//ปีจ่าย
-                        r["Budget_Id"].ToString().Trim() + ", " + r["BudgetType_Name"].ToString().Trim(),//เงิน
+                        r["Budget_Id"].ToString().Trim() + ", " + r["Budget_Name"].ToString().Trim(),//เงิน (mis.Asset1 has a BudgetType_Name column of its own)
                         r["Fund_Id"].ToString().Trim() + ", " + r["FundCenter_Name"].ToString().Trim(),//กองทุน
                         r["Asset_Lot_No"].ToString().Trim()};
                     msEx.CellsArray("A" + nRow.ToString() + ":Q" + nRow.ToString(), aData);

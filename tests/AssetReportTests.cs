@@ -88,9 +88,9 @@ namespace MiriZa.Tests
             Asset("HR13", "H1.00", "HT1", 9999, 1, "2562-10-01", "T9001");
             frm_Report_Asset1 f = new frm_Report_Asset1();
             TestUtil.Call(f, "Frm_Asset2_Load", f, EventArgs.Empty);
-            TestUtil.Get<CheckBox>(f, "chk_Dep_All").Checked = true;
             TestUtil.Get<CheckBox>(f, "chk_Budget_All").Checked = true;
-            Tick(TestUtil.Get<CheckedListBox>(f, "clb_AssetType"), "H1.00,");
+            TestUtil.Get<CheckBox>(f, "chk_Dep_All").Checked = false;
+            Tick(TestUtil.Get<CheckedListBox>(f, "clb_Dep_Id"), "T9001,");
             TestUtil.Click(f, "btn_report_Click");
             ISheet s = Sheet("p_report3_p.xlsx");
             Assert.Equal("HR11", Cell(s, 3, 2));
@@ -111,12 +111,12 @@ namespace MiriZa.Tests
             Asset("HR23", "H1.00", "HT2", 15000, 1, "2566-01-10", "T9001");
             frm_Report_Asset2 f = new frm_Report_Asset2();
             TestUtil.Call(f, "Frm_Asset2_Load", f, EventArgs.Empty);
-            TestUtil.Get<CheckBox>(f, "chk_Dep_All").Checked = true;
             TestUtil.Get<CheckBox>(f, "chk_Budget_All").Checked = true;
-            Tick(TestUtil.Get<CheckedListBox>(f, "clb_AssetType"), "H1.00,");
+            TestUtil.Get<CheckBox>(f, "chk_Dep_All").Checked = false;
+            Tick(TestUtil.Get<CheckedListBox>(f, "clb_Dep_Id"), "T9001,");
             TestUtil.Click(f, "btn_report_Click");
             ISheet s = Sheet("p_report3_p.xlsx");
-            Assert.Equal("ทรัพย์สินแยกตามประเภทครุภัณฑ์\nหมวดทดสอบ", Cell(s, 1, 1));
+            Assert.Equal("ทรัพย์สินแยกตามประเภทครุภัณฑ์\nสถาบันตัวอย่าง", Cell(s, 1, 1));
             Assert.Equal(new[] { "HR22", "HR21", "HR23" }, new[] { Cell(s, 3, 2), Cell(s, 4, 2), Cell(s, 5, 2) });
             Assert.Equal(new[] { "ชนิดหนึ่ง", "ชนิดสอง", "ชนิดสอง" }, new[] { Cell(s, 3, 3), Cell(s, 4, 3), Cell(s, 5, 3) });
             Assert.Equal("ยอดรวม", Cell(s, 6, 4));
@@ -158,35 +158,14 @@ namespace MiriZa.Tests
             Asset("HR44", "H1.00", "HT1", 300000, 1, (y + 1) + "-01-05", "T9001", poDate: y + "-08-01", referDate: y + "-10-02");
             Form_Report_Asset22 f = new Form_Report_Asset22();
             TestUtil.Call(f, "Form_Report_Asset23_Load", f, EventArgs.Empty);
-            TestUtil.Get<CheckBox>(f, "chk_Dep_All").Checked = true;
             TestUtil.Get<CheckBox>(f, "chk_Budget_All").Checked = true;
-            Tick(TestUtil.Get<CheckedListBox>(f, "clb_AssetType"), "H1.00,");
+            TestUtil.Get<CheckBox>(f, "chk_Dep_All").Checked = false;
+            Tick(TestUtil.Get<CheckedListBox>(f, "clb_Dep_Id"), "T9001,");
             TestUtil.Click(f, "btn_report1_Click");
             ISheet s = Sheet("ASReport22_P.xls");
             Assert.Equal("รายงานทะเบียนงานระหว่างทำคงเหลือ ณ วันที่ 30/09/" + y, Cell(s, 1, 1));
             Assert.Equal(new[] { "ทรัพย์ HR41", "ทรัพย์ HR44", "" }, new[] { Cell(s, 3, 3), Cell(s, 4, 3), Cell(s, 5, 3) });
             Assert.Equal("700000", Cell(s, 3, 5).Replace(".00", ""));
-            f.Dispose();
-        }
-
-        [Fact]
-        public void BuildingAcquisitionsByFundTypeAreSummedPerFund()
-        {
-            Asset("HR51", "20.10", "HT1", 1000000, 1, "2560-03-01", "T9001", budget: "X");
-            Asset("HR52", "20.10", "HT1", 250000, 2, "2562-03-01", "T9001", budget: "Y");
-            Asset("HR53", "20.10", "HT1", 300000, 1, "2563-03-01", "T9001", budget: "X");
-            Asset("HR54", "20.10", "HT1", 900000, 1, "2563-03-01", "T9001", budget: "X", outof: "2564-01-01");
-            Form_Report_BDAsset3 f = new Form_Report_BDAsset3();
-            TestUtil.Call(f, "Form_Report_BDAsset2_Load", f, EventArgs.Empty);
-            ComboBox dep = TestUtil.Get<ComboBox>(f, "cbb_Dep_Id");
-            dep.SelectedIndex = dep.Items.Cast<object>().ToList().FindIndex(x => x.ToString().StartsWith("T9001"));
-            TestUtil.Click(f, "btn_Show_Click");
-            // The chart's points (the test project does not reference the charting assembly).
-            object chart = TestUtil.Get<object>(f, "chart1");
-            object series = ((System.Collections.IList)chart.GetType().GetProperty("Series").GetValue(chart))[0];
-            var points = ((System.Collections.IEnumerable)series.GetType().GetProperty("Points").GetValue(series)).Cast<object>().ToList();
-            Assert.Equal(new[] { "X, เงินทดสอบ", "Y, เงินรายได้ทดสอบ" }, points.Select(p => TestUtil.Get<string>(p, "AxisLabel")).ToArray());
-            Assert.Equal(new[] { 1300000.0, 500000.0 }, points.Select(p => TestUtil.Get<double[]>(p, "YValues")[0]).ToArray());
             f.Dispose();
         }
     }

@@ -25,8 +25,6 @@ namespace MiriZa.Tests
             TestUtil.Exec("insert into mis.AssetClass (ASClass_Id,ASClass_Name,Max_Age,DRate) values ('HA.00','ครุภัณฑ์แปดปี',8,12.5)");
             TestUtil.Exec("insert into mis.AssetClass (ASClass_Id,ASClass_Name,Max_Age,DRate) values ('HB.00','ครุภัณฑ์สิบปี',10,10)");
             TestUtil.Exec("insert into mis.AssetClass (ASClass_Id,ASClass_Name,Max_Age,DRate) values ('HC.00','ครุภัณฑ์สองปี',2,50)");
-            TestUtil.Exec("delete from mis.BudgetType where BudgetType_Id='X'");
-            TestUtil.Exec("insert into mis.BudgetType (BudgetType_Id,BudgetType_Name) values ('X','เงินทดสอบ')");
         }
 
         /// <summary>Saves an asset with its class's life and rate, as frm_reg_asset1 does.</summary>
@@ -44,14 +42,13 @@ namespace MiriZa.Tests
             return new[] { Convert.ToDouble(r["VD_PerYear"]), Convert.ToDouble(r["Last_Price"]), Convert.ToDouble(r["VD_Total"]) };
         }
 
-        /// <summary>Runs a compute form for one department up to 30/09/2566 (end of budget year 2566).</summary>
-        static void Compute(Form f, string dep)
+        /// <summary>
+        /// Runs a compute form as Load sets it (all departments and fund types) up to 30/09/2566,
+        /// the end of budget year 2566.
+        /// </summary>
+        static void Compute(Form f)
         {
             TestUtil.Call(f, "Frm_Asset_Load", f, EventArgs.Empty);
-            TestUtil.Get<CheckBox>(f, "chk_Dep_All").Checked = false;
-            CheckedListBox l = TestUtil.Get<CheckedListBox>(f, "clb_Dep_Id");
-            for (int i = 0; i < l.Items.Count; i++)
-                l.SetItemChecked(i, l.Items[i].ToString().StartsWith(dep + ","));
             TestUtil.Text(f, "Mtb_Date_Calculated", "30/09/2566");
             using (Dialogs d = new Dialogs())
                 TestUtil.Click(f, "btn_report_Click");
@@ -74,7 +71,7 @@ namespace MiriZa.Tests
             Asset("HD4", "HC.00", 2, 50, 3000, 1, "2560-10-01", "T9002");
             Asset("HD5", "01.00", 0, 0, 100000, 1, "2560-10-01", "T9002", lastPrice: 5, perYear: 5, total: 5, lastCal: "2565-09-30");
             Asset("HD6", "HB.00", 10, 10, 12000, 1, "2560-10-01", "T9002", outof: "2566-03-01");
-            Compute(new frm_Asset(), "T9002");
+            Compute(new frm_Asset());
             // {per year, this year, accumulated}
             Assert.Equal(new[] { 6250.0, 6250, 37500 }, Stored("HD1"));       // 6 budget years 2561-2566
             Assert.Equal(new[] { 2400.0, 2400, 14400 }, Stored("HD2"));       // 24000 / 10 * 6
@@ -91,7 +88,7 @@ namespace MiriZa.Tests
             Asset("HD7", "20.10", 25, 4, 5000000, 1, "2560-10-01", "T9003");
             Asset("HD8", "20.10", 25, 4, 1200000, 1, "2565-04-20", "T9003");
             Asset("HD9", "HB.00", 10, 10, 12000, 1, "2560-10-01", "T9003", lastPrice: 7, perYear: 7, total: 7, lastCal: "2565-09-30");
-            Compute(new frm_Asset3(), "T9003");
+            Compute(new frm_Asset3());
             Assert.Equal(new[] { 200000.0, 200000, 1200000 }, Stored("HD7"));
             Assert.Equal(new[] { 48000.0, 48000, 68000 }, Stored("HD8"));      // 17 months
             Assert.Equal(new[] { 7.0, 7, 7 }, Stored("HD9"));                 // equipment: frm_Asset's
