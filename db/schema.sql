@@ -4,6 +4,8 @@
 -- Server; one-letter flags (Chk, *_Stt, Used_Status) are char(1); amounts and counts are
 -- numeric (integer where the code's field sets say int). Names are unquoted, so they fold to
 -- lower case and the code's mixed-case names find them.
+-- Columns are listed alphabetically, except in tables the code uses by position (inserts
+-- without a column list, select * read as Rows[i][n]): there they come in the code's order.
 create schema if not exists mis;
 
 create table mis.activity (
@@ -255,14 +257,14 @@ create table mis.asset1_used (
 );
 
 create table mis.asset1_using (
+  req_no varchar,
+  req_date char(10),
+  dep_id varchar,
+  dep_name varchar,
   actor_name varchar,
   actor_pos varchar,
   chk char(1),
   date_delete varchar,
-  dep_id varchar,
-  dep_name varchar,
-  req_date char(10),
-  req_no varchar,
   user_delete varchar,
   user_id varchar
 );
@@ -338,6 +340,10 @@ create table mis.asset2_used (
 );
 
 create table mis.asset2_using (
+  req_no varchar,
+  req_date char(10),
+  dep_id varchar,
+  dep_name varchar,
   actor_name varchar,
   actor_pos varchar,
   asclass_id varchar,
@@ -356,8 +362,6 @@ create table mis.asset2_using (
   budgettype_name varchar,
   chk char(1),
   date_delete varchar,
-  dep_id varchar,
-  dep_name varchar,
   location_name varchar,
   old_id varchar,
   outof_amount numeric,
@@ -369,8 +373,6 @@ create table mis.asset2_using (
   regist_date char(10),
   regist_user varchar,
   regist_year varchar,
-  req_date char(10),
-  req_no varchar,
   subdep_name varchar,
   supp_id varchar,
   supp_name varchar,
@@ -390,12 +392,12 @@ create table mis.asset2_usingset (
 );
 
 create table mis.asset_budgettype (
+  budgettype_id char(1),
+  budgettype_name varchar(255),
   actor_position varchar,
   asset_id varchar,
   astype_name varchar,
   budgetsubtype_id char(1),
-  budgettype_id char(1),
-  budgettype_name varchar(255),
   budgettype_set varchar(25),
   budgettype_shortname varchar(50),
   budgettype_stt char(1),
@@ -545,9 +547,9 @@ create table mis.assetchecker2_item (
 );
 
 create table mis.assetclass (
-  acc_no varchar(10),
   asclass_id varchar(5),
   asclass_name varchar(120),
+  acc_no varchar(10),
   asset_intype_name varchar,
   asset_subtype char(1),
   astype_name varchar,
@@ -625,12 +627,15 @@ create table mis.assetrunnom (
 );
 
 create table mis.assetrunnom2 (
+  byear varchar,
+  budgettype_id varchar,
+  dep_id varchar,
   asclass_id varchar,
   astype_id varchar,
-  budgettype_id varchar,
-  byear varchar,
-  dep_id varchar,
-  no2 varchar
+  no1 varchar,
+  no2 varchar,
+  no3 varchar,
+  no4 varchar
 );
 
 create table mis.assetsellcomm1_head (
@@ -676,9 +681,9 @@ create table mis.assetustatus (
 );
 
 create table mis.budgettype (
-  astype_id varchar,
   budgettype_id varchar,
   budgettype_name varchar,
+  astype_id varchar,
   tax_no varchar
 );
 
@@ -768,14 +773,14 @@ create table mis.gf_buy_asset2 (
 );
 
 create table mis.gf_buy_checker (
-  check_status char(1),
-  chk char(1),
   cutpaid_no varchar,
   item_no varchar,
+  check_status char(1),
+  remark varchar,
   post_date char(10),
   post_user varchar,
-  remark varchar,
-  update_user varchar
+  update_user varchar,
+  chk char(1)
 );
 
 create table mis.gf_buy_head (
@@ -857,23 +862,23 @@ create table mis.gf_suppbank (
 );
 
 create table mis.gf_supplier (
-  dep_id varchar,
-  owner_name varchar,
-  supp_address varchar,
+  tax_no varchar,
   supp_id varchar,
   supp_name varchar,
-  supp_status varchar,
+  supp_address varchar,
+  owner_name varchar,
   supp_type varchar,
-  tax_no varchar
+  dep_id varchar,
+  supp_status varchar
 );
 
 create table mis.gf_unit (
+  unit_id varchar,
+  unit_name varchar,
   chk char(1),
   dep_id varchar,
   pgi_id varchar,
-  pgtype_id varchar,
-  unit_id varchar,
-  unit_name varchar
+  pgtype_id varchar
 );
 
 create table mis.gf_vcpay2 (
