@@ -622,6 +622,7 @@ create table mis.assetrunno2 (
 );
 
 create table mis.assetrunnom (
+  asclass_id varchar,
   astype_id varchar,
   byear varchar
 );
