@@ -20,11 +20,13 @@ create table mis.activitypaid2 (
 
 create table mis.asset1 (
   actor_name varchar,
+  age numeric,
   asclass_id varchar,
   asset_detail varchar,
   asset_id varchar,
   asset_intype varchar,
   asset_lot_no varchar,
+  asset_model varchar,
   asset_name varchar,
   asset_num numeric,
   asset_price numeric,
@@ -281,11 +283,13 @@ create table mis.asset1_usingset (
 
 create table mis.asset2 (
   actor_name varchar,
+  age numeric,
   asclass_id varchar,
   asset_detail varchar,
   asset_id varchar,
   asset_intype varchar,
   asset_lot_no varchar,
+  asset_model varchar,
   asset_name varchar,
   asset_num numeric,
   asset_price numeric,
@@ -300,6 +304,7 @@ create table mis.asset2 (
   fund_id varchar,
   guarantee_detail varchar,
   guarantee_end_date char(10),
+  last_price numeric,
   location_name varchar,
   max_age numeric,
   old_id varchar,
@@ -320,7 +325,10 @@ create table mis.asset2 (
   subdep_name varchar,
   supp_id varchar,
   supp_name varchar,
-  used_status char(1)
+  used_status char(1),
+  vd_last_cal varchar,
+  vd_peryear numeric,
+  vd_total numeric
 );
 
 create table mis.asset2_used (

@@ -1,10 +1,10 @@
 -- Tables of database eprocurement (the program's DB_eProcurement; no schema prefix, so they
 -- live in public). Columns from the dynamic forms Form_PC_ByRunno1, Form_PC_POrunno1 and
--- Form_PC_ContractRunno1.
+-- Form_PC_ContractRunno1. The registers keep only deptype_id: the forms join deptype for its
+-- name (a field they never save).
 create table gf_contract_runno (
   budgetyear varchar(4),
   deptype_id varchar(2),
-  deptype_name varchar(125),
   runno1 integer,
   runno2 integer,
   runno3 integer,
@@ -14,7 +14,6 @@ create table gf_contract_runno (
 create table gf_po_runno (
   budgetyear varchar(4),
   deptype_id varchar(2),
-  deptype_name varchar(125),
   runno1 integer,
   runno2 integer,
   runno3 integer,
