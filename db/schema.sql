@@ -452,7 +452,7 @@ create table mis.asset_department (
 );
 
 create table mis.asset_doctype (
-  doctype_id char(1),
+  doctype_id char(2),
   doctype_name varchar(128),
   doctype_stt char(1)
 );
@@ -1029,7 +1029,7 @@ create table mis.meterial_runno (
 );
 
 create table mis.paidsubtype (
-  paidsubtype_id char(1),
+  paidsubtype_id char(2),
   paidsubtype_name varchar(128)
 );
 

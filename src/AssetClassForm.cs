@@ -130,7 +130,7 @@ namespace MiriZa
 
             Naga_Dynamic1FieldSets useFieldSet;
 
-            useFieldSet = new Naga_Dynamic1FieldSets("DocType_Id", "string", 1, 0, "รหัสประเภทเอกสาร");
+            useFieldSet = new Naga_Dynamic1FieldSets("DocType_Id", "string", 2, 0, "รหัสประเภทเอกสาร");
             useFieldSet.Field_ShortDetail = "รหัสประเภทเอกสาร";
             useFieldSet.Field_Show_List_Width = 150;
             useFieldSet.Field_PK = true;
@@ -318,7 +318,7 @@ namespace MiriZa
 
             Naga_Dynamic1FieldSets useFieldSet;
 
-            useFieldSet = new Naga_Dynamic1FieldSets("PaidSubType_Id", "string", 1, 0, "รหัสหมวดการใช้เงิน");
+            useFieldSet = new Naga_Dynamic1FieldSets("PaidSubType_Id", "string", 2, 0, "รหัสหมวดการใช้เงิน");
             useFieldSet.Field_ShortDetail = "รหัสหมวดการใช้เงิน";
             useFieldSet.Field_Show_List_Width = 150;
             useFieldSet.Field_PK = true;
