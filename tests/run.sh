@@ -8,7 +8,7 @@ bash db/setup.sh --fresh || exit 1
 dotnet build tests/MiriZa.Tests.csproj -nologo -v q || exit 1
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/MiriZa.Tests.dll -parallel none "$@" 2>&1 | tee /tmp/miriza-tests.log
+timeout 2400 xvfb-run -a mono "$runner" tests/bin/Debug/net48/MiriZa.Tests.dll -parallel none "$@" 2>&1 | tee /tmp/miriza-tests.log
 rc=${PIPESTATUS[0]}
 sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' /tmp/miriza-tests.log | tail -1 |
   while read -r t e f s; do echo "$((t - f - s)) passed, $((f + e)) failed, $s skipped"; done
