@@ -8,6 +8,8 @@
 -- without a column list, select * read as Rows[i][n]): there they come in the code's order.
 create schema if not exists mis;
 
+create extension if not exists citext;
+
 create table mis.activity (
   act_id varchar,
   fund_id varchar
@@ -835,8 +837,10 @@ create table mis.gf_gpsc (
   gpsc_name varchar
 );
 
+-- user_id compares without regard to case, as on SQL Server: frm_login looks for like 'gf%',
+-- the forms test the id for "GF".
 create table mis.gf_operator (
-  user_id varchar,
+  user_id citext,
   user_password varchar,
   user_name varchar,
   user_department varchar(5),
