@@ -105,7 +105,7 @@ namespace MiriZa
 
 		private void btn_Add_Click(object sender, System.EventArgs e)
 		{
-			Form_AssetType2 fs1 = new Form_AssetType2();
+			Form_AssetType fs1 = new Form_AssetType();
 
 			fs1.ShowDialog(this);
 			// The dialog's data is read after it closes and before Dispose. An empty list leaves
@@ -130,7 +130,7 @@ namespace MiriZa
 			{
 				int li_where = dataGridView1.SelectedRows[0].Index;	
 			
-				Form_AssetType2 fs1 = new Form_AssetType2();
+				Form_AssetType fs1 = new Form_AssetType();
 				// Needs a comma in the cell. Without one, IndexOf gives -1 and Substring throws.
 				fs1.SetData(dataGridView1[1,li_where].Value.ToString().Substring(0,
                              dataGridView1[1,li_where].Value.ToString().IndexOf(',')).Trim(),

@@ -31,6 +31,13 @@ namespace MiriZa
 		/// leaves it false.
 		/// </summary>
 		bool chk = false;
+		/// <summary>
+		/// Digits typed after the prefix and the text put after them: 2 and "" for a sub-item code
+		/// under a 2-character class ("04" + "12"), 3 and "-0000" for a kind under a 4-character
+		/// sub-item ("0412-" + "005" + "-0000", as frm_asset_type stores ASType_Id).
+		/// </summary>
+		int nDigits = 2;
+		string cSuffix = "";
 		
 		public frm_asset_class_detail()
 		{
@@ -41,33 +48,45 @@ namespace MiriZa
 			return chk;
 		}
 		public Array getDetail(){
-			// The code is the prefix plus the two-digit entry, e.g. "04" + "12" gives "0412". Only
-			// the name is trimmed.
-			string[] item = new string[]{this.lb_id.Text+this.txt_astype_id.Text,txt_astype_name.Text.Trim()};
+			// The code is the prefix plus the entry plus cSuffix, e.g. "04" + "12" gives "0412" and
+			// "0412-" + "005" gives "0412-005-0000". Only the name is trimmed.
+			string[] item = new string[]{this.lb_id.Text+this.txt_astype_id.Text+cSuffix,txt_astype_name.Text.Trim()};
 			return item;
 		}
 
 		public void LoadForm(string pre_id){
 			lb_id.Text = pre_id;
+			if(pre_id.Length == 4){
+				lb_id.Text = pre_id + "-";
+				nDigits = 3;
+				cSuffix = "-0000";
+				txt_astype_id.MaxLength = 3;
+				txt_astype_id.Left = lb_id.Right + 2;
+			}
 		}
 		/// <summary>
-		/// Edit mode needs an id of at least 4 characters. The code box is then locked, so only the
+		/// Edit mode needs an id of 4 characters, or a full kind id "XXYY-ZZZ-0000". The code box is then locked, so only the
 		/// name can change.
 		/// </summary>
 		public void LoadForm(string id,string val){
+			if(id.Length > 4){
+				LoadForm(id.Substring(0,4));
+				txt_astype_id.Text = id.Substring(5,3);
+			}else{
 			lb_id.Text = id.Substring(0,2);
 			txt_astype_id.Text = id.Substring(2,2);
+			}
 			txt_astype_name.Text = val;
 			txt_astype_id.Enabled = false;
 
 		}
 		/// <summary>
-		/// Catches a single digit only. An empty box is caught at submit.
+		/// Catches a code shorter than nDigits. An empty box is caught at submit.
 		/// </summary>
 		void txt_astype_id_Leave(object sender, System.EventArgs e)
 		{
-			if(txt_astype_id.Text.Trim().Length==1){
-				System.Windows.Forms.MessageBox.Show("กรอกข้อมูลเป็นตัวเลข 2 หลักครับ","รายการแจ้งเตือน");
+			if(txt_astype_id.Text.Trim().Length > 0 && txt_astype_id.Text.Trim().Length < nDigits){
+				System.Windows.Forms.MessageBox.Show("กรอกข้อมูลเป็นตัวเลข " + nDigits + " หลักครับ","รายการแจ้งเตือน");
 				txt_astype_id.SelectAll();
 				txt_astype_id.Focus();
 			}
@@ -75,7 +94,7 @@ namespace MiriZa
 		
 		void btn_submit_Click(object sender, System.EventArgs e)
 		{
-			if(txt_astype_id.Text.Trim().Length < 2 || txt_astype_name.Text.Trim().Length <1){
+			if(txt_astype_id.Text.Trim().Length < nDigits || txt_astype_name.Text.Trim().Length <1){
 				System.Windows.Forms.MessageBox.Show("กรอกข้อมูลให้ครบก่อนครับ","รายการแจ้งเตือน");
 			}else{
 				this.chk = true;
@@ -101,8 +120,8 @@ namespace MiriZa
 				txt_astype_id.SelectAll();
 				txt_astype_id.Focus();
 			}
-			if(txt_astype_id.Text.Trim()=="00"){
-				System.Windows.Forms.MessageBox.Show("กรอกข้อมูลเป็น 00 ไม่ได้ครับ","รายการแจ้งเตือน");
+			if(txt_astype_id.Text.Trim()=="".PadLeft(nDigits,'0')){
+				System.Windows.Forms.MessageBox.Show("กรอกข้อมูลเป็น " + "".PadLeft(nDigits,'0') + " ไม่ได้ครับ","รายการแจ้งเตือน");
 				txt_astype_id.SelectAll();
 				txt_astype_id.Focus();
 			}

@@ -81,7 +81,7 @@ namespace MiriZa
             if (cbb_assubtype_id.Text.Trim().Length > 0 && cbb_astype_id.Text.Length > 0)
             {
 
-                frm_asset_type_detail frm = new frm_asset_type_detail();
+                frm_asset_class_detail frm = new frm_asset_class_detail();
                 frm.LoadForm(cbb_assubtype_id.Text.Substring(0, 4));
                 frm.ShowDialog();
 
@@ -131,7 +131,7 @@ namespace MiriZa
 
             if (cbb_assubtype_id.Text.Trim().Length > 0 && cbb_astype_id.Text.Length > 0 && lv_result.SelectedItems.Count > 0)
             {
-                frm_asset_type_detail frm = new frm_asset_type_detail();
+                frm_asset_class_detail frm = new frm_asset_class_detail();
                 frm.LoadForm(lv_result.SelectedItems[0].SubItems[0].Text, lv_result.SelectedItems[0].SubItems[1].Text);
                 frm.ShowDialog();
                 if (frm.getChk())

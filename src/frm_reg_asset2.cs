@@ -870,9 +870,17 @@ namespace MiriZa
         private Button btn_print;
         private Label label27;
         private ComboBox cbb_Asset_inType;
+        // "1" equipment (the default when the menu passes nothing), "2" buildings, "3" land.
+        private string cTypeAsset = "1";
         public frm_reg_asset2()
         {
             InitializeComponent();
+        }
+
+        public void setDatas(String cTitle, String cType1, string cType2)
+        {
+            this.Text = cTitle;
+            cTypeAsset = cType1;
         }
 
         private void frm_reg_asset2_Load(object sender, EventArgs e)
@@ -1087,8 +1095,8 @@ namespace MiriZa
         private void btn_save_Click(object sender, EventArgs e)
         {
             // This price check runs before the empty-field check, so the text must already parse
-            // as a number. Prices below 5000 are rejected.
-            if (double.Parse(txt_price.Text) < 5000)
+            // as a number. Equipment prices below 5000 are rejected.
+            if (cTypeAsset == "1" && double.Parse(txt_price.Text) < 5000)
             {
                 MessageBox.Show(this, "เนื่องจากเป็นครุภัณฑ์ราคาไม่ควรต่ำกว่า 5000 บาท กรุณาใส่ ราคาต่อหน่วยใหม่ครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txt_price.Focus();

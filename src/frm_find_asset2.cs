@@ -4,7 +4,7 @@ using System.Data;
 
 namespace MiriZa
 {
-	public class frm_find_asset : Form
+	public class frm_find_asset2 : Form
 	{
 		#region ตัวแปร
 		string[] return_values;
@@ -19,7 +19,7 @@ namespace MiriZa
 
 		#region constructor
 
-		public frm_find_asset()
+		public frm_find_asset2()
 		{
             InitializeComponent();
         }
@@ -37,11 +37,12 @@ namespace MiriZa
             return value.Replace("'", "''");
         }
 
-        public void find_asset(string src)
+        /// <summary>nKind 1 searches mis.Asset1 (equipment), 2 searches mis.Asset2 (durable materials).</summary>
+        public void find_data(string src, int nKind)
         {
             string cItem;
             con_db db = new con_db();
-            DataSet ds = db.DataSetSelect("select * from "+db.cUserServer+"Asset1 where Asset_Id like '%" + SqlText(src) + "%' or Asset_Name like '%" + SqlText(src) + "%'");
+            DataSet ds = db.DataSetSelect("select * from "+db.cUserServer+(nKind == 2 ? "Asset2" : "Asset1")+" where Asset_Id like '%" + SqlText(src) + "%' or Asset_Name like '%" + SqlText(src) + "%'");
             if (ds.Tables.Count > 0)
             {
                 for (int i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
@@ -62,9 +63,10 @@ namespace MiriZa
             return chk;
         }
 		
-		public Array getValue()
+		/// <summary>The asset id of the picked line.</summary>
+		public string getValue()
 		{
-			return return_values;
+			return return_values[0].Trim();
 		}
 
         #endregion
@@ -126,14 +128,14 @@ namespace MiriZa
             this.lv_result.SelectedIndexChanged += new System.EventHandler(this.lv_result_SelectedIndexChanged);
             this.lv_result.DoubleClick += new System.EventHandler(this.lv_result_DoubleClick);
             // 
-            // frm_find_asset
+            // frm_find_asset2
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.ClientSize = new System.Drawing.Size(674, 430);
             this.Controls.Add(this.lv_result);
-            this.Name = "frm_find_asset";
+            this.Name = "frm_find_asset2";
             this.Text = "รายการสินทรัพย์";
             this.Load += new System.EventHandler(this.frm_find_asset_Load);
             this.ResumeLayout(false);
