@@ -34,6 +34,7 @@ namespace MiriZa
         private string cASClassID = "";  // หมวดสินทรัพย์เดิม
         private int nSET = 0;
         private ArrayList aResult = new ArrayList(); //---ข้อมูลส่งกลับ
+        private string cBYear = new ProjectPublicDatas().getBudgetYear(); // ปีงบประมาณปัจจุบัน: the AssetRunNo row frm_reg_asset1 numbers from
         private System.ComponentModel.IContainer components = null;
 
         public Form_AssetType()
@@ -75,7 +76,7 @@ namespace MiriZa
             cSQL += "(select  a.*,b.ASClass_Name from mis.AssetRunNo a  left  join mis.AssetClass b on a.ASClass_Id=b.ASClass_Id) c ";
             // The row is matched on class, type and budget year together, because AssetRunNo keeps
             // one row per year for each class and type.
-            cSQL = cSQL + "  left join mis.AssetType d  on c.ASType_Id =d.ASType_Id  where   c.ASClass_Id='" + SqlText(cASClass_ID) + "'  and c.ASType_Id ='" + SqlText(cASType_ID) + "'  and BYear='2557' order by c.ASType_Id";
+            cSQL = cSQL + "  left join mis.AssetType d  on c.ASType_Id =d.ASType_Id  where   c.ASClass_Id='" + SqlText(cASClass_ID) + "'  and c.ASType_Id ='" + SqlText(cASType_ID) + "'  and BYear='" + SqlText(cBYear) + "' order by c.ASType_Id";
             DB_MIS1 ds = new DB_MIS1();
             DataSet dt = ds.DataSetSelect(cSQL);
             // If no row matches, the fields keep their defaults and the class list stays
@@ -124,8 +125,9 @@ namespace MiriZa
                 // each group next to its call so no field goes to the wrong table.
                 gSql.AddField("ASType_Id", txt_AssetType_Id.Text.Trim());
                 gSql.AddField("ASType_Name", txt_AssetType_Name.Text.Trim());
+                gSql.AddField("ASClass_Id", cbb_AssetClass.Text.Substring(0, cbb_AssetClass.Text.IndexOf(',')));
                 gSql.createInsert("mis.AssetType");
-                gSql.AddField("BYear", "2557");
+                gSql.AddField("BYear", cBYear);
                 gSql.AddField("ASClass_Id", cbb_AssetClass.Text.Substring(0, cbb_AssetClass.Text.IndexOf(',')));
                 gSql.AddField("ASType_Id", txt_AssetType_Id.Text.Trim());
                 gSql.AddField("No1", txt_No1.Text);
@@ -140,7 +142,7 @@ namespace MiriZa
                 gSql.AddField("ASType_Name", txt_AssetType_Name.Text.Trim());
                 gSql.createUpdate("mis.AssetType", "ASType_Id ='" + SqlText(txt_AssetType_Id.Text.Trim()) + "'");
                 gSql.AddField("No1", txt_No1.Text);
-                gSql.createUpdate("mis.AssetRunNo", "BYear='2557' and ASClass_Id='" + SqlText(cbb_AssetClass.Text.Substring(0, cbb_AssetClass.Text.IndexOf(',')).Trim()) + "' and ASType_Id ='" + SqlText(txt_AssetType_Id.Text.Trim()) + "'");
+                gSql.createUpdate("mis.AssetRunNo", "BYear='" + SqlText(cBYear) + "' and ASClass_Id='" + SqlText(cbb_AssetClass.Text.Substring(0, cbb_AssetClass.Text.IndexOf(',')).Trim()) + "' and ASType_Id ='" + SqlText(txt_AssetType_Id.Text.Trim()) + "'");
             }
 
             // All statements go in one execute call. A result above zero counts as success.
@@ -151,7 +153,7 @@ namespace MiriZa
                 // Callers read GetData in this order: year, class item text, "id, name" of the
                 // type, then the starting number. The list stays empty when the save fails or the
                 // form is cancelled.
-                aResult.Add("2557");
+                aResult.Add(cBYear);
                 aResult.Add(cbb_AssetClass.Text.Trim());
                 aResult.Add(txt_AssetType_Id.Text.Trim() + ", " + txt_AssetType_Name.Text.Trim());
                 aResult.Add(txt_No1.Text);

@@ -173,7 +173,7 @@ namespace MiriZa
 						dataGridView1[2,li_where].Value.ToString().Substring(0,
                        dataGridView1[2,li_where].Value.ToString().IndexOf(',')).Trim().Replace("'", "''") + "' ");
 					gs1.createDelete("mis.AssetRunNo",
-						"BYear='2569' and ASClass_Id ='" + 
+						"BYear='" + dataGridView1[0,li_where].Value.ToString().Trim().Replace("'", "''") + "' and ASClass_Id ='" + 
 						dataGridView1[1,li_where].Value.ToString().Substring(0,
                         dataGridView1[1,li_where].Value.ToString().IndexOf(',')).Trim().Replace("'", "''") + 
 						"' and ASType_Id='" + 
