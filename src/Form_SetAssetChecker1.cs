@@ -131,7 +131,7 @@ namespace MiriZa
                         string[] s2 = s1[i].Split( ',' );
                         if ( s2.Length >= 3 )
                         {
-                            dataGridView1.Rows.Add( new object[] { "","", "", "", "", "", "", "" } );
+                            dataGridView1.Rows.Add( new object[] { "","", "", "", "", "", "" } );
 
                             dataGridView1.Rows[n].Cells[0].Value = ( n + 1 ).ToString();
                             dataGridView1.Rows[n].Cells[1].Value = s2[0].Trim();
@@ -490,7 +490,7 @@ namespace MiriZa
                     int n = dataGridView1.RowCount;
                     for ( int j = 0; j < ds1.Tables[0].Rows.Count; j++ )
                     {
-                        dataGridView1.Rows.Add( new object[] { "", "", "", "", "", "","","" } );
+                        dataGridView1.Rows.Add( new object[] { "", "", "", "", "", "","" } );
                         dataGridView1.Rows[n].Cells[0].Value = ( n + 1 ).ToString();
                         dataGridView1.Rows[n].Cells[1].Value = ds1.Tables[0].Rows[j]["Checker_Name"].ToString().Trim();
                         dataGridView1.Rows[n].Cells[2].Value = ds1.Tables[0].Rows[j]["Person_Position"].ToString().Trim();
