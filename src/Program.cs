@@ -216,6 +216,7 @@ namespace MiriZa
                         }
                     }
                 }
+                LoadDatas("");
             }
 
             private void btn_Edit_Click(object sender, EventArgs e)
@@ -225,8 +226,8 @@ namespace MiriZa
                     if (bCommand == 0)
                     {
                         Form_Board_Set1_Add1 frm1 = new Form_Board_Set1_Add1();
-                        // Passes the "BYear-Check_No" reference from column 0. For type 0 the grid
-                        // is reloaded after the dialog closes so that changes show.
+                        // Passes the "BYear-Check_No" reference from column 0. For every type the
+                        // grid is reloaded after the dialog closes so that changes show.
                         frm1.LoadDatas(dataGridView1.SelectedRows[0].Cells[0].Value.ToString());
                         frm1.ShowDialog(this);
 
@@ -282,6 +283,7 @@ namespace MiriZa
                                 }
                             }
                         }
+                        LoadDatas("");
                     }
                 }
             }
