@@ -70,7 +70,7 @@ namespace MiriZa
                  int i1 = dataGridView1.RowCount;
                  for (int i = 0; i < dss.Tables[0].Rows.Count; i++)
                  {
-                     dataGridView1.Rows.Add("","","","",""," ");
+                     dataGridView1.Rows.Add("","","","","");
                     // Row numbers are rebuilt from the grid position; the query is ordered by
                     // Order_No, so they follow the saved order.
                     dataGridView1.Rows[i1].Cells[0].Value = (i1 + 1).ToString();
@@ -128,7 +128,7 @@ namespace MiriZa
                     // P_Id) are skipped.
                     if (cc.Length >= 3)
                     {
-                        dataGridView1.Rows.Add("", "", "", "", "", " ");
+                        dataGridView1.Rows.Add("", "", "", "", "");
                         dataGridView1.Rows[i1].Cells[0].Value = (i1 + 1).ToString();
                         dataGridView1.Rows[i1].Cells[1].Value = cc[0].Trim();
                         dataGridView1.Rows[i1].Cells[2].Value = cc[1].Trim();

@@ -151,6 +151,7 @@ namespace MiriZa
             F2.setSelectModeMulti();
             F2.ShowDialog(this);
             string[] str2 = F2.getSelectItems();
+            F2.Dispose();
             for (int i = 0; i < str2.Length; i++)
             {
                 string[] cc = str2[i].Split(',');
@@ -261,8 +262,6 @@ namespace MiriZa
             bool lNewRec = !(dss.Tables.Count > 0 && dss.Tables[0].Rows.Count > 0);
 
             Naga_Function n1 = new Naga_Function();
-            string cDateTH = new wr_Lib1.ThaiFunction.ThaiDate().getThaiDate();
-            string cTime1 = DateTime.Now.ToString("HH:mm");
             wr_GenSQLStatement w1 = new wr_GenSQLStatement();
             if (lNewRec)
             {
@@ -273,9 +272,6 @@ namespace MiriZa
             w1.AddField("Command_No", " ");
             w1.AddField("Command_Subject", cSubject + " ประจำปีงบประมาณ " + cYear);
             w1.AddField("Command_Date", n1.ConvDate(txt_comm_date.Text.Trim()));
-            w1.AddField("Remark", " ");
-            w1.AddField("Post_Date", n1.ConvDate(cDateTH));
-            w1.AddField("Post_Time", cTime1);
             w1.AddField("Post_User", LogonDatas.cUserId);
             w1.AddField("Chk", " ");
             if (lNewRec)
@@ -299,8 +295,6 @@ namespace MiriZa
                 w1.AddField("Person_Position", dataGridView1.Rows[i].Cells[2].Value.ToString().Trim());
                 w1.AddField("Board_Postition", Convert.ToString(dataGridView1.Rows[i].Cells[3].Value).Trim());
                 w1.AddField("P_Id", dataGridView1.Rows[i].Cells[4].Value.ToString().Trim());
-                w1.AddField("Post_Date", n1.ConvDate(cDateTH));
-                w1.AddField("Post_Time", cTime1);
                 w1.AddField("Post_User", LogonDatas.cUserId);
                 w1.AddField("Chk", " ");
                 w1.createInsert("mis.AssetSellComm1_Item");
