@@ -15,6 +15,12 @@ namespace MiriZa.Tests
     {
         static string Report(string name) => new ProjectPublicDatas().getPathReport() + name;
 
+        /// <summary>
+        /// The disposal forms are named at run time: Form_VCDispose_Asset1 stays out of the build
+        /// until frm_Find_Asset_Using exists, and its two lists with it.
+        /// </summary>
+        static Form New(string cls) => (Form)Activator.CreateInstance(typeof(Form_Board_Set1).Assembly.GetType("MiriZa." + cls, true));
+
         /// <summary>Presses Yes on a question box; any other modal is closed.</summary>
         static bool Yes(Form f)
         {
@@ -36,8 +42,8 @@ namespace MiriZa.Tests
         /// <summary>Records a sale of the two seeded assets through the disposal form.</summary>
         static string Sell()
         {
-            var f = new Form_VCDispose_Asset1();
-            f.SetDatas("0", "");
+            var f = New("Form_VCDispose_Asset1");
+            Call(f, "SetDatas", "0", "");
             Call(f, "Form_VCDispose_Asset1_Load", f, EventArgs.Empty);
             Text(f, "mtb_Req_Date", "15/03/2570");
             Text(f, "txt_Actor_Name", "ผู้ทดสอบ");
@@ -54,9 +60,10 @@ namespace MiriZa.Tests
             g.Rows.Add("TD-2", "โต๊ะ TD-2", "05/01/2560", "1,000.00", "");
             var d = new Dialogs(Yes);
             using (d) Click(f, "bt_Save_Click");
-            Assert.True(f.GetResult().Count == 1, string.Join(" | ", d.Shown));
+            var result = (System.Collections.ArrayList)Call(f, "GetResult");
             f.Dispose();
-            return f.GetResult().Cast<string>().Single();
+            Assert.True(result.Count == 1, string.Join(" | ", d.Shown));
+            return (string)result[0];
         }
 
         [Fact]
@@ -70,14 +77,14 @@ namespace MiriZa.Tests
             var d = new Dialogs();
             using (d)
             {
-            var list = new Form_VCDispose_Asset1_List();
+            var list = New("Form_VCDispose_Asset1_List");
             Call(list, "LoadData", "");
             Call(list, "SelectNo", no);
             File.Delete(Report("VCADispose1_p.doc"));
             Click(list, "btn_Print_Click");
             Assert.True(File.Exists(Report("VCADispose1_p.doc")));
 
-            var sold = new Form_VCSellAsset1_List();
+            var sold = New("Form_VCSellAsset1_List");
             Text(sold, "txt_Serach", no);
             Call(sold, "LoadData", no);
             Assert.Equal(2, Get<DataGridView>(sold, "dataGridView1").Rows.Count);
@@ -97,14 +104,14 @@ namespace MiriZa.Tests
             Assert.StartsWith("70AD", a);
             Assert.Equal(int.Parse(a.Substring(4)) + 1, int.Parse(b.Substring(4)));
 
-            var list = new Form_VCDispose_Asset1_List();
+            var list = New("Form_VCDispose_Asset1_List");
             using (new Dialogs(Yes))
             {
             Call(list, "LoadData", "");
             Call(list, "SelectNo", b);
             Click(list, "btn_Delete_Click");
             Assert.DoesNotContain(Get<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.ToString() == b);
-            var sold = new Form_VCSellAsset1_List();
+            var sold = New("Form_VCSellAsset1_List");
             Call(sold, "LoadData", b);
             Assert.Equal(0, Get<DataGridView>(sold, "dataGridView1").Rows.Count);
             }
