@@ -656,6 +656,7 @@ create table mis.assetsellcomm1_head (
   command_no varchar,
   command_date char(10),
   command_subject varchar,
+  post_user varchar,
   chk char(1)
 );
 
@@ -665,7 +666,10 @@ create table mis.assetsellcomm1_item (
   command_type varchar,
   order_no integer,
   board_name varchar,
+  person_position varchar,
   board_postition varchar,
+  p_id varchar,
+  post_user varchar,
   chk char(1)
 );
 
