@@ -584,7 +584,7 @@ namespace MiriZa
 
             // Puts the working directory back to the application folder after the dialog, so
             // relative paths used afterwards resolve from there.
-            Directory.SetCurrentDirectory(@"C:\MiriZa");
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
         }
 
 
