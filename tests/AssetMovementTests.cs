@@ -319,9 +319,8 @@ namespace MiriZa.Tests
         /// <summary>The text of a Word (docx-content) report.</summary>
         internal static string NpoiText(string path)
         {
-            using (var z = new System.IO.Compression.ZipArchive(File.OpenRead(path)))
-            using (var r = new StreamReader(z.GetEntry("word/document.xml").Open()))
-                return r.ReadToEnd();
+            using (var fs = File.OpenRead(path))
+                return string.Join("\n", new NPOI.XWPF.UserModel.XWPFDocument(fs).Paragraphs.Select(p => p.Text));
         }
     }
 }
