@@ -21,6 +21,12 @@ namespace MiriZa.Tests
 
         public AssetMovementTests()
         {
+            Setup();
+        }
+
+        /// <summary>Two departments, an open budget year with its running numbers, and the logon.</summary>
+        internal static void Setup()
+        {
             Exec("delete from mis.Department where Dep_Id in ('91001','91002')");
             Exec("insert into mis.Department (Dep_Id,Dep_Name) values ('91001','กองคลัง'),('91002','กองช่าง')");
             if (Rows("select * from mis.Asset_YearSet where Budget_Year='" + Year + "'").Count == 0)

@@ -1,0 +1,152 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MiriZa;
+using Xunit;
+using static MiriZa.Tests.TestUtil;
+using static MiriZa.Tests.AssetMovementTests;
+
+namespace MiriZa.Tests
+{
+    /// <summary>
+    /// วัสดุคงทน: withdrawals, transfers and write-offs of durable materials (mis.Asset2) and
+    /// their reports, through the forms the menu opens.
+    /// </summary>
+    public class DurableMaterialTests
+    {
+        static readonly string Today = DateTime.Today.ToString("dd/MM/") + (DateTime.Today.Year + 543);
+        static string Report(string name) => new ProjectPublicDatas().getPathReport() + name;
+
+        public DurableMaterialTests()
+        {
+            Setup();
+        }
+
+        /// <summary>Presses a report form's print button for all dates.</summary>
+        static void PrintAll(Form f)
+        {
+            f.Show();
+            Get<RadioButton>(f, "rb_All").Checked = true;
+            using (new Dialogs()) Click(f, "btn_Print_Click");
+            f.Close();
+        }
+
+        [Fact]
+        public void Withdraw_durable_materials_prints_the_voucher_and_the_withdrawal_report()
+        {
+            string a = NewAsset("mis.Asset2", "เก้าอี้พลาสติก"), b = NewAsset("mis.Asset2", "พัดลมตั้งพื้น");
+            File.Delete(Report("VCAssetOut1M_p.doc"));
+            var list = new frm_Asset1_UsingL_List();
+            list.Show();
+            using (new Dialogs(f => f is frm_Find_Asset_UsingL ? Pick(f, a, b) : f is frm_Asset1_UsingL ? Later(f, () =>
+            {
+                Click(f, "btn_Add_Click");
+                ComboBox dep = Get<ComboBox>(f, "cbb_Dep_Id");
+                dep.SelectedIndex = dep.Items.IndexOf("91002,กองช่าง");
+                Text(f, "txt_Actor_Name", "นายช่าง ซ่อมดี");
+                Text(f, "mtb_Req_Date", Today);
+                foreach (DataGridViewRow r in Get<DataGridView>(f, "dataGridView1").Rows) { r.Cells[2].Value = "งานโยธา"; r.Cells[3].Value = "ห้อง 2"; }
+                Click(f, "bt_Save_Click");
+                f.Close();
+            }) : Yes(f)))
+                Click(list, "btn_Add_Click");
+            list.Close();
+
+            string no = Rows("select Req_No from mis.Asset2_UsingSet where Asset_Id='" + b + "'")[0][0].ToString().Trim();
+            Assert.Equal(2, Rows("select * from mis.Asset2_UsingSet where Req_No='" + no + "'").Count);
+            Assert.Equal(2, Rows("select * from mis.Asset2 where Asset_Id in ('" + a + "','" + b + "') and Dep_Id='91002'").Count);
+            Assert.Contains(no, NpoiText(Report("VCAssetOut1M_p.doc")));
+
+            PrintAll(new frm_Asset1_UsingL_Report());
+            Assert.Contains(no, CellTexts(Report("MO_Using_p.xls")));
+        }
+
+        [Fact]
+        public void Transfer_a_durable_material_and_print_the_transfer_report()
+        {
+            string a = NewAsset("mis.Asset2", "ตู้เหล็ก");
+            var find = new frm_Find_Asset_UsedL();
+            find.Show();
+            Text(find, "txt_Serach", a);
+            using (new Dialogs(f => f is frm_Asset_UsedL_List ? Later(f, () => { Click(f, "btn_Add_Click"); f.Close(); })
+                : f is frm_Asset_UsedL ? Later(f, () =>
+            {
+                ComboBox dep = Get<ComboBox>(f, "cbb_Dep_Id_New");
+                dep.SelectedIndex = dep.Items.IndexOf("91002,กองช่าง");
+                Text(f, "txt_SubDep_Name_New", "งานไฟฟ้า");
+                Text(f, "txt_Location_Name_New", "โรงซ่อม");
+                Text(f, "txt_Actor_Name_New", "นายไฟ ฟ้า");
+                Text(f, "mtb_Post_date", Today);
+                Click(f, "bt_Save_Click");
+            }) : Yes(f)))
+            {
+                Click(find, "btn_Serach_Click");
+                Get<ListView>(find, "listView1").Items[0].Selected = true;
+                Click(find, "btn_Add_Click");
+            }
+            find.Close();
+
+            var used = Rows("select * from mis.Asset2_Used where Asset_Id='" + a + "' order by Post_date");
+            Assert.Equal("โรงซ่อม", used[used.Count - 1]["Location_Name"].ToString().Trim());
+            PrintAll(new frm_Asset_UsedL_Report());
+            Assert.Contains("โรงซ่อม", CellTexts(Report("MO_Used_p.xls")));
+        }
+
+        [Fact]
+        public void Write_a_durable_material_off_leaves_the_pick_list_and_is_reported()
+        {
+            string a = NewAsset("mis.Asset2", "ถังน้ำ");
+            var find = new frm_Find_Asset_OutofL();
+            find.Show();
+            Text(find, "txt_Serach", a);
+            using (new Dialogs(f => f is frm_Asset_OutofL ? Later(f, () =>
+            {
+                Text(f, "mtb_Outof_Date", Today);
+                Click(f, "mtb_Outof_Date_Leave");
+                Text(f, "rtb_Remark", "รั่ว");
+                Click(f, "bt_Save_Click");
+            }) : Yes(f)))
+            {
+                Click(find, "btn_Serach_Click");
+                Get<ListView>(find, "listView1").Items[0].Selected = true;
+                Click(find, "btn_Add_Click");
+            }
+            find.Close();
+
+            Assert.Equal(10, Rows("select Outof_Date from mis.Asset2 where Asset_Id='" + a + "'")[0][0].ToString().Trim().Length);
+            Assert.Empty(Search(new frm_Find_Asset_UsingL(), a));
+            Assert.Empty(Search(new frm_Find_Asset_UsedL(), a));
+            PrintAll(new frm_Asset_OutofL_Report());
+            Assert.Contains(a, CellTexts(Report("MO_Outof_p.xls")));
+        }
+
+        [Fact]
+        public void The_durable_pick_list_gives_the_fields_in_the_order_the_withdrawal_reads()
+        {
+            string a = NewAsset("mis.Asset2", "บันได");
+            var f = new frm_Find_Asset_UsingL();
+            f.Show();
+            Text(f, "txt_Serach", a);
+            Click(f, "btn_Serach_Click");
+            Get<ListView>(f, "listView1").Items[0].Checked = true;
+            Click(f, "btn_Ok_Click");
+            string[] s = f.getDatas()[0].ToString().Split('~');
+            Assert.Equal(new[] { a, "บันได", Rows("select Regist_Date from mis.Asset2 where Asset_Id='" + a + "'")[0][0].ToString().Trim(),
+                "นายเก็บ รักษา", "91001", "กองคลัง", "งานพัสดุ", "ห้องพัสดุ" }, s.Take(8).ToArray());
+            Assert.Equal(1500m, decimal.Parse(s[8]));
+            Assert.Equal("R1", s[9]);
+        }
+
+        /// <summary>Every cell text of the first sheet of a workbook.</summary>
+        static string CellTexts(string path)
+        {
+            using (var fs = File.OpenRead(path))
+            {
+                var sheet = NPOI.SS.UserModel.WorkbookFactory.Create(fs).GetSheetAt(0);
+                return string.Join("|", Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
+                    .SelectMany(r => r.Cells).Select(c => c.ToString()));
+            }
+        }
+    }
+}
