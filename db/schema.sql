@@ -395,7 +395,6 @@ create table mis.asset_budgettype (
   budgettype_id char(1),
   budgettype_name varchar(255),
   actor_position varchar,
-  asset_id varchar,
   astype_name varchar,
   budgetsubtype_id char(1),
   budgettype_set varchar(25),

@@ -1,5 +1,5 @@
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -13,7 +13,7 @@ namespace MiriZa.Tests
     /// สินทรัพย์ (second part): withdrawals, transfers, repairs, repair requests and write-offs of
     /// equipment (mis.Asset1), through the forms the menu opens.
     /// </summary>
-    public class AssetMovementTests
+    public class AssetMovementTests : IDisposable
     {
         static int seq;
         static readonly string Year = (DateTime.Today.Year + 543).ToString();
@@ -33,7 +33,28 @@ namespace MiriZa.Tests
                 Exec("insert into mis.Asset_YearSet (Budget_Year,Chk) values ('" + Year + "',' ')");
             Logon();
             if (Rows("select * from mis.AssetRunNo2 where BYear='" + LogonDatas.cBudgetYear + "'").Count == 0)
-                Exec("insert into mis.AssetRunNo2 (BYear,Req_No,Req2_No,Tran_No,Tran2_No,MA1_No,MA2_No) values ('" + LogonDatas.cBudgetYear + "',1,1,1,1,1,1)");
+                Exec("insert into mis.AssetRunNo2 (BYear) values ('" + LogonDatas.cBudgetYear + "')");
+            Exec("update mis.AssetRunNo2 set Req_No=isnull(Req_No,1),Req2_No=isnull(Req2_No,1),Tran_No=isnull(Tran_No,1),Tran2_No=isnull(Tran2_No,1),MA1_No=isnull(MA1_No,1),MA2_No=isnull(MA2_No,1)");
+        }
+
+        /// <summary>The modal forms a test answered; disposed after the test, as Mono crashes finalizing them.</summary>
+        internal static readonly List<Form> Answered = new List<Form>();
+
+        internal static Func<Form, bool> Seen(Func<Form, bool> answer)
+        {
+            return f => { Answered.Add(f); return answer(f); };
+        }
+
+        public void Dispose()
+        {
+            DisposeAnswered();
+        }
+
+        internal static void DisposeAnswered()
+        {
+            Answered.Reverse();
+            Answered.ForEach(f => f.Dispose());
+            Answered.Clear();
         }
 
         /// <summary>An item registered on 15/01 two years ago, held by the first department.</summary>
@@ -82,7 +103,7 @@ namespace MiriZa.Tests
             File.Delete(voucher);
             var list = new frm_Asset1_Using_List();
             list.Show();
-            using (new Dialogs(f => f is frm_Find_Asset_Using ? Pick(f, a, b) : f is frm_Asset1_Using ? Later(f, () =>
+            using (new Dialogs(Seen(f => f is frm_Find_Asset_Using ? Pick(f, a, b) : f is frm_Asset1_Using ? Later(f, () =>
             {
                 Click(f, "btn_Add_Click");
                 ComboBox dep = Get<ComboBox>(f, "cbb_Dep_Id");
@@ -93,7 +114,7 @@ namespace MiriZa.Tests
                 foreach (DataGridViewRow r in Get<DataGridView>(f, "dataGridView1").Rows) { r.Cells[3].Value = "งานโยธา"; r.Cells[4].Value = "ห้อง 2"; }
                 Click(f, "bt_Save_Click");
                 f.Close();
-            }) : Yes(f)))
+            }) : Yes(f))))
                 Click(list, "btn_Add_Click");
             list.Close();
 
@@ -116,7 +137,7 @@ namespace MiriZa.Tests
             var find = new frm_Find_Asset_Used();
             find.Show();
             Text(find, "txt_Serach", a);
-            using (new Dialogs(f => f is frm_Asset_Used_List ? Later(f, () =>
+            using (new Dialogs(Seen(f => f is frm_Asset_Used_List ? Later(f, () =>
             {
                 Click(f, "btn_Add_Click");
                 history = Get<ListView>(f, "listView1").Items.Count;
@@ -135,7 +156,7 @@ namespace MiriZa.Tests
                 Get<TextBox>(f, "att_filename1").Text = photo;
                 Click(f, "bt_AttFile_Click");
                 f.Close();
-            }) : Yes(f)))
+            }) : Yes(f))))
             {
                 Click(find, "btn_Serach_Click");
                 Get<ListView>(find, "listView1").Items[0].Selected = true;
@@ -159,7 +180,7 @@ namespace MiriZa.Tests
             find.Show();
             Text(find, "txt_Serach", a);
             string amount = "2500";
-            using (new Dialogs(f => f is frm_Asset_Maintenance ? Later(f, () =>
+            using (new Dialogs(Seen(f => f is frm_Asset_Maintenance ? Later(f, () =>
             {
                 Text(f, "mtb_Refer_Date", Today);
                 Get<ComboBox>(f, "cbb_Dep_Id").Text = "91001,กองคลัง";
@@ -167,7 +188,7 @@ namespace MiriZa.Tests
                 Text(f, "txt_Maint_Amount", amount);
                 Text(f, "txt_Asset_Amount", amount);
                 Click(f, "bt_Save_Click");
-            }) : Yes(f)))
+            }) : Yes(f))))
             {
                 Click(find, "btn_Serach_Click");
                 Get<ListView>(find, "listView1").Items[0].Selected = true;
@@ -192,7 +213,7 @@ namespace MiriZa.Tests
             File.Delete(doc);
             var f1 = new Form_Asset1_Maintenance1();
             f1.Show();
-            using (new Dialogs(f => f is frm_Find_Asset_Using ? Pick(f, a) : Yes(f)))
+            using (new Dialogs(Seen(f => f is frm_Find_Asset_Using ? Pick(f, a) : Yes(f))))
             {
                 Click(f1, "btn_Find_Click");
                 Text(f1, "rtb_Maint_Detail", "กระดาษติด");
@@ -216,13 +237,13 @@ namespace MiriZa.Tests
             var find = new frm_Find_Asset_Outof();
             find.Show();
             Text(find, "txt_Serach", a);
-            using (new Dialogs(f => f is frm_Asset_Outof ? Later(f, () =>
+            using (new Dialogs(Seen(f => f is frm_Asset_Outof ? Later(f, () =>
             {
                 Text(f, "mtb_Outof_Date", Today);
                 Click(f, "mtb_Outof_Date_Leave");
                 Text(f, "rtb_Remark", "ชำรุดใช้การไม่ได้");
                 Click(f, "bt_Save_Click");
-            }) : Yes(f)))
+            }) : Yes(f))))
             {
                 Click(find, "btn_Serach_Click");
                 Get<ListView>(find, "listView1").Items[0].Selected = true;
@@ -279,7 +300,7 @@ namespace MiriZa.Tests
             var use = new frm_Asset1_Using();
             use.SetDatas(0);
             use.Show();
-            var d1 = new Dialogs(f => f is frm_Find_Asset_Using ? Pick(f, a) : Yes(f));
+            var d1 = new Dialogs(Seen(f => f is frm_Find_Asset_Using ? Pick(f, a) : Yes(f)));
             using (d1)
             {
                 Click(use, "btn_Add_Click");

@@ -13,10 +13,12 @@ namespace MiriZa.Tests
     /// วัสดุคงทน: withdrawals, transfers and write-offs of durable materials (mis.Asset2) and
     /// their reports, through the forms the menu opens.
     /// </summary>
-    public class DurableMaterialTests
+    public class DurableMaterialTests : IDisposable
     {
         static readonly string Today = DateTime.Today.ToString("dd/MM/") + (DateTime.Today.Year + 543);
         static string Report(string name) => new ProjectPublicDatas().getPathReport() + name;
+
+        public void Dispose() => DisposeAnswered();
 
         public DurableMaterialTests()
         {
@@ -39,7 +41,7 @@ namespace MiriZa.Tests
             File.Delete(Report("VCAssetOut1M_p.doc"));
             var list = new frm_Asset1_UsingL_List();
             list.Show();
-            using (new Dialogs(f => f is frm_Find_Asset_UsingL ? Pick(f, a, b) : f is frm_Asset1_UsingL ? Later(f, () =>
+            using (new Dialogs(Seen(f => f is frm_Find_Asset_UsingL ? Pick(f, a, b) : f is frm_Asset1_UsingL ? Later(f, () =>
             {
                 Click(f, "btn_Add_Click");
                 ComboBox dep = Get<ComboBox>(f, "cbb_Dep_Id");
@@ -49,7 +51,7 @@ namespace MiriZa.Tests
                 foreach (DataGridViewRow r in Get<DataGridView>(f, "dataGridView1").Rows) { r.Cells[2].Value = "งานโยธา"; r.Cells[3].Value = "ห้อง 2"; }
                 Click(f, "bt_Save_Click");
                 f.Close();
-            }) : Yes(f)))
+            }) : Yes(f))))
                 Click(list, "btn_Add_Click");
             list.Close();
 
@@ -69,7 +71,7 @@ namespace MiriZa.Tests
             var find = new frm_Find_Asset_UsedL();
             find.Show();
             Text(find, "txt_Serach", a);
-            using (new Dialogs(f => f is frm_Asset_UsedL_List ? Later(f, () => { Click(f, "btn_Add_Click"); f.Close(); })
+            using (new Dialogs(Seen(f => f is frm_Asset_UsedL_List ? Later(f, () => { Click(f, "btn_Add_Click"); f.Close(); })
                 : f is frm_Asset_UsedL ? Later(f, () =>
             {
                 ComboBox dep = Get<ComboBox>(f, "cbb_Dep_Id_New");
@@ -79,7 +81,7 @@ namespace MiriZa.Tests
                 Text(f, "txt_Actor_Name_New", "นายไฟ ฟ้า");
                 Text(f, "mtb_Post_date", Today);
                 Click(f, "bt_Save_Click");
-            }) : Yes(f)))
+            }) : Yes(f))))
             {
                 Click(find, "btn_Serach_Click");
                 Get<ListView>(find, "listView1").Items[0].Selected = true;
@@ -100,13 +102,13 @@ namespace MiriZa.Tests
             var find = new frm_Find_Asset_OutofL();
             find.Show();
             Text(find, "txt_Serach", a);
-            using (new Dialogs(f => f is frm_Asset_OutofL ? Later(f, () =>
+            using (new Dialogs(Seen(f => f is frm_Asset_OutofL ? Later(f, () =>
             {
                 Text(f, "mtb_Outof_Date", Today);
                 Click(f, "mtb_Outof_Date_Leave");
                 Text(f, "rtb_Remark", "รั่ว");
                 Click(f, "bt_Save_Click");
-            }) : Yes(f)))
+            }) : Yes(f))))
             {
                 Click(find, "btn_Serach_Click");
                 Get<ListView>(find, "listView1").Items[0].Selected = true;
