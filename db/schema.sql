@@ -286,6 +286,7 @@ create table mis.asset2 (
   asset_id varchar,
   asset_intype varchar,
   asset_lot_no varchar,
+  asset_model varchar,
   asset_name varchar,
   asset_num numeric,
   asset_price numeric,

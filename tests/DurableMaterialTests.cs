@@ -140,6 +140,48 @@ namespace MiriZa.Tests
             Assert.Equal("R1", s[9]);
         }
 
+        /// <summary>
+        /// The ten reports of Form_AMeterial_Report1 (menu order): 1-4 list the withdrawals in the
+        /// period (a cancelled one left out), 5-10 the register of items not written off, 5, 6, 8
+        /// and 10 only of the chosen type. Each report names an item by id, lot or name (all made the id here).
+        /// </summary>
+        [Theory]
+        [InlineData(1, "AM_Report2_p.xls"), InlineData(2, "AM_Report3_p.xls"), InlineData(3, "AM_Report4_p.xls"), InlineData(4, "AM_Report5_p.xls"), InlineData(5, "AM_Report6_p.xls")]
+        [InlineData(6, "AM_Report7_p.xls"), InlineData(7, "AM_Report8_p.xls"), InlineData(8, "AM_Report9_p.xls"), InlineData(9, "AM_Report10_p.xls"), InlineData(10, "AM_Report11_p.xls")]
+        public void Durable_material_report_selects_its_items(int report, string workbook)
+        {
+            string year = (DateTime.Today.Year + 543).ToString(), last = (int.Parse(year) - 1).ToString();
+            string kept = NewAsset("mis.Asset2", "x"), gone = NewAsset("mis.Asset2", "x"), other = NewAsset("mis.Asset2", "x");
+            Exec("update mis.Asset2 set Asset_Name=Asset_Id,Asset_Lot_No=Asset_Id,ASType_Id='7510-00-002' where Asset_Id in ('" + kept + "','" + gone + "')");
+            Exec("update mis.Asset2 set Asset_Name=Asset_Id,Asset_Lot_No=Asset_Id,ASType_Id='9999-00-015' where Asset_Id='" + other + "'");
+            Exec("update mis.Asset2 set Outof_Date='" + last + "-06-01' where Asset_Id='" + gone + "'");
+            Exec("delete from mis.AssetTypeM where ASType_Id in ('7510-00-002','9999-00-015')");
+            Exec("insert into mis.AssetTypeM (ASType_Id,ASType_Name) values ('7510-00-002','กระดาษ'),('9999-00-015','กรรไกร')");
+            foreach (var r in new[] { new[] { kept, " " }, new[] { gone, "x" } })
+            {
+                Exec("insert into mis.Asset2_Using (Req_No,Req_Date,Dep_Id,Dep_Name,Actor_Name,Chk) values ('R" + r[0] + "','" + last + "-01-20','91002','กองช่าง','นายเบิก " + r[0] + "','" + r[1] + "')");
+                Exec("insert into mis.Asset2_UsingSet (Req_No,Asset_Id) values ('R" + r[0] + "','" + r[0] + "')");
+            }
+            File.Delete(Report(workbook));
+
+            var f = new Form_AMeterial_Report1();
+            f.setReport(report);
+            f.Show();
+            Get<ComboBox>(f, "cbb_Dep_Id").SelectedIndex = 0; // 00000: every department
+            ComboBox type = Get<ComboBox>(f, "cbb_PGType_Id");
+            if (type.Enabled) type.SelectedItem = "7510-00-002, กระดาษ";
+            Text(f, "txt_Actor_Name", "นายเบิก " + kept);
+            Text(f, "mtb_Start_Date", "01/01/" + (int.Parse(year) - 3));
+            Text(f, "mtb_Stop_Date", "31/12/" + year);
+            using (new Dialogs()) Click(f, "btn_Print1_Click");
+            f.Close();
+
+            string cells = CellTexts(Report(workbook));
+            Assert.Contains(kept, cells);
+            Assert.DoesNotContain(gone, cells);
+            Assert.Equal(report == 7 || report == 9, cells.Contains(other));
+        }
+
         /// <summary>Every cell text of the first sheet of a workbook.</summary>
         static string CellTexts(string path)
         {
