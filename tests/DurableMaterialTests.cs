@@ -141,6 +141,36 @@ namespace MiriZa.Tests
         }
 
         /// <summary>
+        /// The yearly report lists the operator's department's items not written off; a location
+        /// edited in its grid is saved to mis.Asset2 and printed.
+        /// </summary>
+        [Fact]
+        public void Yearly_durable_material_report_saves_an_edited_location_and_prints_it()
+        {
+            string a = NewAsset("mis.Asset2", "ตู้ไม้"), gone = NewAsset("mis.Asset2", "ตู้เก่า");
+            Exec("update mis.Asset2 set Dep_Id='" + LogonDatas.cUserDepartment + "' where Asset_Id in ('" + a + "','" + gone + "')");
+            Exec("update mis.Asset2 set Outof_Date='2560-01-01' where Asset_Id='" + gone + "'");
+            var f = new frm_Asset2_Report();
+            f.Show();
+            DataGridView g = Get<DataGridView>(f, "dataGridView1");
+            var ids = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToList();
+            Assert.DoesNotContain(gone, ids);
+            int row = ids.IndexOf(a);
+            Call(f, "dataGridView1_CellBeginEdit", g, new DataGridViewCellCancelEventArgs(11, row));
+            g[11, row].Value = "ห้องประชุม";
+            Call(f, "dataGridView1_CellEndEdit", g, new DataGridViewCellEventArgs(11, row));
+            using (new Dialogs(Seen(Yes)))
+            {
+                Click(f, "btn_Save_Click");
+                Click(f, "btn_Print_Click");
+            }
+            f.Close();
+
+            Assert.Equal("ห้องประชุม", Rows("select Location_Name from mis.Asset2 where Asset_Id='" + a + "'")[0][0].ToString().Trim());
+            Assert.Contains(a + "|ตู้ไม้", CellTexts(Report("Asset_Report_p.xls")));
+        }
+
+        /// <summary>
         /// The ten reports of Form_AMeterial_Report1 (menu order): 1-4 list the withdrawals in the
         /// period (a cancelled one left out), 5-10 the register of items not written off, 5, 6, 8
         /// and 10 only of the chosen type. Each report names an item by id, lot or name (all made the id here).
