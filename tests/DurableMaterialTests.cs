@@ -212,6 +212,41 @@ namespace MiriZa.Tests
             Assert.Equal(report == 7 || report == 9, cells.Contains(other));
         }
 
+        /// <summary>
+        /// The durable-material register (frm_AssetL2) lists the items of a registration year not
+        /// written off; its key-defined report lists the items a Form_Find_KeySet2 condition finds.
+        /// </summary>
+        [Fact]
+        public void Durable_register_lists_a_year_and_a_key_defined_selection()
+        {
+            string a = NewAsset("mis.Asset2", "หม้อหุงข้าว"), gone = NewAsset("mis.Asset2", "หม้อเก่า");
+            Exec("update mis.Asset2 set Regist_Year='2501' where Asset_Id in ('" + a + "','" + gone + "')");
+            Exec("update mis.Asset2 set Outof_Date='2560-01-01' where Asset_Id='" + gone + "'");
+            File.Delete(Report("p_report3_p.xls"));
+            File.Delete(Report("p_report33_p.xls"));
+            var f = new frm_AssetL2();
+            f.Show();
+            Get<CheckBox>(f, "chk_Dep_All").Checked = true;
+            Get<CheckBox>(f, "chk_Budget_All").Checked = true;
+            Text(f, "txt_Year", "2501");
+            using (new Dialogs()) Click(f, "btn_report_Click");
+            using (new Dialogs(Seen(d => d is Form_Find_KeySet2 ? Later(d, () =>
+            {
+                Get<ComboBox>(d, "cbb_field1").SelectedIndex = 1; // Asset_Name
+                Get<ComboBox>(d, "cbb_operation1").SelectedItem = "like (บางส่วน)";
+                Text(d, "cbb_key1", "หม้อ");
+                Click(d, "btn_Ok_Click");
+            }) : Yes(d))))
+                Click(f, "btn_KeyDefine_Click");
+            f.Close();
+
+            string year = CellTexts(Report("p_report3_p.xls")), key = CellTexts(Report("p_report33_p.xls"));
+            Assert.Contains(a, year);
+            Assert.DoesNotContain(gone, year);
+            Assert.Contains(a, key);
+            Assert.DoesNotContain(gone, key);
+        }
+
         /// <summary>Every cell text of the first sheet of a workbook.</summary>
         static string CellTexts(string path)
         {
