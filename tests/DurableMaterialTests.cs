@@ -247,6 +247,41 @@ namespace MiriZa.Tests
             Assert.DoesNotContain(gone, key);
         }
 
+        /// <summary>
+        /// The stock card (Form_Report_Meterial_Card2) of a type lists its items, and the card
+        /// printed for them shows the first item and each withdrawal not cancelled.
+        /// </summary>
+        [Fact]
+        public void Stock_card_of_a_type_shows_its_items_and_their_withdrawals()
+        {
+            string type = "T9-" + DateTime.Now.ToString("HHmmssfff");
+            string a = NewAsset("mis.Asset2", "โต๊ะพับ"), b = NewAsset("mis.Asset2", "โต๊ะพับ");
+            Exec("update mis.Asset2 set ASType_Id='" + type + "' where Asset_Id in ('" + a + "','" + b + "')");
+            foreach (var r in new[] { new[] { "W" + a, " " }, new[] { "C" + a, "x" } })
+            {
+                Exec("insert into mis.Asset2_Using (Req_No,Req_Date,Dep_Id,Dep_Name,Actor_Name,Chk) values ('" + r[0] + "','2565-02-01','91002','กองช่าง','นายเบิก','" + r[1] + "')");
+                Exec("insert into mis.Asset2_UsingSet (Req_No,Asset_Id,Location_Name) values ('" + r[0] + "','" + a + "','ห้อง 5')");
+            }
+            File.Delete(Report("MeterialCard1_p.doc"));
+            var f = new Form_Report_Meterial_Card2();
+            f.Show();
+            Text(f, "txt_Serach", type);
+            using (new Dialogs(Seen(Yes)))
+            {
+                Click(f, "btn_Serach_Click");
+                Assert.Equal(2, Get<DataGridView>(f, "dataGridView1").RowCount);
+                Click(f, "btn_Print_Click");
+            }
+            f.Close();
+
+            string card;
+            using (var fs = File.OpenRead(Report("MeterialCard1_p.doc")))
+                card = new NPOI.XWPF.Extractor.XWPFWordExtractor(new NPOI.XWPF.UserModel.XWPFDocument(fs)).Text;
+            Assert.Contains(a, card);
+            Assert.Contains("W" + a, card);
+            Assert.DoesNotContain("C" + a, card);
+        }
+
         /// <summary>Every cell text of the first sheet of a workbook.</summary>
         static string CellTexts(string path)
         {
