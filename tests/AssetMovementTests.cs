@@ -32,9 +32,7 @@ namespace MiriZa.Tests
             if (Rows("select * from mis.Asset_YearSet where Budget_Year='" + Year + "'").Count == 0)
                 Exec("insert into mis.Asset_YearSet (Budget_Year,Chk) values ('" + Year + "',' ')");
             Logon();
-            if (Rows("select * from mis.AssetRunNo2 where BYear='" + LogonDatas.cBudgetYear + "'").Count == 0)
-                Exec("insert into mis.AssetRunNo2 (BYear) values ('" + LogonDatas.cBudgetYear + "')");
-            Exec("update mis.AssetRunNo2 set Req_No=isnull(Req_No,1),Req2_No=isnull(Req2_No,1),Tran_No=isnull(Tran_No,1),Tran2_No=isnull(Tran2_No,1),MA1_No=isnull(MA1_No,1),MA2_No=isnull(MA2_No,1)");
+            RunNumbers(LogonDatas.cBudgetYear);
         }
 
         /// <summary>The modal forms a test answered; disposed after the test, as Mono crashes finalizing them.</summary>

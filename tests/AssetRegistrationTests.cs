@@ -53,8 +53,7 @@ namespace MiriZa.Tests
                 "insert into mis.gf_Supplier (tax_no,supp_id,supp_name) values ('7700000000021','7700000000021','บริษัท ทดสอบ จำกัด')",
                 "insert into mis.Personal (P_Id,P_Name,F_Name,L_Name,Position,Chk) values ('7700000000031','นาย','ตรวจ','ทดสอบ','นักวิชาการพัสดุ',' '),('7700000000032','นาง','นับ','ทดสอบ','เจ้าพนักงานพัสดุ',' ')" })
                 Exec(sql);
-            if (Rows("select * from mis.AssetRunNo2 where BYear='" + BYear + "'").Count == 0)
-                Exec("insert into mis.AssetRunNo2 (BYear,Req_No,Req2_No,Req3_No,Req4_No,Tran_No,Tran2_No,MA1_No,MA2_No) values ('" + BYear + "',1,1,1,1,1,1,1,1)");
+            RunNumbers(BYear);
             AssetTypeTests.AddEquipmentType(Type1, "เครื่องคอมพิวเตอร์ทดสอบ", "77.10", 0);
         }
 

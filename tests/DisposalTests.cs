@@ -35,8 +35,7 @@ namespace MiriZa.Tests
             Exec("delete from mis.Asset1 where Asset_Id like 'TD-%'");
             foreach (string id in new[] { "TD-1", "TD-2" })
                 Exec("insert into mis.Asset1 (Asset_Id,Asset_Name,Regist_Date,Asset_Price,Asset_Num,VD_Total,Outof_Date,Outof_Remark,Outof_User) values ('" + id + "','โต๊ะ " + id + "','2560-01-05',1000,1,100,' ',' ',' ')");
-            if (Rows("select * from mis.AssetRunNo2").Count == 0)
-                Exec("insert into mis.AssetRunNo2 (Byear,AD1_No,AR1_No) values ('2570',0,0)");
+            RunNumbers("2570");
         }
 
         /// <summary>Records a sale of the two seeded assets through the disposal form.</summary>
