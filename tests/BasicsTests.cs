@@ -16,13 +16,15 @@ namespace MiriZa.Tests
         public void CommitteeMembersPickedThroughFormFind2AreSavedAndReadBack()
         {
             Logon();
-            Exec("insert into mis.Personal (P_Id,P_Name,F_Name,L_Name,Position,Chk) values ('3100000000011','นาย','สมชาย','ใจดี','นักวิชาการพัสดุ',' '),('3100000000012','นาง','สมศรี','มีสุข','เจ้าหน้าที่พัสดุ',' '),('3100000000013','นาย','ยกเลิก','แล้ว','พนักงาน','X')");
+            Exec("insert into mis.Personal (P_Id,P_Name,F_Name,L_Name,Position,Chk) values ('3100000000011','นาย','สมชาย','ใจดีพื้นฐาน','นักวิชาการพัสดุ',' '),('3100000000012','นาง','สมศรี','มีสุขพื้นฐาน','เจ้าหน้าที่พัสดุ',' '),('3100000000013','นาย','ยกเลิก','พื้นฐาน','พนักงาน','X')");
             var f = new Form_Board_Set1_Add1();
             f.Show();
             int listed = -1;
             using (new Dialogs(d =>
             {
                 if (!(d is FormFind2)) return false;
+                Text(d, "txt_Serach", "พื้นฐาน");
+                Click(d, "btn_Serach_Click");
                 var lv = Get<ListView>(d, "listView1");
                 listed = lv.Items.Count;
                 foreach (ListViewItem i in lv.Items) i.Selected = true;
@@ -34,7 +36,7 @@ namespace MiriZa.Tests
             }
             Assert.Equal(2, listed);
             var grid = Get<DataGridView>(f, "dataGridView1");
-            Assert.Equal("นายสมชาย  ใจดี", grid.Rows[0].Cells[1].Value);
+            Assert.Equal("นายสมชาย  ใจดีพื้นฐาน", grid.Rows[0].Cells[1].Value);
             Assert.Equal("3100000000012", grid.Rows[1].Cells[4].Value);
 
             Text(f, "txt_BGYear", "2570");

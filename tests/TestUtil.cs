@@ -111,7 +111,7 @@ namespace MiriZa.Tests
     public sealed class Dialogs : IDisposable
     {
         readonly Timer timer = new Timer { Interval = 50 };
-        readonly HashSet<Form> seen = new HashSet<Form>();
+        readonly HashSet<Form> seen = new HashSet<Form>(), answered = new HashSet<Form>();
         readonly Func<Form, bool> answer;
         public readonly List<string> Shown = new List<string>();
 
@@ -126,11 +126,14 @@ namespace MiriZa.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!f.Modal || !f.Visible || !seen.Add(f)) continue;
-                if (answer(f)) continue;
-                Shown.Add(f.Text + ": " + string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f) as string)));
-                f.Close();
+                if (!f.Modal || !f.Visible || answered.Contains(f)) continue;
+                if (seen.Add(f))
+                {
+                    if (answer(f)) { answered.Add(f); continue; }
+                    Shown.Add(f.Text + ": " + string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f) as string)));
+                }
+                f.Close(); // again on later ticks while it stays open (a close during its Load is lost)
             }
         }
 
