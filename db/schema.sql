@@ -916,7 +916,7 @@ create table mis.meterial (
   in_date char(10),
   item_count numeric,
   pgi_id varchar,
-  pgtype_id varchar,
+  pgtype_id char(14),
   pgtype_name varchar,
   supp_id varchar,
   unit_id varchar
@@ -939,7 +939,7 @@ create table mis.meterial_in (
   numl numeric,
   pbuytype_id varchar,
   pbuytype_name varchar,
-  pgtype_id varchar,
+  pgtype_id char(14),
   price numeric,
   refer_no varchar,
   regist_user varchar,

@@ -138,14 +138,14 @@ namespace MiriZa
                     // 107.00, and with quantity 3 the total is 321.00.
                     ds = dtmis.DataSetSelect("select a.*,' ' as rv_date2 from (select a.*,b.dep_name from (select a.*,b.unit_name from (select a.CutPaid_No,0 as item_no,a.Item,(a.Price+(a.Price*b.Vat_Rate/100)) as Price,a.Num,((a.Price+(a.Price*b.Vat_Rate/100))*a.Num) as Total,a.supp_id,b.dep_id,b.Act_Id,a.unit_id,' ' as AttFile1,' ' as AttFile2 from mis.gf_buy_item a left join mis.gf_buy_head b on a.CutPaid_No=b.CutPaid_No where b.chk not in ('x','X')  " +
                         "  and (b.PGI_ID like '213%' and b.PGI_ID<>'213200') " +
-                        " and a.CutPaid_No  in ('" + SqlQuote(aBuy1[0].ToString()) + "')) a left join mis.gf_Unit b on a.unit_id=b.unit_id ) a left join mis.Department b on a.dep_id=b.dep_id ) a left join mis.ActivityPaid2 b on a.CutPaid_No=b.CutPaid_No " +
+                        " and a.CutPaid_No  in ('" + aBuy1[0].ToString() + "')) a left join mis.gf_Unit b on a.unit_id=b.unit_id ) a left join mis.Department b on a.dep_id=b.dep_id ) a left join mis.ActivityPaid2 b on a.CutPaid_No=b.CutPaid_No " +
                         " order " + " by  a.CutPaid_No ");
                 }
                 else
                 {
                     ds = dtmis.DataSetSelect("select a.*,' ' as rv_date2 from (select a.*,b.dep_name from (select a.*,b.unit_name from (select a.CutPaid_No,0 as item_no,a.Item,(a.Price+(a.Price*b.Vat_Rate/100)) as Price,a.Num,((a.Price+(a.Price*b.Vat_Rate/100))*a.Num) as Total,a.supp_id,b.dep_id,b.Act_Id,a.unit_id,' ' as AttFile1,' ' as AttFile2 from mis.gf_buy_item a left join mis.gf_buy_head b on a.CutPaid_No=b.CutPaid_No where b.chk not in ('x','X')  " +
                         "  and (b.PGI_ID like '213%' and b.PGI_ID<>'213200') " +
-                        " and  b.Dep_id ='" + SqlQuote(LogonDatas.cUserDepartment) + "' " + " and a.CutPaid_No  in ('" + SqlQuote(aBuy1[0].ToString()) + "')) a left join mis.gf_Unit b on a.unit_id=b.unit_id ) a left join mis.Department b on a.dep_id=b.dep_id ) a left join mis.ActivityPaid2 b on a.CutPaid_No=b.CutPaid_No " +
+                        " and  b.Dep_id ='" + SqlQuote(LogonDatas.cUserDepartment) + "' " + " and a.CutPaid_No  in ('" + aBuy1[0].ToString() + "')) a left join mis.gf_Unit b on a.unit_id=b.unit_id ) a left join mis.Department b on a.dep_id=b.dep_id ) a left join mis.ActivityPaid2 b on a.CutPaid_No=b.CutPaid_No " +
                         " order " + " by  a.CutPaid_No ");
                 }
             }

@@ -78,7 +78,8 @@ namespace MiriZa.Tests
             var d = new Dialogs();
             using (d) Click(f, "btn_Ok_Click");
             Assert.True(f.getDatas().Count == 1, string.Join(" | ", d.Shown));
-            Assert.Equal("TM0001,วัสดุสำนักงานทดสอบ", f.getDatas()[0]);
+            // The code comes at the width of its char(14) column: receiving cuts 14 characters back out.
+            Assert.Equal("TM0001        ,วัสดุสำนักงานทดสอบ", f.getDatas()[0]);
             f.Dispose();
         }
 
@@ -145,6 +146,144 @@ namespace MiriZa.Tests
             Assert.Equal(new[] { "6.00", "4.00" }, rows.Select(r => r[3]));
             Assert.Equal("20.00", rows[1][4]);
             f.Dispose();
+        }
+
+        /// <summary>Department 00101, unit T01 and material type TM0001 the forms pick from.</summary>
+        static void Basics()
+        {
+            Exec("delete from mis.Department where Dep_Id='00101'");
+            Exec("insert into mis.Department (Dep_Id,Dep_Name) values ('00101','งานพัสดุ')");
+            Exec("delete from mis.gf_unit where unit_id='T01'");
+            Exec("insert into mis.gf_unit (unit_id,unit_name) values ('T01','ด้าม')");
+            Exec("delete from mis.Meterial where PGType_Id='TM0001'");
+            Exec("insert into mis.Meterial (PGType_Id,PGType_Name) values ('TM0001','วัสดุสำนักงานทดสอบ')");
+        }
+
+        /// <summary>Answers the pickers: every line of purchase TBUY1, type TM0001, unit T01.</summary>
+        static bool Pick(Form d)
+        {
+            if (d is frm_find_buy2)
+            {
+                foreach (ListViewItem i in Get<ListView>(d, "lv_result").Items) i.Checked = i.Text == "TBUY1";
+                Click(d, "btn_submit_Click");
+                return true;
+            }
+            if (d is frm_meterial_type || d is frm_Find_Unit)
+            {
+                foreach (ListViewItem i in Get<ListView>(d, "listView1").Items) i.Selected = i.Text.Trim() == "TM0001" || i.Text == "T01";
+                Click(d, "btn_Ok_Click");
+                return true;
+            }
+            return Yes(d);
+        }
+
+        [Fact]
+        public void Three_items_of_a_purchase_are_received_into_stock()
+        {
+            Logon(); Basics();
+            Exec("delete from mis.Meterial_In where CutPaid_No='TBUY1'");
+            Exec("delete from mis.gf_buy_item where CutPaid_No='TBUY1'");
+            Exec("delete from mis.gf_buy_head where CutPaid_No='TBUY1'");
+            Exec("insert into mis.gf_buy_head (CutPaid_No,dep_id,Act_Id,PGI_ID,Vat_Rate,chk,budget_year) values ('TBUY1','00101','A01','213100',7,' ','2570')");
+            for (int i = 1; i <= 3; i++)
+                Exec("insert into mis.gf_buy_item (CutPaid_No,Item,Price,Num,supp_id,unit_id) values ('TBUY1','ปากกา " + i + "',100," + i + ",'0105500000001','001')");
+
+            var f = new frm_meterial_in(); // as frm_meterial_item2's add button opens it
+            Call(f, "frm_meterial_in_Load", f, EventArgs.Empty);
+            using (new Dialogs(Pick)) Click(f, "btn_add_Click");
+            var g = Get<DataGridView>(f, "dataGridView1");
+            Assert.Equal(3, g.Rows.Count);
+            for (int r = 0; r < 3; r++)
+            {
+                Call(f, "dataGridView1_CellBeginEdit", g, new DataGridViewCellCancelEventArgs(8, r));
+                using (new Dialogs(Pick)) Call(f, "dataGridView1_CellMouseDoubleClick", g, new DataGridViewCellMouseEventArgs(8, r, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            }
+            using (new Dialogs(Pick)) Call(f, "dataGridView1_CellMouseDoubleClick", g, new DataGridViewCellMouseEventArgs(13, 2, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            using (new Dialogs(Pick)) Click(f, "bt_Save_Click");
+            f.Dispose();
+
+            var rows = Rows("select Item_Count,Price,Num,Total,Unit_id from mis.Meterial_In where CutPaid_No='TBUY1' and PGType_Id='TM0001' and dep_id='00101' order by Item_Count");
+            Assert.Equal(3, rows.Count);
+            Assert.Equal(107m, (decimal)rows[0]["Price"]);
+            Assert.Equal(321m, (decimal)rows[2]["Total"]);
+            Assert.Equal("T01", rows[2]["Unit_id"]);
+            var list = new frm_meterial_item2();
+            Call(list, "LoadsDatas", "TBUY1");
+            Assert.Equal(3, Get<ListView>(list, "listView1").Items.Count);
+            Assert.StartsWith("TM0001", Get<ListView>(list, "listView1").Items[0].SubItems[8].Text);
+            list.Dispose();
+        }
+
+        [Fact]
+        public void Year_end_stock_is_recorded_under_the_years_closing_number()
+        {
+            Logon(); Basics();
+            Exec("delete from mis.Meterial_In where CutPaid_No='70000000'");
+            var y = new frm_Budget_Year();
+            Text(y, "txt_Budget_Year", "2570");
+            string opened = null;
+            using (new Dialogs(d => { if (d is frm_meterial_in2) opened = Get<string>(d, "cutpaid_no"); return false; }))
+                Click(y, "btn_Ok_Click");
+            Assert.Equal("70000000", opened);
+            y.Dispose();
+
+            var f = new frm_meterial_in2_2(); // as frm_meterial_in2's add button opens it
+            f.SetDatas(opened);
+            f.Show();
+            var g = Get<DataGridView>(f, "dataGridView1");
+            Click(f, "btn_add_Click");
+            g.EndEdit();
+            var row = g.Rows[0];
+            row.Cells[3].Value = "ปากกาคงเหลือ";
+            row.Cells[4].Value = "5.00";
+            row.Cells[5].Value = "12";
+            row.Cells[6].Value = "60.00";
+            row.Cells[11].Value = "ด้าม,T01";
+            g.CurrentCell = row.Cells[7];
+            using (new Dialogs(Pick)) Click(f, "meterial_Click");
+            using (new Dialogs(Pick)) Click(f, "bt_Save_Click");
+            Assert.True(f.ChkOK);
+            f.Dispose();
+
+            var r = Rows("select * from mis.Meterial_In where CutPaid_No='70000000' and dep_id='00101'");
+            Assert.Equal(1, r.Count);
+            Assert.Equal("TM0001", r[0]["PGType_Id"].ToString().Trim());
+            Assert.Equal(60m, (decimal)r[0]["Total"]);
+            Assert.Equal("T01", r[0]["Unit_id"]);
+            var list = new frm_meterial_in2();
+            list.SetDatas("2570");
+            Call(list, "frm_meterial_in_Load", list, EventArgs.Empty);
+            Assert.Equal(1, Get<DataGridView>(list, "dataGridView1").Rows.Count);
+            list.Dispose();
+        }
+
+        /// <summary>
+        /// The year-end report (second button) carries into a year what was received up to
+        /// 30 September of the year before, less what was withdrawn up to that day.
+        /// </summary>
+        [Fact]
+        public void Stock_carried_into_a_year_is_received_less_withdrawn_before_it()
+        {
+            Logon(); Basics();
+            Exec("delete from mis.Meterial_In where CutPaid_No='TCAR1'");
+            Exec("delete from mis.Meterial_Out_I where MT_No='TCAROUT'");
+            Exec("delete from mis.Meterial_Out_H where MT_No='TCAROUT'");
+            Exec("insert into mis.Meterial_In (Date_Save,CutPaid_No,Item_Count,Item,Price,Num,Total,dep_id,Unit_id,NumL,PGType_Id,Chk) values ('2569-09-01','TCAR1',1,'แฟ้ม',5,10,50,'00101','T01',4,'TM0001',' ')");
+            Exec("insert into mis.Meterial_Out_H (MT_No,MT_Date,Chk) values ('TCAROUT','2569-09-15',' ')");
+            Exec("insert into mis.Meterial_Out_I (MT_No,MT_Count,CutPaid_No,Item_Count,Item,Price,NumL,Total,dep_id,Chk) values ('TCAROUT',1,'TCAR1',1,'แฟ้ม',5,4,20,'00101',' ')");
+            var f = new frm_meterial_in2_report();
+            Call(f, "frm_report_meterial_in2_Load", f, EventArgs.Empty);
+            Text(f, "txt_Year", "2570");
+            File.Delete(Report("MO_Meterial_p.xls"));
+            using (new Dialogs()) Click(f, "btn_Print2_Click");
+            f.Dispose();
+            using (var s = File.OpenRead(Report("MO_Meterial_p.xls")))
+            {
+                var sh = new HSSFWorkbook(s).GetSheet("Sheet1");
+                var line = Enumerable.Range(0, sh.LastRowNum + 1).Select(sh.GetRow).First(r => r?.GetCell(2)?.StringCellValue.Contains("(TCAR1)") == true);
+                Assert.Equal("6.00", line.GetCell(4).StringCellValue);
+                Assert.Equal("30.00", line.GetCell(6).StringCellValue);
+            }
         }
     }
 }
