@@ -36,7 +36,6 @@ create table mis.asset1 (
   astype_id varchar,
   budget_id varchar,
   budget_type_id varchar,
-  budgettype_name varchar,
   chk char(1),
   dep_id varchar,
   dep_name varchar,
@@ -497,7 +496,8 @@ create table mis.assetcal1 (
   vd_cal_amt numeric(15,2),
   vd_total_amt numeric(15,2),
   bal_amt numeric(15,2),
-  costperday numeric(15,2)
+  costperday numeric(15,2),
+  max_age numeric
 );
 
 create table mis.assetchecker1_head (
