@@ -14,7 +14,7 @@ using System.Resources;
 
 namespace MiriZa
 {
-    public class Form_AssetType : Form
+    public class Form_AssetType : Form, IAssetTypeForm
     {
         private ToolStrip toolStrip1;
         private ToolStripButton bt_Save;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace MiriZa
 {
-    public partial class Form_AssetTypeL : Form
+    public partial class Form_AssetTypeL : Form, IAssetTypeForm
     {
         /// <summary>
         /// Class id whose types are loaded in cbb_AssetType. Both class events compare against it,

@@ -32,6 +32,16 @@ namespace MiriZa
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
+		/// <summary>
+		/// The running-number column shown (No1 for equipment; Form_AssetTypeL_List shows No2).
+		/// </summary>
+		protected string cNoField = "No1";
+
+		/// <summary>The add/edit dialog of one type.</summary>
+		protected virtual IAssetTypeForm NewTypeForm()
+		{
+			return new Form_AssetType();
+		}
 
 		public Form_AssetType_List()
 		{
@@ -88,7 +98,7 @@ namespace MiriZa
 						+ ds2.Tables[0].Rows[i]["ASClass_Name"].ToString().Trim();
 					dataGridView1[2,i].Value = ds2.Tables[0].Rows[i]["ASType_Id"].ToString().Trim() + ", " 
 						+ ds2.Tables[0].Rows[i]["ASType_Name"].ToString().Trim();
-					dataGridView1[3,i].Value = ds2.Tables[0].Rows[i]["No1"].ToString().Trim();
+					dataGridView1[3,i].Value = ds2.Tables[0].Rows[i][cNoField].ToString().Trim();
 					dataGridView1[4,i].Value = ds2.Tables[0].Rows[i]["Max_Age"].ToString().Trim();
 					dataGridView1[5,i].Value = ds2.Tables[0].Rows[i]["DRate"].ToString().Trim();
 				}							
@@ -105,7 +115,7 @@ namespace MiriZa
 
 		private void btn_Add_Click(object sender, System.EventArgs e)
 		{
-			Form_AssetType fs1 = new Form_AssetType();
+			IAssetTypeForm fs1 = NewTypeForm();
 
 			fs1.ShowDialog(this);
 			// The dialog's data is read after it closes and before Dispose. An empty list leaves
@@ -130,7 +140,7 @@ namespace MiriZa
 			{
 				int li_where = dataGridView1.SelectedRows[0].Index;	
 			
-				Form_AssetType fs1 = new Form_AssetType();
+				IAssetTypeForm fs1 = NewTypeForm();
 				// Needs a comma in the cell. Without one, IndexOf gives -1 and Substring throws.
 				fs1.SetData(dataGridView1[1,li_where].Value.ToString().Substring(0,
                              dataGridView1[1,li_where].Value.ToString().IndexOf(',')).Trim(),
