@@ -156,7 +156,6 @@ create table mis.asset1_fac_item (
   asset_price numeric,
   attfile1 varchar,
   chk char(1),
-  dep_id varchar,
   facts_remark varchar,
   item_count numeric,
   regist_date char(10),

@@ -619,7 +619,7 @@ namespace MiriZa
 									if(fil.Field_Type.ToString()=="combo") {
 										if(this.Controls[j].Text.Trim().Length>=fil.Field_MinInputCount){
 											if(fil.Field_CharCase=="0"){
-												sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.Substring(0,fil.Field_Length));// ใช้ตัดข้อความ
+												sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.PadRight(fil.Field_Length).Substring(0,fil.Field_Length));// ใช้ตัดข้อความ
 											}
 											if(fil.Field_CharCase=="U"){
 												sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.Substring(0,fil.Field_Length).ToUpper());// ใช้ตัดข้อความ

@@ -426,9 +426,8 @@ namespace MiriZa
                 Word1.Replace("[Bid_AmountThai]", new BahtText().getBahtText(myFunctionA.getDouble(DsData.Tables[0].Rows[0]["Req_Price"].ToString().Trim()))); 
                 Word1.Replace("[Overpriced_Amount]", myFunctionA.getDouble(DsData.Tables[0].Rows[0]["Diff_Price"].ToString()).ToString("N2"));
 
-                // The first four characters are the year only when ChkDate returns the yyyy-MM-dd
-                // form, which happens when the stored text is dd/MM/yyyy.
-                Word1.Replace("[year]", ChkDate(DsData.Tables[0].Rows[0]["ASell2_Date"].ToString()).Substring(0,4));
+                // The stored date is yyyy-MM-dd, so its first four characters are the year.
+                Word1.Replace("[year]", DsData.Tables[0].Rows[0]["ASell2_Date"].ToString().Substring(0,4));
                 Word1.Replace("[comm_date]", new ThaiDate(ChkDate(DsData.Tables[0].Rows[0]["ASell2_Date"].ToString())).getLongThaiDate());
                
                 // The filled document is only shown in Word. It is not saved or printed from here.

@@ -161,8 +161,8 @@ namespace MiriZa
                     msWord.Replace("[Bid_Amount]", naga_Function.getDouble(dataSet.Tables[0].Rows[0]["Req_Price"].ToString()).ToString("N2"));
                     msWord.Replace("[Bid_AmountThai]", new wr_Lib1.ThaiFunction.BahtText().getBahtText(naga_Function.getDouble(dataSet.Tables[0].Rows[0]["Req_Price"].ToString().Trim())));
                     msWord.Replace("[Overpriced_Amount]", naga_Function.getDouble(dataSet.Tables[0].Rows[0]["Diff_Price"].ToString()).ToString("N2"));
-                    // [year] takes the first four characters of the ChkDate result.
-                    msWord.Replace("[year]", this.ChkDate(dataSet.Tables[0].Rows[0]["ASell2_Date"].ToString()).Substring(0, 4));
+                    // [year] takes the first four characters of the stored yyyy-MM-dd date.
+                    msWord.Replace("[year]", dataSet.Tables[0].Rows[0]["ASell2_Date"].ToString().Substring(0, 4));
                     msWord.Replace("[comm_date]", new wr_Lib1.ThaiFunction.ThaiDate(this.ChkDate(dataSet.Tables[0].Rows[0]["ASell2_Date"].ToString())).getLongThaiDate());
                     msWord.SetVisible(true);
                 }
