@@ -161,8 +161,8 @@ namespace MiriZa
                     msWord.Replace("[Bid_Amount]", naga_Function.getDouble(dataSet.Tables[0].Rows[0]["Req_Price"].ToString()).ToString("N2"));
                     msWord.Replace("[Bid_AmountThai]", new wr_Lib1.ThaiFunction.BahtText().getBahtText(naga_Function.getDouble(dataSet.Tables[0].Rows[0]["Req_Price"].ToString().Trim())));
                     msWord.Replace("[Overpriced_Amount]", naga_Function.getDouble(dataSet.Tables[0].Rows[0]["Diff_Price"].ToString()).ToString("N2"));
-                    // [year] takes the first four characters of the ChkDate result.
-                    msWord.Replace("[year]", this.ChkDate(dataSet.Tables[0].Rows[0]["ASell2_Date"].ToString()).Substring(0, 4));
+                    // [year] takes the first four characters of the stored yyyy-MM-dd date.
+                    msWord.Replace("[year]", dataSet.Tables[0].Rows[0]["ASell2_Date"].ToString().Substring(0, 4));
                     msWord.Replace("[comm_date]", new wr_Lib1.ThaiFunction.ThaiDate(this.ChkDate(dataSet.Tables[0].Rows[0]["ASell2_Date"].ToString())).getLongThaiDate());
                     msWord.SetVisible(true);
                 }
@@ -209,7 +209,7 @@ namespace MiriZa
             DataGridViewCellStyle gridViewCellStyle4 = new DataGridViewCellStyle();
             DataGridViewCellStyle gridViewCellStyle5 = new DataGridViewCellStyle();
             DataGridViewCellStyle gridViewCellStyle6 = new DataGridViewCellStyle();
-            ComponentResourceManager resourceManager = new ComponentResourceManager(typeof(Form_VCSellAsset2_List));
+            ComponentResourceManager resourceManager = new ComponentResourceManager(typeof(Form_VCSellAsset2)); // no resx of its own: the icon of the form it opens
             this.btn_Print = new Button();
             this.btn_Delete = new Button();
             this.btn_Edit = new Button();
