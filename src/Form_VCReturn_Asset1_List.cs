@@ -343,7 +343,7 @@ namespace MiriZa
             DataGridViewCellStyle style3 = new DataGridViewCellStyle();
             DataGridViewCellStyle style4 = new DataGridViewCellStyle();
             DataGridViewCellStyle style5 = new DataGridViewCellStyle();
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(Form_VCReturn_Asset1)); // no resx of its own: the icon of the form it opens
+            ComponentResourceManager manager = new ComponentResourceManager(typeof(Form_VCReturn_Asset1_List));
             this.dataGridView1 = new DataGridView();
             this.Column1 = new DataGridViewTextBoxColumn();
             this.Column2 = new DataGridViewTextBoxColumn();

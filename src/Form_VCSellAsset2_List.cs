@@ -209,7 +209,7 @@ namespace MiriZa
             DataGridViewCellStyle gridViewCellStyle4 = new DataGridViewCellStyle();
             DataGridViewCellStyle gridViewCellStyle5 = new DataGridViewCellStyle();
             DataGridViewCellStyle gridViewCellStyle6 = new DataGridViewCellStyle();
-            ComponentResourceManager resourceManager = new ComponentResourceManager(typeof(Form_VCSellAsset2)); // no resx of its own: the icon of the form it opens
+            ComponentResourceManager resourceManager = new ComponentResourceManager(typeof(Form_VCSellAsset2_List));
             this.btn_Print = new Button();
             this.btn_Delete = new Button();
             this.btn_Edit = new Button();
