@@ -1010,7 +1010,6 @@ create table mis.meterial_out_i (
   numl numeric,
   out_numl numeric,
   out_total numeric,
-  pgtype_id varchar,
   price numeric,
   total numeric,
   unit_id varchar
