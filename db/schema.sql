@@ -1009,7 +1009,6 @@ create table mis.meterial_out_i (
   numl numeric,
   out_numl numeric,
   out_total numeric,
-  pgtype_id varchar,
   price numeric,
   total numeric,
   unit_id varchar
