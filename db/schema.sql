@@ -756,13 +756,14 @@ create table mis.gf_buy_asset1 (
   asset_unit varchar,
   astype_id varchar,
   budget_type_id varchar,
+  budgettype_id varchar,
   cutpaid_no varchar,
   dep_id varchar,
   dep_name varchar,
   fund_id varchar,
   guarantee_detail varchar,
   guarantee_end_date char(10),
-  item_no varchar,
+  item_no integer,
   location_name varchar,
   refer_date char(10),
   refer_no varchar,
@@ -780,7 +781,7 @@ create table mis.gf_buy_asset2 (
   count_no numeric,
   cutpaid_no varchar,
   item_count numeric,
-  item_no varchar,
+  item_no integer,
   remark varchar,
   resv_no varchar,
   serial_no varchar
@@ -788,7 +789,7 @@ create table mis.gf_buy_asset2 (
 
 create table mis.gf_buy_checker (
   cutpaid_no varchar,
-  item_no varchar,
+  item_no integer,
   check_status char(1),
   remark varchar,
   post_date char(10),
@@ -811,14 +812,15 @@ create table mis.gf_buy_head (
   unit_name varchar,
   vat_rate numeric,
   buy_name1 varchar,
-  buy_rem1 varchar
+  buy_rem1 varchar,
+  pbuytype_id varchar
 );
 
 create table mis.gf_buy_item (
   cutpaid_no varchar,
   dep_id varchar,
   item varchar,
-  item_no varchar,
+  item_no integer,
   num numeric,
   pbuytype_id varchar,
   price numeric,
@@ -863,7 +865,9 @@ create table mis.gf_paid_gitem (
 create table mis.gf_po_head (
   asset_id varchar,
   cutpaid_no varchar,
-  resv_no varchar
+  resv_no varchar,
+  po_no varchar,
+  po_date char(10)
 );
 
 create table mis.gf_prodata (

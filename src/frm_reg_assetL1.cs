@@ -58,7 +58,7 @@ namespace MiriZa
             iReturn = 0;
             DataSet dataset1 = db_mis1.DataSetSelect("select a.*,b.Dep_Name,b.ASName,b.Remark,b.Chk from mis.AssetRunnoM2 a " +
                 " left join mis.AssetDepM b on a.Dep_Id=b.Dep_Id " +
-                "where a.BudgetType_Id='" + cbb_budget_id.Text.Trim().Substring(0, 1) + "' and a.Dep_Id='" + cDepId2 +
+                "where a.BYear='" + txt_budget_year.Text.Trim() + "' and a.BudgetType_Id='" + cbb_budget_id.Text.Trim().Substring(0, 1) + "' and a.Dep_Id='" + cDepId2 +
                 "' and a.ASType_Id='" + cbb_astype_id.Text.Substring(0, 13) + "'  order by  a.BYear desc ");
             if (dataset1.Tables.Count > 0 && dataset1.Tables[0].Rows.Count > 0)
             {
