@@ -16,9 +16,7 @@ namespace MiriZa.Tests
         /// Every enabled menu item of the main window opens its form (answered by closing it), and
         /// no item ends in an error window (the forms' own "no data" messages are answered too).
         /// Log Off, Exit and the updater leave this window; the guarantee report opens a window
-        /// only when a guarantee is due (StartTests); menuItem22's handler is empty. The four
-        /// building summaries (Form_Report_BDAsset1-4) draw only a chart, and Mono's chart control
-        /// throws NotImplementedException when they are created: they are left out here.
+        /// only when a guarantee is due (StartTests); menuItem22's handler is empty.
         /// </summary>
         [Fact]
         public void EveryMenuItemOpensItsForm()
@@ -27,9 +25,7 @@ namespace MiriZa.Tests
             var main = new frm_main();
             main.Show();
             var skip = new[] { "menuItem40ToolStripMenuItem", "menuItem41ToolStripMenuItem", "updateโปรแกรมลาสดToolStripMenuItem",
-                "รายงานสารสนเทศทแจงระยะเวลาประกนของทรพยสนไดToolStripMenuItem", "menuItem22ToolStripMenuItem",
-                "สรปสงกอสรางตามประเภทToolStripMenuItem", "สรปการไดมาของสงกอสรางตามปงบประมาณToolStripMenuItem",
-                "สรปการไดมาของสงกอสรางตามประเภทเงนToolStripMenuItem", "สรปการไดมาของพสดทกประเภทToolStripMenuItem" };
+                "รายงานสารสนเทศทแจงระยะเวลาประกนของทรพยสนไดToolStripMenuItem", "menuItem22ToolStripMenuItem" };
             var failures = new List<string>();
             foreach (var item in Leaves(Get<MenuStrip>(main, "menuStrip1").Items).Where(i => i.Enabled && i.Available && !skip.Contains(i.Name)))
             {
