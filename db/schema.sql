@@ -779,6 +779,7 @@ create table mis.gf_buy_asset2 (
   chk char(1),
   count_no numeric,
   cutpaid_no varchar,
+  detail varchar,
   item_count numeric,
   item_no integer,
   remark varchar,
