@@ -207,6 +207,9 @@ namespace MiriZa.Tests
             }
             TestUtil.Exec("delete from mis.Asset1 where Asset_Id like 'IMPT-%'");
 
+            // Mono's file dialog starts on the Desktop when the program's C:\MiriZa\ is missing, and
+            // refuses to open anything while that folder does not exist (a new machine has none).
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             var f = new Form_InportAsset1();
             try
