@@ -526,7 +526,7 @@ lst + ") ) and h_Chk not in ('x','X') \r\n) b on rtrim(a.Asset_Lot_No) = rtrim(b
                         }
                         aSum = aPrice * aNum;
                         aGrandTotal += aSum;
-                        w1.Replace("[regist_date]", dataGridView1.Rows[i].Cells[4].Value.ToString().Trim());
+                        w1.Replace("[regist_date]", dataGridView1.Rows[i].Cells[5].Value.ToString().Trim());
 
                         string sSN = "";
                         if (nRow >= 0)

@@ -122,7 +122,7 @@ namespace MiriZa.Tests
             Assert.Equal(2, Rows("select * from mis.Asset1_UsingSet where Req_No='" + no + "'").Count);
             Assert.Equal(2, Rows("select * from mis.Asset1 where Asset_Id in ('" + a + "','" + b + "') and Dep_Id='91002' and Location_Name='ห้อง 2'").Count);
             Assert.Equal(2, Rows("select * from mis.Asset1_Used where Asset_Id='" + a + "'").Count);
-            Assert.True(File.Exists(voucher));
+            Assert.Contains((int.Parse(Year) - 2) + "-01-15", NpoiText(voucher)); // [regist_date]
         }
 
         [Fact]
