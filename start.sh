@@ -4,4 +4,4 @@ set -euo pipefail
 cd "$(dirname "$0")"
 bash db/setup.sh
 [ -f src/bin/Debug/net48/MiriZa.exe ] || dotnet build src/MiriZa.csproj -nologo -v q
-MONO_IOMAP=all exec mono src/bin/Debug/net48/MiriZa.exe
+FONTCONFIG_FILE=$PWD/src/fonts.conf MONO_IOMAP=all exec mono src/bin/Debug/net48/MiriZa.exe

@@ -2,7 +2,7 @@
 // Mono ships only as an unimplemented stub (BeginInit, the collections' Add and SaveImage throw).
 // Only the members the building summaries (Form_Report_BDAsset1-4) use: the chart keeps its
 // areas, legends, titles and series with their points, and draws the first series as plain
-// columns, bars, a line or a pie. The styling properties (3D, grid, cursor, shadow, fonts) are
+// columns, bars, a line or a pie, repainting when the series or their points change. The styling properties (3D, grid, cursor, shadow, fonts) are
 // kept and not drawn. Printing has no device here: PrintPreview does nothing.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -23,8 +23,18 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string Name { get; set; } = "";
     }
 
+    /// <summary>A collection that tells its chart when an item is added, set, removed or cleared.</summary>
+    public class ChartElementCollection<T> : Collection<T>
+    {
+        internal Action Changed = delegate { };
+        protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Changed(); }
+        protected override void SetItem(int index, T item) { base.SetItem(index, item); Changed(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed(); }
+        protected override void ClearItems() { base.ClearItems(); Changed(); }
+    }
+
     /// <summary>A chart's areas, legends, titles or series, reached by index or by name.</summary>
-    public class ChartNamedElementCollection<T> : Collection<T> where T : ChartNamedElement
+    public class ChartNamedElementCollection<T> : ChartElementCollection<T> where T : ChartNamedElement
     {
         public T this[string name] => this.FirstOrDefault(e => e.Name == name)
             ?? throw new ArgumentException("No chart element named '" + name + "'.");
@@ -33,7 +43,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class ChartAreaCollection : ChartNamedElementCollection<ChartArea> { }
     public class LegendCollection : ChartNamedElementCollection<Legend> { }
     public class TitleCollection : ChartNamedElementCollection<Title> { }
-    public class SeriesCollection : ChartNamedElementCollection<Series> { }
+    public class SeriesCollection : ChartNamedElementCollection<Series>
+    {
+        protected override void InsertItem(int index, Series item) { item.Points.Changed = () => Changed(); base.InsertItem(index, item); }
+    }
 
     public class ChartArea : ChartNamedElement
     {
@@ -106,7 +119,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class DataPointCollection : Collection<DataPoint>
+    public class DataPointCollection : ChartElementCollection<DataPoint>
     {
         /// <summary>Adds a point labelled by x (its axis label when x is text); returns its index.</summary>
         public int AddXY(object xValue, double yValue)
@@ -153,6 +166,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             DoubleBuffered = true;
             ResizeRedraw = true;
             BackColor = Color.White;
+            Series.Changed = Invalidate; // the forms fill the series and never call Refresh
         }
 
         public void BeginInit() { }
