@@ -905,6 +905,9 @@ namespace MiriZa
 
         private void dataGridView1_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
+            // A row being added begins its first cell's edit before its cells are filled: no edit
+            // then, or the empty editor would write over the filled value when the edit ends.
+            if (dataGridView1[e.ColumnIndex, e.RowIndex].Value == null) { e.Cancel = true; return; }
             aData.Clear();
             nCol.Clear();
             nRow.Clear();

@@ -189,7 +189,7 @@ namespace MiriZa.Tests
                 Exec("insert into mis.gf_buy_item (CutPaid_No,Item,Price,Num,supp_id,unit_id) values ('TBUY1','ปากกา " + i + "',100," + i + ",'0105500000001','001')");
 
             var f = new frm_meterial_in(); // as frm_meterial_item2's add button opens it
-            Call(f, "frm_meterial_in_Load", f, EventArgs.Empty);
+            f.Show();
             using (new Dialogs(Pick)) Click(f, "btn_add_Click");
             var g = Get<DataGridView>(f, "dataGridView1");
             Assert.Equal(3, g.Rows.Count);
