@@ -49,7 +49,7 @@ create table mis.asset1 (
   max_age numeric,
   old_id varchar,
   outof_amount numeric,
-  outof_date char(10),
+  outof_date char(10) default ' ', -- blank: not written off
   outof_remark varchar,
   outof_user varchar,
   po_date char(10),
@@ -309,7 +309,7 @@ create table mis.asset2 (
   max_age numeric,
   old_id varchar,
   outof_amount numeric,
-  outof_date char(10),
+  outof_date char(10) default ' ', -- blank: not written off
   outof_remark varchar,
   outof_user varchar,
   po_date char(10),
@@ -618,7 +618,7 @@ create table mis.assetrunno2 (
   ad3_no integer,
   ar1_no integer,
   ar2_no integer,
-  byear varchar(4),
+  byear varchar(4) primary key,
   ma1_no integer,
   ma2_no integer,
   req2_no integer,
@@ -675,8 +675,7 @@ create table mis.assettype (
   asclass_id varchar,
   astype_id varchar,
   astype_name varchar,
-  budgettype_id varchar,
-  byear varchar
+  budgettype_id varchar
 );
 
 create table mis.assettypem (
@@ -1056,7 +1055,7 @@ create table mis.personal (
 );
 
 -- mis.asset2_1 is only read, with the columns of mis.asset2 (frm_Asset2_Report.cs).
-create table mis.asset2_1 (like mis.asset2);
+create table mis.asset2_1 (like mis.asset2 including defaults);
 
 -- Views the code reads; their definitions are not in the code, so they are built over the
 -- tables that hold the columns they show.

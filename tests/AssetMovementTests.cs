@@ -24,7 +24,7 @@ namespace MiriZa.Tests
             Setup();
         }
 
-        /// <summary>Two departments, an open budget year with its running numbers, and the logon.</summary>
+        /// <summary>Two departments, an open budget year and the logon.</summary>
         internal static void Setup()
         {
             Exec("delete from mis.Department where Dep_Id in ('91001','91002')");
@@ -32,7 +32,6 @@ namespace MiriZa.Tests
             if (Rows("select * from mis.Asset_YearSet where Budget_Year='" + Year + "'").Count == 0)
                 Exec("insert into mis.Asset_YearSet (Budget_Year,Chk) values ('" + Year + "',' ')");
             Logon();
-            RunNumbers(LogonDatas.cBudgetYear);
         }
 
         /// <summary>The modal forms a test answered; disposed after the test, as Mono crashes finalizing them.</summary>
@@ -60,8 +59,8 @@ namespace MiriZa.Tests
         {
             string id = "T9-" + DateTime.Now.ToString("HHmmss") + (++seq).ToString("000");
             Exec("insert into " + table + " (Asset_Id,Asset_Name,Asset_Detail,Asset_Price,Asset_Num,Regist_Date,Dep_Id,Dep_Name,SubDep_Name," +
-                 "Location_Name,Actor_Name,Budget_Id,Outof_Date,Outof_Amount,Used_Status,Refer_No,Asset_Lot_No,Max_Age) values ('" + id + "','" + name +
-                 "','S/N : X1',1500,1,'" + (int.Parse(Year) - 2) + "-01-15','91001','กองคลัง','งานพัสดุ','ห้องพัสดุ','นายเก็บ รักษา','1',' ',0,'1','R1','',5)");
+                 "Location_Name,Actor_Name,Budget_Id,Outof_Amount,Used_Status,Refer_No,Asset_Lot_No,Max_Age) values ('" + id + "','" + name +
+                 "','S/N : X1',1500,1,'" + (int.Parse(Year) - 2) + "-01-15','91001','กองคลัง','งานพัสดุ','ห้องพัสดุ','นายเก็บ รักษา','1',0,'1','R1','',5)");
             return id;
         }
 

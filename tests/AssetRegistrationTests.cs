@@ -53,7 +53,6 @@ namespace MiriZa.Tests
                 "insert into mis.gf_Supplier (tax_no,supp_id,supp_name) values ('7700000000021','7700000000021','บริษัท ทดสอบ จำกัด')",
                 "insert into mis.Personal (P_Id,P_Name,F_Name,L_Name,Position,Chk) values ('7700000000031','นาย','ตรวจ','ทดสอบ','นักวิชาการพัสดุ',' '),('7700000000032','นาง','นับ','ทดสอบ','เจ้าพนักงานพัสดุ',' ')" })
                 Exec(sql);
-            RunNumbers(BYear);
             AssetTypeTests.AddEquipmentType(Type1, "เครื่องคอมพิวเตอร์ทดสอบ", "77.10", 0);
         }
 

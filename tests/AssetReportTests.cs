@@ -32,12 +32,12 @@ namespace MiriZa.Tests
 
         /// <summary>Saves one equipment row as the register form would.</summary>
         internal static void Asset(string id, string cls, string type, double price, int num, string registDate, string dep,
-            string budget = "X", string outof = " ", string poDate = " ", string referDate = " ")
+            string budget = "X", string outof = null, string poDate = " ", string referDate = " ")
         {
             TestUtil.Exec("insert into mis.Asset1 (Asset_Id,Asset_Name,Asset_Detail,Asset_Price,Asset_Num,Asset_Unit,Regist_Date,Regist_Year,Max_Age,DRate," +
                 "Used_Status,Budget_Id,Dep_id,Dep_Name,ASClass_Id,ASType_Id,Asset_Lot_No,Location_Name,Outof_Date,PO_Date,Refer_Date,Last_Price,VD_PerYear,VD_Total,VD_Last_Cal) values ('" +
                 id + "','ทรัพย์ " + id + "','รายละเอียด'," + price + "," + num + ",'เครื่อง','" + registDate + "','" + (registDate.Trim().Length == 10 ? registDate.Substring(0, 4) : " ") + "',5,20,'1','" +
-                budget + "','" + dep + "','หน่วยทดสอบรายงาน','" + cls + "','" + type + "','L1','ห้อง 1','" + outof + "','" + poDate + "','" + referDate + "',0,0,0,' ')");
+                budget + "','" + dep + "','หน่วยทดสอบรายงาน','" + cls + "','" + type + "','L1','ห้อง 1'," + (outof == null ? "default" : "'" + outof + "'") + ",'" + poDate + "','" + referDate + "',0,0,0,' ')");
         }
 
         internal static ISheet Sheet(string file)

@@ -58,6 +58,18 @@ namespace MiriZa.Tests
             list.Close();
         }
 
+        /// <summary>Renames the type in the list's first row through its edit button.</summary>
+        static void Rename(Form_AssetType_List list, string name)
+        {
+            Get<DataGridView>(list, "dataGridView1").Rows[0].Selected = true;
+            using (new Dialogs(f => f is Form_AssetType || f is Form_AssetTypeL ? Later(f, () =>
+            {
+                Text(f, "txt_AssetType_Name", name);
+                Click(f, "bt_Save_Click");
+            }) : Yes(f)))
+                Click(list, "btn_Edit_Click");
+        }
+
         [Fact]
         public void Add_an_equipment_type_through_the_type_list()
         {
@@ -76,7 +88,9 @@ namespace MiriZa.Tests
             DataGridView g = Get<DataGridView>(list, "dataGridView1");
             Assert.Equal("7710-009-0001, เครื่องทดสอบ", g[2, 0].Value);
             Assert.Equal("4", g[3, 0].Value);
+            Rename(list, "เครื่องทดสอบแก้ไข");
             list.Close();
+            Assert.Equal("เครื่องทดสอบแก้ไข", Rows("select * from mis.AssetType where ASType_Id='7710-009-0001'")[0]["ASType_Name"].ToString().Trim());
         }
 
         [Fact]
@@ -98,9 +112,10 @@ namespace MiriZa.Tests
             Text(list, "txt_Serach", "7710-008");
             Click(list, "btn_Serach_Click");
             Assert.Equal("12", Get<DataGridView>(list, "dataGridView1")[3, 0].Value);
+            Rename(list, "วัสดุคงทนแก้ไข");
             list.Close();
 
-            Assert.Equal("วัสดุคงทนทดสอบ", Rows("select * from mis.AssetType where ASType_Id='7710-008-0001'")[0]["ASType_Name"].ToString().Trim());
+            Assert.Equal("วัสดุคงทนแก้ไข", Rows("select * from mis.AssetType where ASType_Id='7710-008-0001'")[0]["ASType_Name"].ToString().Trim());
             Assert.Equal(12, Convert.ToInt32(Rows("select * from mis.AssetRunNo where ASType_Id='7710-008-0001'")[0]["No2"]));
         }
 

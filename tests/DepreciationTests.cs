@@ -29,11 +29,11 @@ namespace MiriZa.Tests
 
         /// <summary>Saves an asset with its class's life and rate, as frm_reg_asset1 does.</summary>
         static void Asset(string id, string cls, int maxAge, double rate, double price, int num, string registDate, string dep,
-            string outof = " ", double lastPrice = 0, double perYear = 0, double total = 0, string lastCal = " ")
+            string outof = null, double lastPrice = 0, double perYear = 0, double total = 0, string lastCal = " ")
         {
             TestUtil.Exec("insert into mis.Asset1 (Asset_Id,Asset_Name,Asset_Price,Asset_Num,Regist_Date,Regist_Year,Max_Age,DRate,Budget_Id,Dep_id,ASClass_Id,ASType_Id," +
                 "Outof_Date,Last_Price,VD_PerYear,VD_Total,VD_Last_Cal) values ('" + id + "','ทรัพย์ " + id + "'," + price + "," + num + ",'" + registDate + "','" +
-                registDate.Substring(0, 4) + "'," + maxAge + "," + rate + ",'X','" + dep + "','" + cls + "',' ','" + outof + "'," + lastPrice + "," + perYear + "," + total + ",'" + lastCal + "')");
+                registDate.Substring(0, 4) + "'," + maxAge + "," + rate + ",'X','" + dep + "','" + cls + "',' '," + (outof == null ? "default" : "'" + outof + "'") + "," + lastPrice + "," + perYear + "," + total + ",'" + lastCal + "')");
         }
 
         static double[] Stored(string id)

@@ -34,8 +34,7 @@ namespace MiriZa.Tests
         {
             Exec("delete from mis.Asset1 where Asset_Id like 'TD-%'");
             foreach (string id in new[] { "TD-1", "TD-2" })
-                Exec("insert into mis.Asset1 (Asset_Id,Asset_Name,Regist_Date,Asset_Price,Asset_Num,VD_Total,Outof_Date,Outof_Remark,Outof_User) values ('" + id + "','โต๊ะ " + id + "','2560-01-05',1000,1,100,' ',' ',' ')");
-            RunNumbers("2570");
+                Exec("insert into mis.Asset1 (Asset_Id,Asset_Name,Regist_Date,Asset_Price,Asset_Num,VD_Total,Outof_Remark,Outof_User) values ('" + id + "','โต๊ะ " + id + "','2560-01-05',1000,1,100,' ',' ')");
         }
 
         /// <summary>Records a sale of the two seeded assets through the disposal form.</summary>

@@ -58,7 +58,6 @@ namespace MiriZa.Tests
                 "insert into mis.AssetTypeM (ASType_Id,ASType_Name) values ('" + Type + "','เก้าอี้ทดสอบ')",
                 "insert into mis.AssetRunNoM (ASClass_Id,ASType_Id,BYear) values ('78.10','" + Type + "','" + BYear + "')" })
                 Exec(sql);
-            RunNumbers(BYear);
         }
 
         /// <summary>A durable-material id: type-year, budget 8, department code-number.</summary>

@@ -32,8 +32,6 @@ namespace MiriZa.Tests
             Exec("delete from mis.Meterial_In where CutPaid_No='TMIN1'");
             for (int i = 1; i <= 3; i++)
                 Exec("insert into mis.Meterial_In (Date_Save,CutPaid_No,Item_Count,Item,Price,Num,Total,dep_id,Unit_id,NumL,PGType_Id,Chk) values ('2569-11-01','TMIN1'," + i + ",'กระดาษ " + i + "',5,10,50,'00101','001',0,'TM0001',' ')");
-            if (Rows("select * from mis.Meterial_RunNo").Count == 0)
-                Exec("insert into mis.Meterial_RunNo (Byear,RunNo1) values ('2570',0)");
         }
 
         /// <summary>Withdraws n of item 1, picked through frm_meterial_item.</summary>

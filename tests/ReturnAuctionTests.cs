@@ -35,12 +35,11 @@ namespace MiriZa.Tests
         static void Seed()
         {
             Logon();
-            RunNumbers("2570");
             Exec("delete from mis.Asset1_Fac_Item where Asset_Id like 'TR-%'; delete from mis.Asset1_Ret_Item where Asset_Id like 'TR-%'; delete from mis.Asset1 where Asset_Id like 'TR-%'");
             Exec("delete from mis.Department where Dep_Id='00101'; insert into mis.Department (Dep_Id,Dep_Name) values ('00101','งานพัสดุทดสอบ')");
             Exec("delete from mis.AssetUStatus where Used_Status='8'; insert into mis.AssetUStatus (Used_Status,Used_Status_Name) values ('8','ชำรุดทดสอบ')");
             foreach (string id in new[] { "TR-1", "TR-2" })
-                Exec("insert into mis.Asset1 (Asset_Id,Asset_Name,Asset_Detail,Regist_Date,Asset_Price,Asset_Num,Used_Status,Dep_Id,Outof_Date) values ('" + id + "','เก้าอี้ " + id + "','สีดำ','2560-01-05',1500,1,'8','00101',' ')");
+                Exec("insert into mis.Asset1 (Asset_Id,Asset_Name,Asset_Detail,Regist_Date,Asset_Price,Asset_Num,Used_Status,Dep_Id) values ('" + id + "','เก้าอี้ " + id + "','สีดำ','2560-01-05',1500,1,'8','00101')");
         }
 
         /// <summary>Checks every asset the picker finds for the word and presses OK.</summary>
@@ -201,7 +200,6 @@ namespace MiriZa.Tests
         public void An_auction_winner_is_recorded_for_a_disposal_and_the_announcement_printed()
         {
             Logon();
-            RunNumbers("2570");
             Exec("delete from mis.Asset1_SellOut2_Head where ADisp_No='70AD9901'; delete from mis.Asset1_Dispose_Head where ADisp_No='70AD9901'");
             Exec("insert into mis.Asset1_Dispose_Head (ADisp_No,ADisp_Date,Total_Amount,Chk) values ('70AD9901','2570-03-15',2000,' ')");
             Exec("delete from mis.gf_Supplier where Tax_No='1234567890123'; insert into mis.gf_Supplier (Tax_No,Supp_Name,Supp_Address) values ('1234567890123','ร้านผู้ชนะทดสอบ','1 ถนนทดสอบ')");

@@ -79,17 +79,6 @@ namespace MiriZa.Tests
             LogonDatas.cBudgetYear = new ProjectPublicDatas().getBudgetYear();
         }
 
-        /// <summary>
-        /// The year's running-number row of mis.AssetRunNo2 (Form_Asset_AS_Runno2 keeps it), with
-        /// every counter set, so the forms that number their documents can run.
-        /// </summary>
-        public static void RunNumbers(string year)
-        {
-            if (Rows("select * from mis.AssetRunNo2 where BYear='" + year + "'").Count == 0)
-                Exec("insert into mis.AssetRunNo2 (BYear) values ('" + year + "')");
-            Exec("update mis.AssetRunNo2 set " + string.Join(",", "Req_No Req2_No Req3_No Req4_No Tran_No Tran2_No MA1_No MA2_No AD1_No AD2_No AD3_No AR1_No AR2_No".Split(' ').Select(c => c + "=isnull(" + c + ",1)")));
-        }
-
         public static DataRowCollection Rows(string sql)
         {
             DataSet ds = new DB_MIS1().DataSetSelect(sql);
