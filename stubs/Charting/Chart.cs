@@ -2,8 +2,9 @@
 // Mono ships only as an unimplemented stub (BeginInit, the collections' Add and SaveImage throw).
 // Only the members the building summaries (Form_Report_BDAsset1-4) use: the chart keeps its
 // areas, legends, titles and series with their points, and draws the first series as plain
-// columns, bars, a line or a pie, repainting when the series or their points change. The styling properties (3D, grid, cursor, shadow, fonts) are
-// kept and not drawn. Printing has no device here: PrintPreview does nothing.
+// columns, bars, a line or a pie, repainting when the series or their points change. The
+// styling properties (3D, grid, cursor, shadow, fonts) are kept and not drawn. Printing has no
+// device here: PrintPreview does nothing.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
