@@ -1069,8 +1069,8 @@ public partial class Form_Meterial_Report1 : Form
     }
 
     /// <summary>
-    /// Receipt card for one type, written into template MT_Report9. Used quantity is set to 0 for
-    /// every row, so the balance column always equals Num and the used column shows '0'.
+    /// Receipt card for one type, written into template MT_Report9. Used quantity is the row's
+    /// NumL, and the balance column is Num - NumL.
     /// </summary>
     public void Print8()
     {
@@ -1157,7 +1157,7 @@ public partial class Form_Meterial_Report1 : Form
                     xNum = Monster.getDouble(Fds.Tables[0].Rows[i]["Num"].ToString().Trim());
                     xTotal = Monster.getDouble(Fds.Tables[0].Rows[i]["Total"].ToString().Trim());
                     xPrice = xTotal / xNum;
-                    xUsed = 0;
+                    xUsed = Monster.getDouble(Fds.Tables[0].Rows[i]["NumL"].ToString().Trim());
                     xUsedTotal = xUsed * xPrice;
                     xBalance = xNum - xUsed;
                     xBalanceTotal = xTotal - xUsedTotal;

@@ -963,7 +963,7 @@ namespace MiriZa
                         MessageBox.Show(this, "คุณใส่วันที่รับเข้าไม่ครบถ้วนนะครับ! กรุณาตรวจสอบด้วยครับ", "แจ้งเตือน");
                         return;
                     }
-                    if (dataGridView1.Rows[t].Cells[7].Value.ToString().Trim().Length == 0)
+                    if (dataGridView1.Rows[t].Cells[8].Value.ToString().Trim().Length == 0)
                     {
                         MessageBox.Show(this, "คุณยังใส่ประเภทวัสดุไม่ครบครับ!", "แจ้งเตือน");
                         return;
@@ -997,8 +997,8 @@ namespace MiriZa
                             gGenSQL.AddField("supp_id", dataGridView1.Rows[t].Cells[10].Value.ToString());
                             // dep_id and sub_dep_id keep the first five characters of column 11,
                             // and PGType_Id keeps the first fourteen of column 8, which holds
-                            // "id,name". A shorter cell throws here, and the exception is not
-                            // caught.
+                            // "id,name". A type left blank is stopped by the check above; any
+                            // other shorter cell throws here, and the exception is not caught.
                             gGenSQL.AddField("dep_id", dataGridView1.Rows[t].Cells[11].Value.ToString().Substring(0, 5));
                             gGenSQL.AddField("Act_Id", dataGridView1.Rows[t].Cells[12].Value.ToString());
                             gGenSQL.AddField("Unit_id", dataGridView1.Rows[t].Cells[13].Value.ToString());

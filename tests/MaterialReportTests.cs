@@ -146,7 +146,7 @@ namespace MiriZa.Tests
                     case 8:
                         Assert.Equal("หมายเลขพัสดุ TM0002", Cell(sh, 3, 5));
                         l = Line(sh, 2, "TMR1");
-                        Assert.Equal(new[] { "1", "5", "10", "0", "10" }, l.Skip(2).Take(5));
+                        Assert.Equal(new[] { "1", "5", "10", "4", "6" }, l.Skip(2).Take(5));
                         break;
                     case 9:
                         l = Line(sh, 3, "กระดาษ A4");

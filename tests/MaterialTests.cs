@@ -193,6 +193,13 @@ namespace MiriZa.Tests
             Assert.Equal(3, g.Rows.Count);
             for (int r = 0; r < 3; r++)
             {
+                if (r == 2)
+                {
+                    var d = new Dialogs(Pick); // the third line has no type yet
+                    using (d) Click(f, "bt_Save_Click");
+                    Assert.Contains(d.Shown, x => x.Contains("คุณยังใส่ประเภทวัสดุไม่ครบครับ!"));
+                    Assert.Empty(Rows("select * from mis.Meterial_In where CutPaid_No='TBUY1'"));
+                }
                 Call(f, "dataGridView1_CellBeginEdit", g, new DataGridViewCellCancelEventArgs(8, r));
                 using (new Dialogs(Pick)) Call(f, "dataGridView1_CellMouseDoubleClick", g, new DataGridViewCellMouseEventArgs(8, r, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
             }
