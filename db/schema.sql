@@ -1007,7 +1007,7 @@ create table mis.meterial_out_i (
   inc_out_total numeric,
   item varchar,
   item_count numeric,
-  mt_count numeric,
+  mt_count serial, -- no form writes it: the line's number, given by the database
   mt_no varchar,
   num numeric,
   numl numeric,

@@ -30,7 +30,7 @@ load() { # database, files...
 }
 if [ "$(psql_pg "-d mis1 -c \"select to_regclass('mis.gf_operator') is not null\"")" != t ]; then
   load mis1 compat.sql schema.sql seed.sql
-  psql_pg "-d mis1 -c \"alter schema mis owner to miriza; grant all on all tables in schema mis to miriza\""
+  psql_pg "-d mis1 -c \"alter schema mis owner to miriza; grant all on all tables in schema mis to miriza; grant all on all sequences in schema mis to miriza\""
   echo "mis1 loaded"
 fi
 if [ "$(psql_pg "-d eprocurement -c \"select to_regclass('public.runno') is not null\"")" != t ]; then

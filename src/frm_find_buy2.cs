@@ -8,8 +8,9 @@ using System.Collections;
 namespace MiriZa
 {
     /// <summary>
-    /// Multi-select dialog that lists purchase line items not yet received into stock. Call
-    /// SetDatas(3) before showing it, or no query runs.
+    /// Multi-select dialog that lists purchase line items (SetDatas(3)) or withdrawal-voucher
+    /// lines (SetDatas(4)) not yet received into stock. Call SetDatas before showing it, or no
+    /// query runs.
     /// </summary>
     public class frm_find_buy2 : System.Windows.Forms.Form
     {
@@ -55,7 +56,7 @@ namespace MiriZa
         /////////////////////////////////////////////
         private void frm_find_buy1_Load(object sender, System.EventArgs e)
         {
-            if ((set == 3))
+            if ((set == 3) || (set == 4))
             {
                 this.Text = "ค้นหารายการวัสดุ";
             }
@@ -85,8 +86,8 @@ namespace MiriZa
             // is matched with LIKE 'key%', so it finds purchase numbers that start with the key.
             string cSafeKey = cKey.Replace("'", "''");
             string cSafeDep = (LogonDatas.cUserDepartment ?? "").Replace("'", "''");
-            // Only set 3 runs a query. For any other value, ds stays the empty DataSet created
-            // above.
+            // Only sets 3 and 4 run a query. For any other value, ds stays the empty DataSet
+            // created above.
             if ((((cKey.Trim().Length > 0) && (set == 3))))
             {
                 // Department "00000" sees every department. Any other user gets an extra Dep_id
@@ -114,6 +115,21 @@ namespace MiriZa
                     ds = db.DataSetSelect("select  c.*,d.Item_Count  from(select a.CutPaid_No,a.Item,(a.Price+(a.Price*b.Vat_Rate/100)) as Price,a.Num,((a.Price+(a.Price*b.Vat_Rate/100))*a.Num) as Total,a.supp_id,b.dep_id,b.Act_Id,a.unit_id from mis.gf_buy_item a left join mis.gf_buy_head b on a.CutPaid_No=b.CutPaid_No where b.chk not in ('x','X') and b.PGI_ID like '213%'  and  b.Dep_id ='" + cSafeDep + "' ) c  left join (select *  from mis.Meterial_In  where  Chk  not  in ('x','X') )  d  on  c.CutPaid_No = d.CutPaid_No    where d.Item_Count  is null");
                 }
             }
+            else if (set == 4)
+            {
+                // Lines of withdrawal vouchers that are not voided and that no receipt (Meterial_In
+                // row outside chk x/X) has taken in under the voucher number yet. The voucher
+                // number comes as CutPaid_No and the quantity issued (NumL) as Num, so the list
+                // below fills both sets alike. The key is matched here, not in the SQL: voucher
+                // numbers that start with it.
+                ds = db.DataSetSelect("select a.MT_No as CutPaid_No,a.Item,a.Price,a.NumL as Num,a.Total,' ' as supp_id,a.dep_id,' ' as act_id,a.unit_id from mis.Meterial_Out_I a left join mis.Meterial_Out_H b on a.MT_No=b.MT_No where a.Chk not in ('x','X') and b.Chk not in ('x','X') and not exists (select 1 from mis.Meterial_In d where d.Chk not in ('x','X') and d.CutPaid_No=a.MT_No) order by a.MT_No,a.MT_Count");
+                if (ds.Tables.Count > 0)
+                {
+                    foreach (DataRow r in ds.Tables[0].Select())
+                        if (!r["CutPaid_No"].ToString().StartsWith(cKey, StringComparison.Ordinal)) r.Delete();
+                    ds.AcceptChanges();
+                }
+            }
 
             if (wr_CheckDataSet.HaveDatas(ds))
             {
@@ -125,7 +141,7 @@ namespace MiriZa
                     nPrice = wr_Double.Val(ds.Tables[0].Rows[ix]["Price"].ToString());
                     nNum = wr_Double.Val(ds.Tables[0].Rows[ix]["Num"].ToString());
                     nTotal = wr_Double.Val(ds.Tables[0].Rows[ix]["Total"].ToString());
-                    if ((set == 3))
+                    if ((set == 3) || (set == 4))
                     {
                         // Checkboxes are switched on only when rows arrive, because multi-select
                         // depends on them.

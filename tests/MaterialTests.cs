@@ -219,6 +219,39 @@ namespace MiriZa.Tests
             list.Dispose();
         }
 
+        /// <summary>
+        /// A withdrawal voucher's line is received into the department's stock from
+        /// frm_meterial_in's voucher button, under the voucher number, and is not offered again.
+        /// </summary>
+        [Fact]
+        public void A_withdrawal_voucher_is_received_into_stock_once()
+        {
+            Logon(); Basics(); Receive();
+            string no = Withdraw(4);
+            var f = new frm_meterial_in();
+            f.Show();
+            using (new Dialogs(d =>
+            {
+                if (!(d is frm_find_buy2)) return false;
+                foreach (ListViewItem i in Get<ListView>(d, "lv_result").Items) i.Checked = i.Text == no;
+                Click(d, "btn_submit_Click");
+                return true;
+            }))
+                Click(f, "btn_add2_Click");
+            var g = Get<DataGridView>(f, "dataGridView1");
+            Assert.Equal(new object[] { no, "1", "4.00" }, new[] { g[1, 0].Value, g[2, 0].Value, g[6, 0].Value });
+            using (new Dialogs(Yes)) Click(f, "bt_Save_Click");
+            f.Dispose();
+            var r = Rows("select Num,PGType_Id,dep_id from mis.Meterial_In where CutPaid_No='" + no + "' and Item_Count=1");
+            Assert.Equal(new object[] { 4m, "TM0001", "00101" }, new[] { r[0][0], r[0][1].ToString().Trim(), r[0][2] });
+
+            var pick = new frm_find_buy2();
+            pick.SetDatas(4);
+            using (new Dialogs()) Call(pick, "LoadDatas", no);
+            Assert.Empty(Get<ListView>(pick, "lv_result").Items);
+            pick.Dispose();
+        }
+
         [Fact]
         public void Year_end_stock_is_recorded_under_the_years_closing_number()
         {
