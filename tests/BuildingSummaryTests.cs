@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using NPOI.HSSF.UserModel;
 using Xunit;
 using static MiriZa.Tests.TestUtil;
 
@@ -25,10 +27,10 @@ namespace MiriZa.Tests
                 "insert into mis.AssetClass (ASClass_Id,ASClass_Name) values ('01.00','อาคารทดสอบ'),('03.10','ถนนทดสอบ'),('05.00','ครุภัณฑ์ทดสอบ')",
                 "insert into mis.Asset_BudgetType (BudgetType_Id,BudgetType_Name,Chk) values ('K','เงินงบประมาณ',' '),('L','เงินรายได้',' ')",
                 // CH4 is written off and CH5 is no building: only Form_Report_BDAsset4 counts CH5.
-                "insert into mis.Asset1 (Asset_Id,Asset_Name,ASClass_Id,Regist_Year,Budget_Id,Asset_Price,Asset_Num,Dep_Id,Outof_Date) values " +
-                "('CH1','อาคารเรียน','01.00','2560','K',1000,2,'T9CH1',null),('CH2','โรงจอดรถ','01.00','2561','L',500,1,'T9CH1',' ')," +
-                "('CH3','ถนนภายใน','03.10','2561','K',300,3,'T9CH1',' '),('CH4','อาคารเก่า','01.00','2561','K',9999,1,'T9CH1','2562-01-01')," +
-                "('CH5','โต๊ะ','05.00','2561','L',100,1,'T9CH1',' ')" })
+                "insert into mis.Asset1 (Asset_Id,Asset_Name,ASClass_Id,Regist_Year,Regist_Date,Budget_Id,Asset_Price,Asset_Num,Dep_Id,Outof_Date) values " +
+                "('CH1','อาคารเรียน','01.00','2560','2560-05-01','K',1000,2,'T9CH1',null),('CH2','โรงจอดรถ','01.00','2561','2561-03-01','L',500,1,'T9CH1',' ')," +
+                "('CH3','ถนนภายใน','03.10','2561','2561-06-01','K',300,3,'T9CH1',' '),('CH4','อาคารเก่า','01.00','2561','2561-02-01','K',9999,1,'T9CH1','2562-01-01')," +
+                "('CH5','โต๊ะ','05.00','2561','2561-04-01','L',100,1,'T9CH1',' ')" })
                 Exec(sql);
         }
 
@@ -68,6 +70,42 @@ namespace MiriZa.Tests
         {
             Assert.Equal(new[] { "อาคารทดสอบ=500", "ถนนทดสอบ=900", "ครุภัณฑ์ทดสอบ=100" },
                 Show(new Form_Report_BDAsset4(), "Form_Report_BDAsset4_Load", f => { Text(f, "txt_Year1", "2561"); Text(f, "txt_Year2", "2561"); }));
+        }
+
+        /// <summary>
+        /// รายงานสรุปการได้มาของสิ่งก่อสร้าง (Form_Asset_BReport1): the lines per class of a budget
+        /// year, of one budget type, of a period; no year and no dates only warns.
+        /// </summary>
+        [Fact]
+        public void AcquisitionsReportByYearTypeAndPeriod()
+        {
+            string file = new ProjectPublicDatas().getPathReport() + "AS_BReport1_p.xls";
+            Func<Action<Form>, string[]> print = set =>
+            {
+                File.Delete(file);
+                var f = new Form_Asset_BReport1();
+                f.Show();
+                set(f);
+                var d = new Dialogs();
+                using (d) Click(f, "btn_Print1_Click");
+                f.Close();
+                if (!File.Exists(file)) return d.Shown.ToArray();
+                using (var s = File.OpenRead(file))
+                {
+                    var sh = new HSSFWorkbook(s).GetSheet("Sheet1");
+                    return Enumerable.Range(4, sh.LastRowNum - 3).Select(r => string.Join("|", sh.GetRow(r).Cells)).ToArray();
+                }
+            };
+            string[] year = print(f => Text(f, "txt_Budget_Year", "2561"));
+            Assert.Equal(new[] { "01.00|อาคารทดสอบ|1|500.00", "03.10|ถนนทดสอบ|1|900.00", "รวม|2|1,400.00" }, year);
+            Assert.Equal(new[] { "03.10|ถนนทดสอบ|1|900.00", "รวม|1|900.00" }, print(f =>
+            {
+                Text(f, "txt_Budget_Year", "2561");
+                ComboBox budget = Get<ComboBox>(f, "cbb_budget_id");
+                budget.SelectedItem = budget.Items.Cast<string>().Single(i => i.StartsWith("K,"));
+            }));
+            Assert.Equal(year, print(f => { Text(f, "txt_Budget_Year", ""); Text(f, "mtb_Start_Date", "01/01/2561"); Text(f, "mtb_Stop_Date", "31/12/2561"); }));
+            Assert.Contains(print(f => Text(f, "txt_Budget_Year", "")), x => x.Contains("กรุณาใส่ปีงบประมาณ"));
         }
     }
 }
