@@ -787,7 +787,7 @@ namespace MiriZa
                 // clause, so slip lines with no Meterial_In row matching on CutPaid_No and
                 // Item_Count drop out. Rows come ordered by MT_No, then MT_Count.
                 ds = dtmis.DataSetSelect("select a.*,b.PGType_Name from (select a.*,b.PGType_Id from (select a.*,b.dep_name from (select a.*,b.unit_name,'" + SqlQuote(LogonDatas.cUserDepartment) + "' as dep_id2 from (select b.VC_Name,b.VC_Dep,b.MT_Date,b.Chk as h_Chk,a.* from " +
-                " (select * from mis.Meterial_Out_I where chk not in ('x','X') and MT_No in ('" + SqlQuote(aBuy1[0].ToString()) + "') ) a " +
+                " (select * from mis.Meterial_Out_I where chk not in ('x','X') and MT_No in ('" + aBuy1[0].ToString() + "') ) a " +
                 " left join mis.Meterial_Out_H " +
                 " b on a.MT_No=b.MT_No where b.chk not in ('x','X') ) a left join mis.gf_Unit b on a.unit_id=b.unit_id) a left join mis.Department b on a.dep_id2=b.dep_id) a left join mis.Meterial_In b on a.CutPaid_No=b.CutPaid_No and a.Item_Count=b.Item_Count where b.chk not in ('x','X')) a left join mis.Meterial b on a.PGType_Id=b.PGType_Id order by a.MT_No,a.MT_Count ");
             }

@@ -228,27 +228,29 @@ namespace MiriZa.Tests
         {
             Logon(); Basics(); Receive();
             string no = Withdraw(4);
+            Exec("update mis.Meterial_In set NumL=0 where CutPaid_No='TMIN1'"); // a second voucher from the full stock
+            string no2 = Withdraw(2);
             var f = new frm_meterial_in();
             f.Show();
             using (new Dialogs(d =>
             {
                 if (!(d is frm_find_buy2)) return false;
-                foreach (ListViewItem i in Get<ListView>(d, "lv_result").Items) i.Checked = i.Text == no;
+                foreach (ListViewItem i in Get<ListView>(d, "lv_result").Items) i.Checked = i.Text == no || i.Text == no2;
                 Click(d, "btn_submit_Click");
                 return true;
             }))
                 Click(f, "btn_add2_Click");
             var g = Get<DataGridView>(f, "dataGridView1");
-            Assert.Equal(new object[] { no, "1", "4.00" }, new[] { g[1, 0].Value, g[2, 0].Value, g[6, 0].Value });
+            Assert.Equal(new object[] { no, "4.00", no2, "2.00" }, new[] { g[1, 0].Value, g[6, 0].Value, g[1, 1].Value, g[6, 1].Value });
             using (new Dialogs(Yes)) Click(f, "bt_Save_Click");
             f.Dispose();
-            var r = Rows("select Num,PGType_Id,dep_id from mis.Meterial_In where CutPaid_No='" + no + "' and Item_Count=1");
+            var r = Rows("select Num,PGType_Id,dep_id from mis.Meterial_In where CutPaid_No='" + no + "'");
             Assert.Equal(new object[] { 4m, "TM0001", "00101" }, new[] { r[0][0], r[0][1].ToString().Trim(), r[0][2] });
 
             var pick = new frm_find_buy2();
             pick.SetDatas(4);
-            using (new Dialogs()) Call(pick, "LoadDatas", no);
-            Assert.Empty(Get<ListView>(pick, "lv_result").Items);
+            using (new Dialogs()) Call(pick, "LoadDatas", "");
+            Assert.DoesNotContain(Get<ListView>(pick, "lv_result").Items.Cast<ListViewItem>(), i => i.Text == no || i.Text == no2);
             pick.Dispose();
         }
 
