@@ -27,10 +27,11 @@ namespace MiriZa.Tests
                 "insert into mis.AssetClass (ASClass_Id,ASClass_Name) values ('01.00','อาคารทดสอบ'),('03.10','ถนนทดสอบ'),('05.00','ครุภัณฑ์ทดสอบ')",
                 "insert into mis.Asset_BudgetType (BudgetType_Id,BudgetType_Name,Chk) values ('K','เงินงบประมาณ',' '),('L','เงินรายได้',' ')",
                 // CH4 is written off and CH5 is no building: only Form_Report_BDAsset4 counts CH5.
+                // Registration dates come after 30/09/2566, the day DepreciationTests compute to.
                 "insert into mis.Asset1 (Asset_Id,Asset_Name,ASClass_Id,Regist_Year,Regist_Date,Budget_Id,Asset_Price,Asset_Num,Dep_Id,Outof_Date) values " +
-                "('CH1','อาคารเรียน','01.00','2560','2560-05-01','K',1000,2,'T9CH1',null),('CH2','โรงจอดรถ','01.00','2561','2561-03-01','L',500,1,'T9CH1',' ')," +
-                "('CH3','ถนนภายใน','03.10','2561','2561-06-01','K',300,3,'T9CH1',' '),('CH4','อาคารเก่า','01.00','2561','2561-02-01','K',9999,1,'T9CH1','2562-01-01')," +
-                "('CH5','โต๊ะ','05.00','2561','2561-04-01','L',100,1,'T9CH1',' ')" })
+                "('CH1','อาคารเรียน','01.00','2560',null,'K',1000,2,'T9CH1',null),('CH2','โรงจอดรถ','01.00','2561','2568-03-01','L',500,1,'T9CH1',' ')," +
+                "('CH3','ถนนภายใน','03.10','2561','2568-06-01','K',300,3,'T9CH1',' '),('CH4','อาคารเก่า','01.00','2561','2568-02-01','K',9999,1,'T9CH1','2562-01-01')," +
+                "('CH5','โต๊ะ','05.00','2561','2568-04-01','L',100,1,'T9CH1',' ')" })
                 Exec(sql);
         }
 
@@ -104,7 +105,7 @@ namespace MiriZa.Tests
                 ComboBox budget = Get<ComboBox>(f, "cbb_budget_id");
                 budget.SelectedItem = budget.Items.Cast<string>().Single(i => i.StartsWith("K,"));
             }));
-            Assert.Equal(year, print(f => { Text(f, "txt_Budget_Year", ""); Text(f, "mtb_Start_Date", "01/01/2561"); Text(f, "mtb_Stop_Date", "31/12/2561"); }));
+            Assert.Equal(year, print(f => { Text(f, "txt_Budget_Year", ""); Text(f, "mtb_Start_Date", "01/01/2568"); Text(f, "mtb_Stop_Date", "31/12/2568"); }));
             Assert.Contains(print(f => Text(f, "txt_Budget_Year", "")), x => x.Contains("กรุณาใส่ปีงบประมาณ"));
         }
     }
