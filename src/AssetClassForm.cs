@@ -293,6 +293,7 @@ namespace MiriZa
             useFieldSet.Field_ValueLists.Add(" , ปกติ");
             useFieldSet.Field_ValueLists.Add("H, ปิด");
             useFieldSet.Field_ValueLists.Add("X, ยกเลิก");
+            useTable.AddField(useFieldSet);
 
             LoadDetail(useTable);
         }
