@@ -623,9 +623,9 @@ namespace MiriZa
 
 
 		/// <summary>
-		/// Returns true only when an existing record was updated. It returns false when the user is
-		/// outside GF/FN, the id is under 10 characters, no record exists, the user declines, or no
-		/// row changed. On false the caller goes on to the insert check.
+		/// Returns true when an existing record was found, whether or not it was updated. It returns
+		/// false when the user is outside GF/FN, the id is under 10 characters, or no record exists.
+		/// On false the caller goes on to the insert check.
 		/// </summary>
 		private bool Check_Save_Update()
 		{
@@ -641,6 +641,7 @@ namespace MiriZa
 				{
 					if(lds_Data1.Tables[0].Rows.Count>0)
 					{
+						complete=true;
 						if(MessageBox.Show("ข้อมูลผู้ขาย รหัส นี้ มีอยู่ในระบบแล้ว คุณต้องการปรับปรุงข้อมูลหรือไม่?","ยืนยันการบันทึกรายการ",
 							MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation)==DialogResult.Yes)
 						{
