@@ -903,6 +903,10 @@ select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId 
                         nBal = naga_Function.getDouble(dsSearch7.Tables[0].Rows[j]["Asset_Num"].ToString().Trim());
                         nBal_Amt = nPrice * nBal;
                         nReq = 0;
+                        if (naga_Function.getInt(dsSearch7.Tables[0].Rows[j]["Req_Count"].ToString().Trim()) > 0)
+                        {
+                            nReq = 1;
+                        }
                         nReq_Amt = nReq * nPrice;
                         nRet_Mat = nBal - nReq;
                         nBal_Mat = nBal_Amt - nReq_Amt;
