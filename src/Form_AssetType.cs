@@ -115,6 +115,11 @@ namespace MiriZa
         //--- บันทึกข้อมูล
         private void Save()
         {
+            if (cbb_AssetClass.Text.IndexOf(',') < 0)
+            {
+                MessageBox.Show(this, "กรุณาเลือกหมวดสินทรัพย์", "ผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             DB_MIS1 ds = new DB_MIS1();
             wr_GenSQLStatement gSql = new wr_GenSQLStatement();
             // A value of 0 inserts a new type together with its run-number row for the year. Any
@@ -192,6 +197,7 @@ namespace MiriZa
             if (txt_No1.Text.Trim().Length == 0)
             {
                 txt_No1.Text = "0";
+                txt_No1.SelectAll();
             }
 
         }
@@ -256,7 +262,7 @@ namespace MiriZa
                 int n = -1;
                 int nMax = 0;
                 int nCurID = 0;
-                string cs2Asset = cAssetType_ID;
+                string cs2Asset = cAssetType_ID.Substring(0, cAssetType_ID.IndexOf(',') + 1);
                 string[] cParts = cs2Asset.Split('.');
                 if (cb.Items.Count > 0)
                 {
@@ -279,9 +285,10 @@ namespace MiriZa
                                 cID2 = cParts[0] + "." + cParts[1];
                             }
 
-                            if (cID2 == (cb.Items[i].ToString().Substring(0, cID2.Length).Trim()))
+                            string cItem = cb.Items[i].ToString();
+                            if (cID2 == (cItem.Substring(0, cID2.Length).Trim()) && (cItem.Length == cID2.Length || !Char.IsDigit(cItem[cID2.Length])))
                             {
-                                string[] cParts2 = cb.Items[i].ToString().Split('.');
+                                string[] cParts2 = cItem.Substring(0, cItem.IndexOf(',') + 1).Split('.');
                                 if (cParts2.Length > 2)
                                 {
                                     // Only the third part of an id is compared as a number.
