@@ -98,12 +98,17 @@ namespace MiriZa
 
         }
         /// <summary>
-        /// A class must be selected; with empty text IndexOf returns -1 and Substring throws. Both
+        /// A class must be selected; otherwise an error is shown and nothing is saved. Both
         /// statements run as one batch, and any affected row counts as success.
         /// </summary>
         private void Save()
         {
 
+            if (cbb_AssetClass.Text.IndexOf(',') < 0)
+            {
+                MessageBox.Show(this, "ไม่สามารถทำการบันทึกได้ !", "ผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             DB_MIS1 db = new DB_MIS1();
             wr_GenSQLStatement sSql = new wr_GenSQLStatement();
 
@@ -172,7 +177,7 @@ namespace MiriZa
             }
 
             if (txt_No2.Text.Trim().Length == 0)
-            { txt_No2.Text = "0"; }
+            { txt_No2.Text = "0"; txt_No2.SelectAll(); }
         }
 
         /// <summary>
@@ -251,7 +256,7 @@ namespace MiriZa
                     int imax=-1;
                     int nmax = 0;
                     int Length = 0;
-                    string[] csa = cAssetType_ID.Split('.');
+                    string[] csa = cAssetType_ID.Substring(0, cAssetType_ID.IndexOf(',') + 1).Split('.');
                     if (cb.Items.Count > 0)
                     {
                         for (int i = 0; i < cb.Items.Count; i++)
@@ -266,9 +271,9 @@ namespace MiriZa
                                 else 
                                 { cc = csa[0] + "." + csa[1]; }
                                 // Throws if an item is shorter than the prefix.
-                                if (cc == cb.Items[i].ToString().Substring(0, cc.Length).Trim())
+                                if (cc == cb.Items[i].ToString().Substring(0, cc.Length).Trim() && cb.Items[i].ToString().Length > cc.Length && !Char.IsDigit(cb.Items[i].ToString()[cc.Length]))
                                 {
-                                    string[] csb = cb.Items[i].ToString().Split('.');
+                                    string[] csb = cb.Items[i].ToString().Substring(0, cb.Items[i].ToString().IndexOf(',') + 1).Split('.');
                                     if (csb.Length > 2)
                                     {
                                         // Ties go to the later item, whose digit width wins.
