@@ -37,6 +37,7 @@ namespace MiriZa
             fs.Field_ValueLists.Add(" , ปกติ");
             fs.Field_ValueLists.Add("H, ปิด");
             fs.Field_ValueLists.Add("X, ยกเลิก");
+            table.AddField(fs);
 
             LoadDetail(table);
         }
