@@ -226,7 +226,7 @@ namespace MiriZa
                         }
                    }
 
-                   if(nFile > 1)
+                   if(nFile > 1 && lOK)
                    {
                         nSize2 = nSize;
                         k = 0;
