@@ -153,6 +153,7 @@ namespace MiriZa
                         if (!_file.CopyFile(new ProjectPublicDatas().getPathReport() + "IVE_Report3.doc", new ProjectPublicDatas().getPathReport() + "IVE_Report3_p.doc", true, true))
                         {
                             MessageBox.Show("สำเนาแฟ้มไม่ได้");
+                            btn_Print.Enabled = true;
                             return; 
                         }
                         msWord msW = new msWord();
@@ -202,6 +203,7 @@ namespace MiriZa
 
                     }
                 }
+                btn_Print.Enabled = true;
             }
         }
         /// <summary>
