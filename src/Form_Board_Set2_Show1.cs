@@ -398,14 +398,22 @@ namespace MiriZa
 			long fileLen;
 			int ii = 0;
 			long i2 = 0L;
-			fileLen = WService.getFileSize(cSFile, cSFolder);
+			try
+			{
+				fileLen = WService.getFileSize(cSFile, cSFolder);
+			}
+			catch
+			{
+				fileLen = 0L;
+			}
 			if (fileLen > 0L)
 			{
+				System.IO.FileStream MyFile = null;
 				try
 				{
 					if (System.IO.File.Exists(cDFolder + cDFile))
 						System.IO.File.Delete(cDFolder + cDFile);
-					var MyFile = new System.IO.FileStream(cDFolder + cDFile, System.IO.FileMode.Create);
+					MyFile = new System.IO.FileStream(cDFolder + cDFile, System.IO.FileMode.Create);
 					do
 					{
 						var aaa = WService.getFile(cSFile, i2, UploadPaketMax, cSFolder);
@@ -445,6 +453,11 @@ namespace MiriZa
 				}
 				catch
 				{
+				}
+				finally
+				{
+					if (MyFile != null)
+						MyFile.Close();
 				}
 			}
 			FormPG_P1.SetPos(100);
