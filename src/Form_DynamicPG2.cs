@@ -443,10 +443,11 @@ namespace MiriZa
 
 						if(cData.Tables.Count>0 && cData.Tables[0].Rows.Count>0)
 						{
-							if(cData.Tables[0].Rows[0][cFieldSets.Field_Name]!=null)
+							if(cData.Tables[0].Rows[0][cFieldSets.Field_Name]!=DBNull.Value)
 							{
 								wr_ComboBox aCombobox = new wr_ComboBox();
-								aCombobox.setValue(cCMB,cData.Tables[0].Rows[0][cFieldSets.Field_Name].ToString().Substring(0,cFieldSets.Field_Length));
+								string cCmbValue=cData.Tables[0].Rows[0][cFieldSets.Field_Name].ToString();
+								aCombobox.setValue(cCMB,cCmbValue.Substring(0,Math.Min(cCmbValue.Length,cFieldSets.Field_Length)));
 							}
 						}
 
@@ -604,7 +605,7 @@ namespace MiriZa
 
 								if(cData.Tables.Count>0 && cData.Tables[0].Rows.Count>0)
 								{
-									if(cData.Tables[0].Rows[0][cFieldSets.Field_Name].ToString().Trim()==RD.Text.Trim())
+									if(cData.Tables[0].Rows[0][cFieldSets.Field_Name].ToString().Trim()==cFieldSets.Field_ValueLists[a].ToString().Substring(0,cFieldSets.Field_Length).Trim())
 									{
 										RD.Checked=true;
 									}
@@ -774,7 +775,7 @@ namespace MiriZa
 										
 										if(cFS.Field_CharCase=="0")
 										{
-											c1.AddField(cFS.Field_Name.Trim(), this.Controls[k].Text.Substring(0,cFS.Field_Length));
+											c1.AddField(cFS.Field_Name.Trim(), this.Controls[k].Text.Substring(0,Math.Min(this.Controls[k].Text.Length,cFS.Field_Length)));
 										}
 										
 										if(cFS.Field_CharCase=="U")
