@@ -110,9 +110,9 @@ namespace MiriZa {
       string cSql = @"select a.*, b.Unit_Name from (select a.*, b.PGType_Name, b.PGI_ID, b.PGI_Name from (select *,Date_Save as In_Date from mis.Meterial_In where Chk not in ('x','X')) a left join (select a.*,b.PGI_Name from mis.Meterial a left join mis.gf_Paid_GItem b on a.PGI_ID=b.PGI_ID) b on a.PGType_Id=b.PGType_Id) a left join mis.gf_Unit b on a.Unit_id=b.Unit_Id  order by  a.In_Date, a.CutPaid_No, a.Item_Count";
 
       if (cKey.Length > 0) {
-        // The chosen id is still matched as a substring, so a key of "12" also loads ids such as
-        // "112" or "120".
-        cSql = @"select a.*, b.Unit_Name from (select a.*, b.PGType_Name, b.PGI_ID, b.PGI_Name from (select *,Date_Save as In_Date from mis.Meterial_In where Chk not in ('x','X')) a left join (select a.*,b.PGI_Name from mis.Meterial a left join mis.gf_Paid_GItem b on a.PGI_ID=b.PGI_ID) b on a.PGType_Id=b.PGType_Id where a.PGType_Id like '%" + SqlText(cKey) + @"%') a left join mis.gf_Unit b on a.Unit_id=b.Unit_Id  order by  a.In_Date, a.CutPaid_No, a.Item_Count";
+        // The chosen id is matched exactly, so a key of "12" loads only id "12" and not ids such
+        // as "112" or "120".
+        cSql = @"select a.*, b.Unit_Name from (select a.*, b.PGType_Name, b.PGI_ID, b.PGI_Name from (select *,Date_Save as In_Date from mis.Meterial_In where Chk not in ('x','X')) a left join (select a.*,b.PGI_Name from mis.Meterial a left join mis.gf_Paid_GItem b on a.PGI_ID=b.PGI_ID) b on a.PGType_Id=b.PGType_Id where a.PGType_Id = '" + SqlText(cKey) + @"') a left join mis.gf_Unit b on a.Unit_id=b.Unit_Id  order by  a.In_Date, a.CutPaid_No, a.Item_Count";
       }
 
       DataSet ds = dbMis.DataSetSelect(cSql);
