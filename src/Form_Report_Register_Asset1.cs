@@ -247,11 +247,11 @@ namespace MiriZa
                         else
                         {
                             // With no depreciation row, nothing has been written off, so the
-                            // balance shown is the unit price Asset_Price.
+                            // balance shown is the total cost Asset_Total.
                             msword.SetTableCell(1, 12, 8, "0.00");
                             msword.SetTableCell(1, 12, 9, "0.00");
                             msword.SetTableCell(1, 12, 10, "0.00");
-                            msword.SetTableCell(1, 12, 11, double.Parse(dr1[r]["Asset_Price"].ToString()).ToString("N2"));
+                            msword.SetTableCell(1, 12, 11, double.Parse(dr1[r]["Asset_Total"].ToString()).ToString("N2"));
                             msword.SetTableCell(1, 12, 12, "-");
                         }
                         // PDF names follow the row index, so each print run overwrites the files
