@@ -465,6 +465,7 @@ namespace MiriZa
                     // template is never changed.
                     if (!new Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "VCADispose1.doc", new ProjectPublicDatas().getPathReport() + "VCADispose1_p.doc", true, true))
                     {
+                        this.bt_Print.Enabled = true;
                         MessageBox.Show("สำเนาแฟ้มไม่ได้");
                         return;
                     }
@@ -644,7 +645,7 @@ namespace MiriZa
             {
                 this.dataGridView1.Rows.Remove(this.dataGridView1.SelectedRows[0]);
             }
-            if (this.dataGridView1.SelectedCells.Count > 0)
+            else if (this.dataGridView1.SelectedCells.Count > 0)
             {
                 this.dataGridView1.Rows.Remove(this.dataGridView1.Rows[this.dataGridView1.SelectedCells[0].RowIndex]);
             }
