@@ -289,11 +289,19 @@ namespace MiriZa
             long vFileSizeR = 0;
 
             wrs1_FileService2 ws1 = new wrs1_FileService2();
-            vFileSizeW = ws1.getFileSize(cSFile, cSFolder);
+            try
+            {
+                vFileSizeW = ws1.getFileSize(cSFile, cSFolder);
+            }
+            catch
+            {
+                vFileSizeW = 0;
+            }
             if (vFileSizeW > 0)
             {
                 
                 byte[] by;
+                System.IO.FileStream file = null;
                 try
                 {
                     
@@ -304,7 +312,7 @@ namespace MiriZa
                         }
 
                         int vCF = 0;
-                        System.IO.FileStream file = new System.IO.FileStream(cDFolder + cDFile, System.IO.FileMode.Create);
+                        file = new System.IO.FileStream(cDFolder + cDFile, System.IO.FileMode.Create);
 
                         while (true)
                         {
@@ -353,7 +361,10 @@ namespace MiriZa
                 }
                 catch
                 {
-
+                    if (file != null)
+                    {
+                        file.Close();
+                    }
                 }
             }
             fpg1.SetPos(100);
@@ -827,7 +838,7 @@ namespace MiriZa
                                 if (Chk_Return.Checked && LogonDatas.cUserId.Substring(0, 2).ToUpper() == "GF")
                                 {
                                     g1.AddField("Acept_Stt", "1");
-                                    g1.AddField("Acept_Date", ChkDate(mtb_Req_Date.Text));
+                                    g1.AddField("Acept_Date", ChkDate(txt_Return_Date.Text.Trim()));
                                     g1.AddField("Acept_Remark", "ยืนยันการรับคืนแล้ว");
                                     g1.AddField("Acept_Dep_Id", LogonDatas.cUserDepartment);
                                     g1.AddField("Acept_User", LogonDatas.cUserId);
@@ -957,6 +968,7 @@ namespace MiriZa
                     Naga_File nn = new Naga_File();
                     if (!nn.CopyFile(new ProjectPublicDatas().getPathReport() + "VCAReturn1.doc", new ProjectPublicDatas().getPathReport() + "VCAReturn1_p.doc", true, true))
                     {
+                        bt_Print.Enabled = true;
                         MessageBox.Show("สำเนาแฟ้มไม่ได้");
                         return;
                     }
