@@ -125,6 +125,8 @@ namespace MiriZa
             {
                 string cno = this.dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
                 this.btn_Print.Enabled = false;
+                try
+                {
                 DB_MIS1 m = new DB_MIS1();
                 DataSet set = m.DataSetSelect("select * from mis.Asset1_Ret_Head where ARet_No='" + cno.Replace("'", "''") + "' and chk not in ('x','X') ");
                 DataSet set2 = m.DataSetSelect("select * from mis.Asset1_Ret_Item where ARet_No='" + cno.Replace("'", "''") + "'  order by item_Count ");
@@ -183,7 +185,11 @@ namespace MiriZa
                         word.SetVisible(true);
                     }
                 }
-                this.btn_Print.Enabled = true;
+                }
+                finally
+                {
+                    this.btn_Print.Enabled = true;
+                }
             }
         }
 
@@ -204,9 +210,17 @@ namespace MiriZa
             long num = 0x40000L;
             long num2 = 0L;
             long num3 = 0L;
-            num2 = service.getFileSize(cSFile, cSFolder);
+            try
+            {
+                num2 = service.getFileSize(cSFile, cSFolder);
+            }
+            catch
+            {
+                num2 = 0L;
+            }
             if (num2 > 0L)
             {
+                FileStream stream = null;
                 try
                 {
                     // Any existing local copy is deleted first so that a stale photo with the same
@@ -215,7 +229,7 @@ namespace MiriZa
                     {
                         File.Delete(cDFolder + cDFile);
                     }
-                    FileStream stream = new FileStream(cDFolder + cDFile, FileMode.Create);
+                    stream = new FileStream(cDFolder + cDFile, FileMode.Create);
                     while (true)
                     {
                         byte[] buffer1 = service.getFile(cSFile, num3, num, cSFolder);
@@ -251,6 +265,10 @@ namespace MiriZa
                 }
                 catch
                 {
+                    if (stream != null)
+                    {
+                        stream.Close();
+                    }
                 }
             }
             g.SetPos(100);
