@@ -368,6 +368,7 @@ namespace MiriZa
                         if (!nf1.CopyFile(new ProjectPublicDatas().getPathReport() + @"IVE_Report1.doc", new ProjectPublicDatas().getPathReport() + @"IVE_Report1_p.doc", true, true))
                         {
                             MessageBox.Show("สำเนาแฟ้มไม่ได้");
+                            btn_Print.Enabled = true;
                             return;
                         }
 
@@ -441,6 +442,7 @@ namespace MiriZa
                         if (!nf1.CopyFile(new ProjectPublicDatas().getPathReport() + @"AS_Comman" + bCommand.ToString("0") + ".doc", new ProjectPublicDatas().getPathReport() + @"AS_Comman" + bCommand.ToString("0") + "_p.doc", true, true))
                         {
                             MessageBox.Show("สำเนาแฟ้มไม่ได้");
+                            btn_Print.Enabled = true;
                             return;
                         }
 
