@@ -78,7 +78,7 @@ namespace MiriZa
                         }
                     }
 
-                    if ((cValue.Length - 1) > nCut)
+                    if (cValue.Length > nCut)
                     {
                         cValue3 = cValue.Substring(nCut, cValue.Length - nCut);
                         aCut.Add(cValue3.Trim());
