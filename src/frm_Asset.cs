@@ -464,6 +464,7 @@ namespace MiriZa
                             Str1[0] = DateTime.Now.ToShortTimeString();
                             int j = 0;
                             int jj = 0;
+                            bool bFail = false;
                             wr_GenSQLStatement str2 = new wr_GenSQLStatement();
 
                             // The file is truncated on each run and written in code page 874
@@ -1263,7 +1264,7 @@ namespace MiriZa
                                 // Depreciation charged in the current fiscal year, i.e.
                                 // Last_Price. It uses the annual amount rounded to two places
                                 // first. Example: 4000 * 9 / 12 = 3000.
-                                double Summount2 = double.Parse(Asset_Age4_2.ToString(".##")) * Asset_Age3 / 12;
+                                double Summount2 = double.Parse(Asset_Age4_2.ToString("0.##")) * Asset_Age3 / 12;
 
                                 // Accumulated depreciation over all months of use. Example: 4000 *
                                 // 30 / 12 = 10000, leaving a net value of 20000 - 10000 = 10000.
@@ -1368,6 +1369,7 @@ namespace MiriZa
                                             }
                                             else
                                             {
+                                                bFail = true;
                                                 var write3 = new StreamWriter(cUpPath + "UpAsset2.txt", append: true, encoding: System.Text.Encoding.GetEncoding(874));
                                                 ArrayList arr112 = str2.getStatement();
                                                 if (arr112.Count > 0)
@@ -1393,6 +1395,7 @@ namespace MiriZa
                                         }
                                         else
                                         {
+                                            bFail = true;
                                             var write3 = new StreamWriter(cUpPath + "UpAsset2.txt", append: true, encoding: System.Text.Encoding.GetEncoding(874));
                                             ArrayList arr112 = str2.getStatement();
                                             if (arr112.Count > 0)
@@ -1418,7 +1421,8 @@ namespace MiriZa
                             pr.SetValue((int)(100));
                             pr.Close();
                             pr.Dispose();
-                            MessageBox.Show(this, "ทำการคำนวนค่าเสื่อมเรียบร้อยแล้วครับ", "การทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            if (bFail) { MessageBox.Show(this, "การคำนวนค่าเสื่อมบางส่วนไม่สำเร็จ", "การทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
+                            else { MessageBox.Show(this, "ทำการคำนวนค่าเสื่อมเรียบร้อยแล้วครับ", "การทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information); }
 
                         }
                         else
