@@ -414,13 +414,13 @@ namespace MiriZa {
                     msexcel.Replace("[Req_neme]", txt_Actor_Name.Text.Trim());
 
                     // ตรวจสอบเลขที่ 
-                    string LotNo = "", LotDate = "", sC1 = "", sCD = "", cDep_Name = "";
+                    string LotNo = "", LotDate = "", sC1 = "", sCD = "", cDep_Name = dataGridView1.Rows[0].Cells[2].Value.ToString().Trim();
                     double Vpr = 0, Vcnt = 0, vTprice = 0, VSprice = 0;
                     int nAdd = 0;
                     // Table 2 of the template has room for five item rows starting at row 2. Extra
                     // rows are inserted for more assets, so seven assets insert 2.
-                    if (ds.Tables[0].Rows.Count > 5) {
-                        nAdd = ds.Tables[0].Rows.Count - 5;
+                    if (dataGridView1.RowCount > 5) {
+                        nAdd = dataGridView1.RowCount - 5;
                     }
                     msexcel.InsertTableRows(2, 4, 1, nAdd);
                     int n = 2;
@@ -500,7 +500,7 @@ namespace MiriZa {
                         n++;
                     }
                     BahtText bThai = new BahtText();
-                    msexcel.Replace("[number]", ds.Tables[0].Rows.Count.ToString("0"));
+                    msexcel.Replace("[number]", dataGridView1.RowCount.ToString("0"));
                     msexcel.Replace("[total]", vTprice.ToString("N2"));
                     msexcel.Replace("[total_name]", bThai.getBahtText(vTprice));
                     msexcel.Replace("[cutpaid_no]", sC1);
@@ -531,7 +531,11 @@ namespace MiriZa {
                 DataSet ds = db.DataSetSelect(cS);
                 string cFilename = new ProjectPublicDatas().getPathReport() + @"VCAssetOut2_p.xls";
                 string cOldFile = new ProjectPublicDatas().getPathReport() + @"VCAssetOut2M.xls";
-                System.IO.File.Copy(cOldFile, cFilename, true);
+                if (!new Naga_File().CopyFile(cOldFile, cFilename, true, true))
+                {
+                    MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                    return;
+                }
                 Naga_OfficeLib1.msOffice.msExcel msexcel=new Naga_OfficeLib1.msOffice.msExcel();
                 msexcel.Open(cFilename,"Sheet1",false);
                 msexcel.Cells(1,5,"เลขที่ " +txt_Req_No.Text);
