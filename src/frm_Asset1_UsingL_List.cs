@@ -125,6 +125,7 @@ namespace MiriZa
 					DataSet Dsu = cFC.DataSetSelect("select a.Req_No,a.Req_Date,a.Dep_Id,a.Dep_Name,a.Actor_Name,b.Asset_Id,b.SubDep_Name,b.Location_Name  from  mis.Asset2_Using a  left join  mis.Asset2_UsingSet b on a.Req_No = b.Req_No  where a.Req_No ='"+SqlText(listView1.SelectedItems[0].SubItems[0].Text.Trim())+"' and a.Chk not in ('x','X')");
 					if(Dsu.Tables.Count > 0 && Dsu.Tables[0].Rows.Count > 0) {
 						gen.AddStatement("update mis.Asset2_UsingSet  set  Chk='X',User_Delete='"+LogonDatas.cUserId+"',Date_Delete='"+new wr_Lib1.ThaiFunction.ThaiDate().getSDate()+"'  where Req_No='"+SqlText(listView1.SelectedItems[0].SubItems[0].Text.Trim())+"' and Chk !='X' ");
+						gen.AddStatement("update  mis.Asset2_Using  set  Chk ='X',User_Delete='"+LogonDatas.cUserId+"',Date_Delete='"+new wr_Lib1.ThaiFunction.ThaiDate().getSDate()+"'   where  Req_No ='"+SqlText(Dsu.Tables[0].Rows[0]["Req_No"].ToString().Trim())+"'");
 						for(int i = 0; i < Dsu.Tables[0].Rows.Count; i++) {
 							// An asset with no history rows adds no statements and does not block
 							// the cancel.
@@ -134,7 +135,6 @@ namespace MiriZa
 								// earlier holder, and the asset is put back to that holder's
 								// department, location and user.
 								if(Ds.Tables[0].Rows.Count == 2) {
-									gen.AddStatement("update  mis.Asset2_Using  set  Chk ='X',User_Delete='"+LogonDatas.cUserId+"',Date_Delete='"+new wr_Lib1.ThaiFunction.ThaiDate().getSDate()+"'   where  Req_No ='"+SqlText(Dsu.Tables[0].Rows[i]["Req_No"].ToString().Trim())+"'");
 									gen.AddStatement("delete  from  mis.Asset2_Used  where  Asset_Id ='"+SqlText(Ds.Tables[0].Rows[0]["Asset_Id"].ToString().Trim())+"'");
 									gen.AddStatement("update  mis.Asset2  Set   Dep_Id ='"+SqlText(Ds.Tables[0].Rows[0]["Dep_Id"].ToString().Trim())+"' ,Dep_Name ='"+SqlText(Ds.Tables[0].Rows[0]["Dep_Name"].ToString().Trim())+"' ,SubDep_Name ='"+SqlText(Ds.Tables[0].Rows[0]["SubDep_Name"].ToString().Trim())+"' ,Location_Name ='"+SqlText(Ds.Tables[0].Rows[0]["Location_Name"].ToString().Trim())+"' ,Actor_Name ='"+SqlText(Ds.Tables[0].Rows[0]["Actor_Name"].ToString().Trim())+"'  Where  Asset_Id ='"+SqlText(Ds.Tables[0].Rows[0]["Asset_Id"].ToString().Trim())+"' ");
 								}
@@ -214,7 +214,7 @@ namespace MiriZa
 					WMs.Replace("[supp_name]",Ds2.Tables[0].Rows[0]["Supp_Name"].ToString().Trim());
 					WMs.Replace("[asset_intype]",xAssetInType);
 					WMs.Replace("[Req_neme]",Ds1.Tables[0].Rows[0]["Actor_Name"].ToString());
-					string cCutPaid_No = "",cCutPaid_Date = "",cReferNo = "",cReferDate = "",cSubDepName = "";
+					string cCutPaid_No = "",cCutPaid_Date = "",cReferNo = "",cReferDate = "",cSubDepName = Ds2.Tables[0].Rows[0]["SubDep_Name"].ToString().Trim();
 					double cAssetPrice =0,cAssetNum = 0,cSum =0,cTotal = 0;
 					int nTab = 0;
 					// Only the item count above five is passed on as extra table rows; five or
