@@ -139,6 +139,7 @@ namespace MiriZa
                             // Chk != 'X' leaves rows already voided with a capital X untouched.
                             // Rows marked with a lowercase x still match.
                             GenSQL1.AddStatement("update mis.Asset1_UsingSet  set  Chk='X',User_Delete='" + SqlText(LogonDatas.cUserId) + "',Date_Delete='"  + new wr_Lib1.ThaiFunction.ThaiDate().getSDate()+ "'  where Req_No='" + SqlText(listView1.SelectedItems[0].SubItems[0].Text.Trim()) + "' and Chk !='X' ");
+                            GenSQL1.AddStatement("update  mis.Asset1_Using  set  Chk ='X',User_Delete='" + SqlText(LogonDatas.cUserId) +"',Date_Delete='" + new wr_Lib1.ThaiFunction.ThaiDate().getSDate()  +"'   where  Req_No ='" + SqlText(listView1.SelectedItems[0].SubItems[0].Text.Trim()) + "'");
 
                             for (int i = 0; i < dsASU.Tables[0].Rows.Count; i++)
                             {
