@@ -117,6 +117,7 @@ namespace MiriZa
                         if (ds1.Tables[0].Rows.Count > 0)
                         {
                             dm.AddStatement("update mis.Asset1_UsingSet  set  Chk='X',User_Delete='" + SqlText(LogonDatas.cUserId) + "',Date_Delete='" + SqlText(new wr_Lib1.ThaiFunction.ThaiDate().getSDate()) + "'  where Req_No='" + SqlText(listView1.SelectedItems[0].SubItems[0].Text.Trim()) + "' and Chk !='X' ");
+                            dm.AddStatement("update  mis.Asset1_Using  set  Chk ='X',User_Delete='" + SqlText(LogonDatas.cUserId) + "',Date_Delete='" + SqlText(new wr_Lib1.ThaiFunction.ThaiDate().getSDate()) + "'   where  Req_No ='" + SqlText(listView1.SelectedItems[0].SubItems[0].Text.Trim()) + "'");
                             for (int i = 0; i < ds1.Tables[0].Rows.Count; i++)
                             {
                                 DataSet ds = db.DataSetSelect("select * from mis.Asset1_Used  where Asset_Id ='" + SqlText(ds1.Tables[0].Rows[i]["Asset_Id"].ToString().Trim()) + "'  order  by  Post_date");
@@ -247,7 +248,7 @@ namespace MiriZa
                     string cutp_date = "";
                     string cvc_no = "";
                     string cvc_date = "";
-                    string csubdep_name = "";
+                    string csubdep_name = dsData.Tables[0].Rows[0]["SubDep_Name"].ToString().Trim();
                     double c1;
                     double c2;
                     double c3;
