@@ -123,7 +123,11 @@ namespace MiriZa {
                     msExcel msExcel1 = new msExcel();
                     // The template is copied over the working file each time (overwrite on), so
                     // the template itself is never written to.
-                    File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Using.xls", new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Using.xls", new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     msExcel1.Open(new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", "Sheet1", false);
                     // The template has room for 17 data rows from row 4. Beyond that, Count - 17
                     // rows are inserted at row 11, e.g. 20 records insert 3. Insertion must come
