@@ -564,6 +564,7 @@ namespace MiriZa
                     aa2 = new string[2]; aa2[0] = ""; aa2[1] = "";
                     aa2[0] = System.DateTime.Now.ToShortTimeString();
                     int iR = 0; int iP = 0;
+                    bool bFail = false;
                     wr_GenSQLStatement sqlCmd = new wr_GenSQLStatement();
                     // The file is opened with overwrite, so it holds only this run's statements.
                     // Windows-874 keeps Thai text intact, and the reader below must use the same
@@ -600,10 +601,13 @@ namespace MiriZa
                         double Mt1 = 0;
                         // This check runs inside the row loop, after iMouth2 has already been
                         // derived from the same month. It stops the whole run with no further
-                        // statements written. The StreamWriter stays open and the progress form
-                        // stays shown.
+                        // statements written. The StreamWriter and the progress form are closed
+                        // first.
                         if (int.Parse(cDate[1]) > 12)
                         {
+                            oWrite.Close();
+                            fg.Close();
+                            fg.Dispose();
                             MessageBox.Show("คุณใส่จำนวนเดือนผิดครับ", "แจ้งเตือน");
                             return;
                         }
@@ -1057,7 +1061,7 @@ namespace MiriZa
                         // kerK is rounded to two decimals through its string form before being
                         // scaled by the current-year months. Example: kerK 6000 and Mt1 4 give
                         // last = 2000.
-                        double last = (double.Parse(kerK.ToString(".##"))) * Mt1 / 12;
+                        double last = (double.Parse(kerK.ToString("0.##"))) * Mt1 / 12;
                         double Vd1 = ((kerK * Mt) / 12);
                         double Vd = Vd1;
                         double dbAcc = CTMoney - Vd;
@@ -1124,6 +1128,7 @@ namespace MiriZa
                                     }
                                     else
                                     {
+                                        bFail = true;
                                         StreamWriter oWrite2 = new StreamWriter(cUpPath + "UpAsset2.txt", true, System.Text.Encoding.GetEncoding("Windows-874"));
                                         ArrayList aStatement2 = sqlCmd.getStatement();
 
@@ -1151,6 +1156,7 @@ namespace MiriZa
                                 }
                                 else
                                 {
+                                    bFail = true;
                                     StreamWriter oWrite2 = new StreamWriter(cUpPath + "UpAsset2.txt", true, System.Text.Encoding.GetEncoding("Windows-874"));
                                     ArrayList aStatement2 = sqlCmd.getStatement();
 
@@ -1172,7 +1178,8 @@ namespace MiriZa
                     fg.SetValue(100);
                     fg.Close();
                     fg.Dispose();
-                    MessageBox.Show(this, "ทำการคำนวนค่าเสื่อมเรียบร้อยแล้วครับ", "การทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (bFail) { MessageBox.Show(this, "การคำนวนค่าเสื่อมบางส่วนไม่สำเร็จ", "การทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
+                    else { MessageBox.Show(this, "ทำการคำนวนค่าเสื่อมเรียบร้อยแล้วครับ", "การทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information); }
                 }
                 else
                 {
