@@ -321,9 +321,10 @@ namespace MiriZa
                             wAssetName = "สถาบันตัวอย่าง";
                         }
                         // The total is summed before the row is written, so a subtotal row already
-                        // includes the row just above it. double.Parse throws on a null or
-                        // non-numeric price, which stops the report part-way.
-                        pp += double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString());
+                        // includes the row just above it. A null price adds nothing, and
+                        // double.Parse throws on a non-numeric price, which stops the report part-way.
+                        if (!(ds.Tables[0].Rows[i]["Asset_Price"] is DBNull))
+                            pp += double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString());
                         int aa = i + 1;
                         string dtt = ds.Tables[0].Rows[i]["Regist_Date"].ToString();
                         // A date that splits into three parts by '-' is taken as year-month-day
