@@ -239,6 +239,10 @@ namespace MiriZa
             {
                 MessageBox.Show(this, "กรุณาเลือกหน่วยงานหลักก่อนครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
+            else if (!IsNumber(txt_Maint_Amount.Text) || !IsNumber(txt_Asset_Amount.Text))
+            {
+                MessageBox.Show(this, "กรุณากรอกข้อมูลเป็นตัวเลขด้วยครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
             else
             {
                 DB_MIS1 Conn = new DB_MIS1();
@@ -315,6 +319,12 @@ namespace MiriZa
         private void bt_Cancel_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        private bool IsNumber(string cText)
+        {
+            double nValue;
+            return double.TryParse(cText, out nValue);
         }
     }
 }
