@@ -148,7 +148,11 @@ namespace MiriZa
                     Naga_OfficeLib1.msOffice.msExcel ic_Excel = new Naga_OfficeLib1.msOffice.msExcel();
                     // The template is never written to. Its "_p" copy is overwritten on every
                     // print.
-                    System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Maintenance.xls", new ProjectPublicDatas().getPathReport() + "MO_Maintenance_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Maintenance.xls", new ProjectPublicDatas().getPathReport() + "MO_Maintenance_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     ic_Excel.Open(new ProjectPublicDatas().getPathReport() + "MO_Maintenance_p.xls", "Sheet1", false);
                     // Extra rows are inserted only past 17 records; for example, 25 records insert
                     // 8 rows.
