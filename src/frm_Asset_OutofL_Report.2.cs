@@ -135,7 +135,11 @@ namespace MiriZa
 
                     // Writes into a copy so the template stays blank; overwrite is true so an
                     // earlier printout is replaced, and the copy fails if that file is still open.
-                    File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Outof.xls", new ProjectPublicDatas().getPathReport() + "MO_Outof_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Outof.xls", new ProjectPublicDatas().getPathReport() + "MO_Outof_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
 
                     ms.Open(new ProjectPublicDatas().getPathReport() + "MO_Outof_p.xls", "Sheet1", false);
                     // The template holds 17 data rows from row 4; extra rows are inserted inside
