@@ -121,7 +121,11 @@ namespace MiriZa
                     Naga_OfficeLib1.msOffice.msExcel xls = new Naga_OfficeLib1.msOffice.msExcel();                                        
                     // The template is copied over the previous output each time, so only the copy
                     // is written to.
-                    File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Outof.xls", new ProjectPublicDatas().getPathReport() + "MO_Outof_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Outof.xls", new ProjectPublicDatas().getPathReport() + "MO_Outof_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     xls.Open(new ProjectPublicDatas().getPathReport() + "MO_Outof_p.xls", "Sheet1", false);
                     // Past 17 result rows, the extra rows are inserted at row 11 before filling.
                     // For example, 20 rows insert 3.
