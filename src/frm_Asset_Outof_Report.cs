@@ -120,7 +120,11 @@ this.Chk_Date(mtb_Date_Stop.Text).Replace("'", "''") +
                     defExcel = new msExcel();
                     // The template is copied with overwrite so it stays unchanged and each run
                     // starts from a fresh sheet.
-                    File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Outof.xls", new ProjectPublicDatas().getPathReport() + "MO_Outof_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Outof.xls", new ProjectPublicDatas().getPathReport() + "MO_Outof_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     defExcel.Open(new ProjectPublicDatas().getPathReport() + "MO_Outof_p.xls", "Sheet1", false);
                     if (ds.Tables[0].Rows.Count > 17)
                     {
