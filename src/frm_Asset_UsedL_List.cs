@@ -86,7 +86,8 @@ namespace MiriZa
                             " c.Asset_Id  = '" + SqlQuote(Asset_ID.Trim()) + "' " +
                             " and " +
                             " c.chk  not  in " +
-                            " ('x','X') ";
+                            " ('x','X') " +
+                            " order by c.Post_date ";
             DataSet ds = xConn.DataSetSelect(StrSql);
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
