@@ -243,7 +243,11 @@ namespace MiriZa
                     // The template is copied to a working file and overwritten each time, so the
                     // template itself is never modified; a file still open from an earlier print
                     // can make the copy fail.
-                    File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Used.xls", new ProjectPublicDatas().getPathReport() + "MO_Used_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Used.xls", new ProjectPublicDatas().getPathReport() + "MO_Used_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     excel.Open(new ProjectPublicDatas().getPathReport() + "MO_Used_p.xls", "Sheet1", false);
 
                     // The template is assumed to hold 17 (0x11) data rows; only the excess is
