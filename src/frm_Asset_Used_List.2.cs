@@ -70,6 +70,7 @@ namespace MiriZa
             SqlStr = SqlStr + " left  join  mis.Asset1  b  on  a.Asset_Id = b.Asset_Id )  c ";
             SqlStr = SqlStr + " left  join ( select  * from  mis.BudgetType ) d  on  c.Budget_Id = d.BudgetType_Id ";
             SqlStr = SqlStr + "  where  c.Asset_Id  = '" + SqlText(Asset_ID.Trim()) + "'  and  c.chk  not  in ('x','X') ";
+            SqlStr = SqlStr + "  order by  c.Post_date ";
 
             ds = bd1.DataSetSelect(SqlStr);
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
