@@ -370,6 +370,7 @@ namespace MiriZa
                         else
                         {
                             MessageBox.Show("สำเนาแฟ้มไม่ได้");
+                            btn_report.Enabled = true;
                             return;
                         }
                         frm_progress1 P1 = new frm_progress1();
@@ -681,6 +682,7 @@ namespace MiriZa
                         else
                         {
                             MessageBox.Show("สำเนาแฟ้มไม่ได้");
+                            btn_report3.Enabled = true;
                             return;
                         }
                         frm_progress1 P1 = new frm_progress1();
@@ -965,6 +967,7 @@ namespace MiriZa
                         else
                         {
                             MessageBox.Show("สำเนาแฟ้มไม่ได้");
+                            btn_report2.Enabled = true;
                             return;
                         }
                         frm_progress1 P1 = new frm_progress1();
