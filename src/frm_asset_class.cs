@@ -300,7 +300,7 @@ namespace MiriZa
 					// Looks only for the category row itself, the one ending in "00-000-0000",
 					// with the same two-digit prefix.
 					ds = getdata.DataSetSelect("select left(ASType_Id,2) as ASType_Id2,ASType_Name from "+getdata.cUserServer+"AssetType where right(ASType_Id,11) = '00-000-0000' and left(ASType_Id,2)='"+SqlText(txt_astype_id.Text)+"'");
-					if(ds.Tables.Count > 0){
+					if(ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0){
 						if(ds.Tables[0].Rows.Count > 0){
 							MessageBox.Show("มีรหัสนี้ในฐานข้อมูลแล้วครับ","รายการแจ้งเตือน");
 							txt_astype_id.SelectAll();
@@ -366,7 +366,7 @@ namespace MiriZa
 				// description. The duplicate check compares against the first four characters of
 				// existing rows.
 				DataSet ds = getdata.DataSetSelect("select left(ASType_Id,4) as ASType_Id2 from "+getdata.cUserServer+"AssetType where right(ASType_Id,8) = '000-0000' and left(ASType_Id,4)='"+SqlText(Convert.ToString(frm.getDetail().GetValue(0)))+"'");
-				if(ds.Tables.Count > 0){
+				if(ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0){
 					if(ds.Tables[0].Rows.Count > 0){
 						MessageBox.Show("มีรหัสนี้ในฐานข้อมูลแล้วครับ","รายการแจ้งเตือน");
 					}
@@ -414,7 +414,7 @@ namespace MiriZa
 					// Any row in Asset1 whose code starts with these four characters counts as a
 					// use and blocks the delete.
 					DataSet ds = getdata.DataSetSelect("select ASType_Id from "+getdata.cUserServer+"Asset1 where left(ASType_Id,4)='"+SqlText(lv_result.SelectedItems[0].SubItems[0].Text)+"'");
-					if(ds.Tables.Count > 0){
+					if(ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0){
 						if(ds.Tables[0].Rows.Count > 0){
 							MessageBox.Show("ไม่สามารถทำการลบข้อมูลได้ เนื่องจากรายการนี้ได้ถูกนำไปใช้แล้วครับ","รายการแจ้งเตือน");
 						}
@@ -438,7 +438,7 @@ namespace MiriZa
 				// For a whole category, any asset whose code starts with the two-digit category
 				// blocks the delete.
 				DataSet ds = getdata.DataSetSelect("select ASType_Id from "+getdata.cUserServer+"Asset1 where left(ASType_Id,2)='"+SqlText(txt_astype_id.Text)+"'");
-				if(ds.Tables.Count > 0){
+				if(ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0){
 					if(ds.Tables[0].Rows.Count > 0){
 						MessageBox.Show("ไม่สามารถทำการลบข้อมูลได้ เนื่องจากรายการนี้ได้ถูกนำไปใช้แล้วครับ","รายการแจ้งเตือน");
 					}
