@@ -266,12 +266,14 @@ namespace MiriZa
 		/// </summary>
 		void bt_ok_Click(object sender, System.EventArgs e)
 		{
-			// Text that fails to parse leaves rnnum at 0. Only negative numbers are refused, and
+			// Text that fails to parse is refused with a message. Negative numbers are refused
 			// without a message.
 			int rnnum = 0;
 			try{
 				rnnum =  Int32.Parse(RunnNo.Text.Trim());
 			}catch{
+				rnnum = -1;
+				MessageBox.Show(this,"ไม่สามารถทำการบันทึกได้!");
 			}
 			if(rnnum >= 0){//แปลงเป็นตัวเลขได้
 				string msgruntype =msg1.Text.Trim();
