@@ -323,7 +323,7 @@ namespace MiriZa
 						"b.CutPaid_No  like '%" + cKw + "%'  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "' or " +
 						"a.VC_Name like '%" + cKw + "%'  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "' or " +
 						"a.VC_Dep like '%" + cKw + "%'  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "' or " +
-						"a.MT_Date like '%" + cKwDate + "%'  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "'  group by a.MT_No,a.VC_Name,a.VC_Dep,a.MT_Date,b.dep_id";
+						(cKwDate.Length > 0 ? "a.MT_Date like '%" + cKwDate + "%'" : "1=0") + "  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "'  group by a.MT_No,a.VC_Name,a.VC_Dep,a.MT_Date,b.dep_id";
 
 			} 
 			else 
@@ -381,6 +381,7 @@ namespace MiriZa
 				if (MessageBox.Show(this,"คุณแน่ใจแล้วหรือที่จะยกเลิกข้อมูลนี้","แจ้งเตือน",MessageBoxButtons.YesNo,MessageBoxIcon.Information) == DialogResult.Yes) 
 				{
 					string cMT_No = li.SubItems[0].Text.Trim().Replace("'", "''");
+					aSQL.Clear();
 					string cSql;
 					cSql = "";
 					cSql = "update  mis.Meterial_Out_H  set  Chk = 'x' ,Delete_User ='" + LogonDatas.cUserId + "'  ,Delete_Date ='" + ChkDate(cDate) + "' where  MT_No ='" + cMT_No + "' ";
@@ -424,7 +425,7 @@ namespace MiriZa
 											MessageBox.Show(this,"ยกเลิกข้อมูลเรียบร้อยแล้ว","การทำงาน",MessageBoxButtons.OK,MessageBoxIcon.Information);
 											// The row is removed from the list only when
 											// SQLExecute returns a positive result, and aSQL is
-											// cleared only then.
+											// cleared then as well.
 											listView1.SelectedItems[0].Remove();
 											
 											aSQL.Clear();
@@ -484,7 +485,11 @@ namespace MiriZa
 			Naga_OfficeLib1.msOffice.msExcel gf = new Naga_OfficeLib1.msOffice.msExcel();
 			// The template is copied over the _p file each time, so the template itself is never
 			// edited.
-			File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Asset.xls", new ProjectPublicDatas().getPathReport() + "MO_Asset_p.xls", true);
+			if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Asset.xls", new ProjectPublicDatas().getPathReport() + "MO_Asset_p.xls", true, true))
+			{
+				MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+				return;
+			}
 			gf.Open(new ProjectPublicDatas().getPathReport() + "MO_Asset_p.xls","Sheet1",false);
 
 			// Item lines start at row 9. The template has room for 10 of them (rows 9 to 18) and
