@@ -266,7 +266,7 @@ namespace MiriZa
         /// </summary>
         private void meterial_Click(object sender, EventArgs e)
         {
-            if ((int.Parse(this.nRow[0].ToString()) >= 0) || (int.Parse(this.nCol[0].ToString()) == 7))
+            if ((this.nRow.Count > 0) && (int.Parse(this.nRow[0].ToString()) >= 0) && (int.Parse(this.nCol[0].ToString()) == 7))
             {
                 frm_meterial_type m = new frm_meterial_type();
                 m.ShowDialog(this);
