@@ -359,6 +359,11 @@ namespace MiriZa {
             if (ar.Count > 0 && Set == 0) 
             {
                 dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[dataGridView1.SelectedCells[0].ColumnIndex].Value = ar[0].ToString();
+                aDel.Add("update  mis.Meterial_In  set  PGType_Id  ='" + SqlText(ar[0].ToString().Substring(0, 6)) +
+                    "' , Edit_User ='" + SqlText(LogonDatas.cUserId) +
+                    "'  where  CutPaid_No ='" + SqlText(dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[1].Value.ToString().Trim()) +
+                    "'  and  Item_Count = " + wr_Double.Val(dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[12].Value.ToString()) +
+                    " and dep_id ='" + SqlText(LogonDatas.cUserDepartment) + "'");
             }
             if (ar.Count > 0 && Set == 1) 
             { 
