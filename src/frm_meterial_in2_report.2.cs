@@ -206,7 +206,11 @@ namespace MiriZa
                 if (clb_Dep_Id.CheckedItems.Count == 1 && cb_ChekAll.Checked == false)//เลือกหน่วยงานเฉพาะงาน
                 {
                     //ตรวจ-copy-paste-แสดง
-                    System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Meterial.xls", new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Meterial.xls", new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     aExcel.Open(new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", "Sheet1", false);
 
                     // The template has room for 17 data rows. Extra rows are inserted at row 11 so
@@ -227,7 +231,11 @@ namespace MiriZa
                 else//มากกว่า 1 งาน หรือ  เลือกทั้งหมด
                 {
                     //ตรวจ-copy-paste-แสดง
-                    System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Meterial2.xls", new ProjectPublicDatas().getPathReport() + "MO_Meterial2_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Meterial2.xls", new ProjectPublicDatas().getPathReport() + "MO_Meterial2_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     aExcel.Open(new ProjectPublicDatas().getPathReport() + "MO_Meterial2_p.xls", "Sheet1", false);
 
                     if (aDS.Tables[0].Rows.Count > 17) { aExcel.InsertRows("A11", "F11", aDS.Tables[0].Rows.Count - 17); }
