@@ -165,8 +165,12 @@ namespace MiriZa
                 // and select3 adds the department name in column 7.
                 if (clb_Dep_Id.CheckedItems.Count == 1 && !cb_ChekAll.Checked)
                 {
-                    System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Meterial.xls",
-                                    new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Meterial.xls",
+                                    new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     fo.Open(new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", "Sheet1", false);
 
                     // The template has room for 17 data rows, and the excess is inserted at row
@@ -188,8 +192,12 @@ namespace MiriZa
                 }
                 else
                 {
-                    System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Meterial2.xls",
-                                    new ProjectPublicDatas().getPathReport() + "MO_Meterial2_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Meterial2.xls",
+                                    new ProjectPublicDatas().getPathReport() + "MO_Meterial2_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     fo.Open(new ProjectPublicDatas().getPathReport() + "MO_Meterial2_p.xls", "Sheet1", false);
 
                     if (ds.Tables[0].Rows.Count > 17)
@@ -362,8 +370,12 @@ order by a.dep_id" + cOrder + ",a.CutPaid_No,a.Item_Count";
 
                 // All three buttons can write MO_Meterial_p.xls, so each run overwrites the
                 // previous report file. The template itself is only copied, never opened.
-                System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Meterial5.xls",
-                                new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", true);
+                if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Meterial5.xls",
+                                new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", true, true))
+                {
+                    MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                    return;
+                }
                 fo.Open(new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", "Sheet1", false);
 
                 // The template has room for 20 data rows. Extra rows are inserted at row 11 across
@@ -385,7 +397,8 @@ order by a.dep_id" + cOrder + ",a.CutPaid_No,a.Item_Count";
                 }
                 else
                 {
-                    fo.Cells(2, 1, "หน่วยงาน " + ds.Tables[0].Rows[0]["Dep_Name"].ToString().Trim() + " สถาบันตัวอย่าง");
+                    if (!cb_ChekAll.Checked)
+                        fo.Cells(2, 1, "หน่วยงาน " + ds.Tables[0].Rows[0]["Dep_Name"].ToString().Trim() + " สถาบันตัวอย่าง");
                     fo.Cells(3, 1, "ตั้งแต่วันที่ 01 ตุลาคม " + cYear1 + " ถึง 30 กันยายน " + cYear2);
                 }
 
@@ -637,8 +650,12 @@ order by a.dep_id" + cOrder + ",a.CutPaid_No,a.Item_Count";
                 int nLine = 6;
                 Naga_OfficeLib1.msOffice.msExcel fo = new Naga_OfficeLib1.msOffice.msExcel();
 
-                System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Meterial5.xls",
-                                new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", true);
+                if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Meterial5.xls",
+                                new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", true, true))
+                {
+                    MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                    return;
+                }
                 fo.Open(new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", "Sheet1", false);
 
                 if (ds.Tables[0].Rows.Count > 20)
@@ -658,7 +675,8 @@ order by a.dep_id" + cOrder + ",a.CutPaid_No,a.Item_Count";
                 }
                 else
                 {
-                    fo.Cells(2, 1, "หน่วยงาน " + ds.Tables[0].Rows[0]["Dep_Name"].ToString().Trim() + " สถาบันตัวอย่าง");
+                    if (!cb_ChekAll.Checked)
+                        fo.Cells(2, 1, "หน่วยงาน " + ds.Tables[0].Rows[0]["Dep_Name"].ToString().Trim() + " สถาบันตัวอย่าง");
                     fo.Cells(3, 1, "ตั้งแต่วันที่ 01 ตุลาคม " + cYear1 + " ถึง 30 กันยายน " + cYear2);
                 }
 
