@@ -226,6 +226,13 @@ namespace MiriZa
         {
             // The quantity withdrawn may not exceed what remains. If it does, the cell reverts to
             // the text saved in CellBeginEdit.
+            object cValue = dataGridView1.Rows[int.Parse(nRow[0].ToString())].Cells[int.Parse(nCol[0].ToString())].Value;
+            double nValue;
+            if (cValue == null || !double.TryParse(cValue.ToString(), out nValue))
+            {
+                dataGridView1.Rows[int.Parse(nRow[0].ToString())].Cells[int.Parse(nCol[0].ToString())].Value = double.Parse(aData[0].ToString()).ToString("0.00");
+                return;
+            }
             if (double.Parse(dataGridView1.Rows[int.Parse(nRow[0].ToString())].Cells[int.Parse(nCol[0].ToString())].Value.ToString()) > double.Parse(dataGridView1.Rows[int.Parse(nRow[0].ToString())].Cells[int.Parse(nCol[0].ToString()) - 1].Value.ToString()))
             {
                 MessageBox.Show(this,"คุณใส่จำนวนเบิกมากว่าจำนวนที่มีอยู่","แจ้งเตือน");
@@ -243,6 +250,12 @@ namespace MiriZa
                     MessageBox.Show(this, "จำนวนติดลบไม่ได้ครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     dataGridView1.Rows[int.Parse(nRow[0].ToString())].Cells[int.Parse(nCol[0].ToString())].Value = "0.00";
                     dataGridView1.Rows[int.Parse(nRow[0].ToString())].Cells[int.Parse(nCol[0].ToString()) + 2].Value = "0.00";
+                    double sumTotal = 0;
+                    for (int x = 0; x < dataGridView1.Rows.Count; x++)
+                    {
+                        sumTotal = sumTotal + double.Parse(dataGridView1.Rows[x].Cells[7].Value.ToString());
+                    }
+                    txt_total.Text = sumTotal.ToString("#0.00");
                 }
                 else
                 {
@@ -326,7 +339,11 @@ namespace MiriZa
 (select  *  from  mis.gf_unit)  d
   on  c.Unit_id = d.Unit_id");
             msExcel ms = new msExcel();
-            File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Asset.xls", new ProjectPublicDatas().getPathReport() + "MO_Asset_p.xls", true);
+            if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Asset.xls", new ProjectPublicDatas().getPathReport() + "MO_Asset_p.xls", true, true))
+            {
+                MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                return;
+            }
             ms.Open(new ProjectPublicDatas().getPathReport() + "MO_Asset_p.xls", "Sheet1", false);
             // Item rows start at sheet row 9. The template has room for 10 items, in rows 9–18,
             // with the grand total in row 19.
