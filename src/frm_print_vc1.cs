@@ -81,7 +81,7 @@ namespace MiriZa
 
             //ตรวจสอบว่าใบเบิกยังไม่ถูกบันทึก
             DataSet dsData = xDB1.DataSetSelect("select * from mis.Asset1_CUsing where Chk not in ('x','X') and CutPaid_No='"
-            + SqlStr(txt_CutPaidNo.Text.Trim()) + "' ");
+            + SqlStr(txt_CutPaidNo.Text.Trim()) + "' and left(Req_No,1)='1' ");
 
             // An existing non-cancelled requisition for this cut-off number is reused with its
             // original number and date. Without one, lSave asks for a new number to be recorded.
@@ -329,6 +329,12 @@ namespace MiriZa
             //ตรวจสอบว่าใบเบิกยังไม่ถูกบันทึก
             DataSet dsData = xDB1.DataSetSelect("select * from mis.Asset1_CUsing where CutPaid_No='"
             + SqlStr(txt_CutPaidNo.Text) + "' and left(Req_No,1)='2' ");
+            // Save2 records into the current database, so a requisition saved there is found too.
+            if (!dsData.HaveDatas())
+            {
+                dsData = new DB_MIS1().DataSetSelect("select * from mis.Asset1_CUsing where CutPaid_No='"
+                + SqlStr(txt_CutPaidNo.Text) + "' and left(Req_No,1)='2' ");
+            }
 
             if (dsData.Tables.Count > 0 && dsData.Tables[0].Rows.Count > 0)
             {
@@ -396,9 +402,12 @@ namespace MiriZa
 
                 string cReportPath = new ProjectPublicDatas().getPathReport() + "VCAssetOut1M_p.xls";
                 string cTemplatePath = new ProjectPublicDatas().getPathReport() + "VCAssetOut1M.xls";
-                // The template is copied over the previous output. File.Copy throws if the output
-                // file is still open in Excel.
-                System.IO.File.Copy(cTemplatePath, cReportPath, true);
+                // The template is copied over the previous output.
+                if (!new Naga_File().CopyFile(cTemplatePath, cReportPath, true, true))
+                {
+                    MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                    return;
+                }
 
                 Naga_OfficeLib1.msOffice.msExcel oExcel = new Naga_OfficeLib1.msOffice.msExcel();
                 oExcel.Open(cReportPath, "Sheet1", false);
@@ -583,7 +592,11 @@ namespace MiriZa
 
                 string cReportPath = new ProjectPublicDatas().getPathReport() + "VCAssetOut1_p" + cPrint + ".xls";
                 string cTemplatePath = new ProjectPublicDatas().getPathReport() + "VCAssetOut1.xls";
-                System.IO.File.Copy(cTemplatePath, cReportPath, true);
+                if (!new Naga_File().CopyFile(cTemplatePath, cReportPath, true, true))
+                {
+                    MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                    return;
+                }
 
                 Naga_OfficeLib1.msOffice.msExcel oExcel = new Naga_OfficeLib1.msOffice.msExcel();
                 oExcel.Open(cReportPath, "Sheet1", false);
@@ -757,7 +770,11 @@ namespace MiriZa
 
                 string cReportPath = new ProjectPublicDatas().getPathReport() + "VCAssetOut1M_p" + cPrint + ".xls";
                 string cTemplatePath = new ProjectPublicDatas().getPathReport() + "VCAssetOut1M.xls";
-                System.IO.File.Copy(cTemplatePath, cReportPath, true);
+                if (!new Naga_File().CopyFile(cTemplatePath, cReportPath, true, true))
+                {
+                    MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                    return;
+                }
 
                 Naga_OfficeLib1.msOffice.msExcel oExcel = new Naga_OfficeLib1.msOffice.msExcel();
                 oExcel.Open(cReportPath, "Sheet1", false);
@@ -1191,7 +1208,11 @@ namespace MiriZa
 
                     string cReportPath = new ProjectPublicDatas().getPathReport() + "VCAssetOut2_p.xls";
                     string cTemplatePath = new ProjectPublicDatas().getPathReport() + "VCAssetOut2.xls";
-                    System.IO.File.Copy(cTemplatePath, cReportPath, true);
+                    if (!new Naga_File().CopyFile(cTemplatePath, cReportPath, true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
 
                     Naga_OfficeLib1.msOffice.msExcel oExcel = new Naga_OfficeLib1.msOffice.msExcel();
                     oExcel.Open(cReportPath, "Sheet1", false);
