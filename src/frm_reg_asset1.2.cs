@@ -1468,14 +1468,14 @@ namespace MiriZa
 				// unit is saved.
 				double Total=double.Parse(txt_num.Text.Trim())*double.Parse(txt_price.Text.Trim());
 				vc_print_frame1.Cells(xrow,4,Total.ToString("#,##0.00"));
-				if(double.Parse(txt_num.Text.Trim())>1)
+				if(cAsset_id.Count>1)
 				{
-					vc_print_frame1.Cells(xrow,5,txt_start_id.Text.Trim()+" ถึง ");
-					vc_print_frame1.Cells(xrow+1,5,this.txt_stop_id.Text.Trim());
+					vc_print_frame1.Cells(xrow,5,cAsset_id[0].ToString().Trim()+" ถึง ");
+					vc_print_frame1.Cells(xrow+1,5,cAsset_id[cAsset_id.Count-1].ToString().Trim());
 				}
 				else
 				{
-					vc_print_frame1.Cells(xrow,5,txt_start_id.Text.Trim());
+					vc_print_frame1.Cells(xrow,5,cAsset_id[0].ToString().Trim());
 				}
 				vc_print_frame1.Cells(24,3,"("+txt_actor_name.Text.Trim()+")");
 
@@ -1502,7 +1502,11 @@ namespace MiriZa
 				string Target="";
 				Source=new ProjectPublicDatas().getPathReport()+"AS_ID.doc";
 				Target=new ProjectPublicDatas().getPathReport()+"AS_ID_p"+p.ToString()+".doc";
-				System.IO.File.Copy(Source,Target,true) ;		
+				if (!new Naga_File().CopyFile(Source,Target, true, true))
+				{
+					MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+					return;
+				}
 				cVC_Print.Open(Target,false);
 				cVC_Print.Replace("[Asset_id]","หมายเลขครุภัณฑ์ "+cAsset_id[i].ToString().Trim());
 				cVC_Print.Replace("[Asset_name]","ชื่อ "+txt_asset_name.Text.Trim());
@@ -1566,7 +1570,7 @@ namespace MiriZa
 				int CurNo=this.SelectLastId()+1;
 				int LastNo=CurNo+(int)double.Parse(txt_num.Text.Trim() )-1;
 				
-				switch(cbb_asclass_id.Text.Substring(0,5))
+				switch(cbb_asclass_id.Text.PadRight(5).Substring(0,5))
 				{
 					case "01.00":
 					case "02.00":
