@@ -754,7 +754,21 @@ namespace MiriZa
                             }
                             if (ncount_Breakdown == nCount)
                             {
-                                cmd1.AddStatement("update mis.AssetRunNo set No1='" + nY.ToString() + "' where BYear='" + SqlText(txt_budget_year.Text.Trim()) + "' and ASType_Id='" + SqlText(cbb_astype_id.Text.Substring(0, 13)) + "' and ASClass_Id='" + SqlText(cbb_asclass_id.Text.Substring(0, 5)) + "' ");
+                                if (Chkneedle)
+                                {
+                                    cmd1.AddStatement("update mis.AssetRunNo set No1='" + nY.ToString() + "' where BYear='" + SqlText(txt_budget_year.Text.Trim()) + "' and ASType_Id='" + SqlText(cbb_astype_id.Text.Substring(0, 13)) + "' and ASClass_Id='" + SqlText(cbb_asclass_id.Text.Substring(0, 5)) + "' ");
+                                }
+                                else
+                                {
+                                    cmd1.AddField("BYear", txt_budget_year.Text.Trim());
+                                    cmd1.AddField("ASClass_Id", cbb_asclass_id.Text.Substring(0, 5));
+                                    cmd1.AddField("ASType_Id", cbb_astype_id.Text.Substring(0, 13));
+                                    cmd1.AddField("No1", nY.ToString());
+                                    cmd1.AddField("No2", "0");
+                                    cmd1.AddField("No3", "0");
+                                    cmd1.AddField("No4", "0");
+                                    cmd1.createInsert("mis.AssetRunNo");
+                                }
                                 if (mydb.SQLExecuteRun(cmd1.Serialization()) > 0)
                                 {
                                     lChk = true;
@@ -1118,7 +1132,11 @@ namespace MiriZa
                 cc = cc + i;
                 string c = new ProjectPublicDatas().getPathReport() + "AS_ID_p" + cc.ToString() + ".doc";
                 string f = new ProjectPublicDatas().getPathReport() + "AS_ID.doc";
-                System.IO.File.Copy(f, c, true);
+                if (!new Naga_OfficeLib1.Naga_File().CopyFile(f, c, true, true))
+                {
+                    MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                    return;
+                }
                 m1.Open(c, false);
                 m1.Replace("[Asset_id]", "หมายเลขสินทรัพย์ " + cAsset_id[i].ToString().Trim());
                 m1.Replace("[Asset_name]", "ชื่อ " + txt_asset_name.Text.Trim());
@@ -1174,7 +1192,7 @@ namespace MiriZa
 
                 string cDep = cbb_dep_id.Text.Trim().Substring(0, 2);
 
-                switch (cbb_asclass_id.Text.Substring(0, 5))
+                switch (cbb_asclass_id.Text.PadRight(5).Substring(0, 5))
                 {
                     case "01.00":
                     case "02.00":
