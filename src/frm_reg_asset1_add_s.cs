@@ -149,19 +149,27 @@ namespace MiriZa
             wrs1_FileService2 serFile = new wrs1_FileService2();
             long nBuf = 262144;
             long nFS = 0, nFSed = 0;
-            nFS = serFile.getFileSize(cSFile, cSFolder);
+            try
+            {
+                nFS = serFile.getFileSize(cSFile, cSFolder);
+            }
+            catch
+            {
+                nFS = 0;
+            }
             // A size of zero or less downloads nothing and returns false.
             if (nFS > 0)
             {
                 byte[] cData;
                 int nGet = 0;
+                FileStream fs = null;
                 try
                 {
                     if (File.Exists(cDFolder + cDFile))
                     {
                         File.Delete(cDFolder + cDFile);
                     }
-                    FileStream fs = new FileStream(cDFolder + cDFile, FileMode.Create);
+                    fs = new FileStream(cDFolder + cDFile, FileMode.Create);
                     while (true)
                     {
                         cData = serFile.getFile(cSFile, nFSed, nBuf, cSFolder);
@@ -203,7 +211,10 @@ namespace MiriZa
                 }
                 catch
                 {
-
+                    if (fs != null)
+                    {
+                        fs.Close();
+                    }
                 }
             }
             f.SetPos(100);
