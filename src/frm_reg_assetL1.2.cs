@@ -681,7 +681,11 @@ namespace MiriZa
                 string st_form = new ProjectPublicDatas().getPathReport() + "AS_ID_p" + ii.ToString()+".doc";
                 string stform = new ProjectPublicDatas().getPathReport() + "AS_ID.doc";
 
-                System.IO.File.Copy(stform, st_form, true);
+                if (!new Naga_File().CopyFile(stform, st_form, true, true))
+                {
+                    MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                    return;
+                }
                 word.Open(st_form,false);
 
                 word.Replace("[Asset_id]", "หมายเลขครุภัณฑ์ " + cAsset_id[i].ToString().Trim());
@@ -716,7 +720,7 @@ namespace MiriZa
 
         /// <summary>
         /// Previews the id range that a save would produce and enables the save button. The check
-        /// here requires an asset type, while the save requires a class.
+        /// here requires an asset type, and no range is shown while the class is still blank.
         /// </summary>
         private void btn_gen_id_Click(object sender, System.EventArgs e)
         {
@@ -748,6 +752,10 @@ namespace MiriZa
                 }
 
             int n = SelectLastId();
+            if (cbb_asclass_id.Text.Trim().Length == 0)
+            {
+                return;
+            }
             n = n + 1;
             // The last number of the range is n + quantity − 1. With a stored counter of 12 and a
             // quantity of 3, the range is 13 to 15.
