@@ -166,7 +166,7 @@ namespace MiriZa
             string cValue = "";
             if (comboBox.Text.Trim().Length > 0)
             {
-                cValue = comboBox.Text.Substring(0, keyLength);
+                cValue = comboBox.Text.Substring(0, Math.Min(keyLength, comboBox.Text.Length));
             }
             return cValue;
         }
@@ -190,7 +190,7 @@ namespace MiriZa
                 value = new string[comboBox.Items.Count];
                 for (int i = 0; i < comboBox.Items.Count; i++)
                 {
-                    value[i] = comboBox.Items[i].ToString().Substring(0, keyLength);
+                    value[i] = comboBox.Items[i].ToString().Substring(0, Math.Min(keyLength, comboBox.Items[i].ToString().Length));
                 }
             }
             return value;
