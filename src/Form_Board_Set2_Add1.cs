@@ -711,6 +711,7 @@ namespace MiriZa
                             // replacements never touch the template itself.
                             if (new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "IVE_Report3.doc", new ProjectPublicDatas().getPathReport() + "IVE_Report3_p.doc", true, true) == false)
                             {
+                                bt_Print.Enabled = true;
                                 MessageBox.Show("สำเนาแฟ้มไม่ได้");
                                 return;
                             }

@@ -256,6 +256,7 @@ namespace MiriZa
                 // itself.
                 if (new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + cReport + ".xls", new ProjectPublicDatas().getPathReport() + cReport + "_P.xls", true, true) == false)
                 {
+                    btn_report1.Enabled = true;
                     MessageBox.Show("สำเนาแฟ้มไม่ได้");
                     return;
                 }

@@ -409,6 +409,7 @@ namespace MiriZa
                 // The template is copied over AS_Announce1_p.doc and only the copy is filled in,
                 // so the template itself keeps its placeholders.
                 if (myFunction.CopyFile(project2.getPathReport() + "AS_Announce1.doc", project2.getPathReport() + "AS_Announce1_p.doc", true, true) == false) {
+                    bt_Print.Enabled = true;
                     MessageBox.Show("สำเนาแฟ้มไม่ได้");
                     return;
                 }
