@@ -224,7 +224,11 @@ namespace MiriZa
 				ListViewItem p1 = listView1.CheckedItems[i];
 				// One sticker file per asset, the template copied afresh each time.
 				string c = cPath + "AS_ID_p" + i.ToString() + ".doc";
-				System.IO.File.Copy(cPath + "AS_ID.doc", c, true);
+				if (!new Naga_OfficeLib1.Naga_File().CopyFile(cPath + "AS_ID.doc", c, true, true))
+				{
+					MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+					break;
+				}
 				wr_Lib1.msOffice.msWord m1 = new wr_Lib1.msOffice.msWord();
 				m1.Open(c, false);
 				m1.Replace("[Asset_id]", cLabel + p1.SubItems[0].Text);

@@ -448,7 +448,11 @@ namespace MiriZa
 				if (File.Exists(dt.Report_Path+dt.Report_Name+dt.Report_Ext)) 
 				{
 					msExcel oExcel = new msExcel();
-					File.Copy(dt.Report_Path+dt.Report_Name+dt.Report_Ext, dt.Report_Path+dt.Report_Name+"_p"+dt.Report_Ext,true);
+					if (!new Naga_File().CopyFile(dt.Report_Path+dt.Report_Name+dt.Report_Ext, dt.Report_Path+dt.Report_Name+"_p"+dt.Report_Ext, true, true))
+					{
+						MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+						return;
+					}
 					oExcel.Open(dt.Report_Path+dt.Report_Name+"_p"+dt.Report_Ext, "Sheet1", false);
 					int iStart1 = 3;
 					if (dataGridView1.Rows.Count>18)

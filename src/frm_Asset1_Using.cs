@@ -609,7 +609,11 @@ lst + ") ) and h_Chk not in ('x','X') \r\n) b on rtrim(a.Asset_Lot_No) = rtrim(b
             ProjectPublicDatas AppData = new ProjectPublicDatas();
             string curPath = AppData.getPathReport() + "VCAssetOut2_p.xls";
             string srcPath = AppData.getPathReport() + "VCAssetOut2.xls";
-            System.IO.File.Copy(srcPath, curPath, true);
+            if (!new Naga_File().CopyFile(srcPath, curPath, true, true))
+            {
+                MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                return;
+            }
 
             msExcel x1 = new msExcel();
             x1.Open(curPath, "Sheet1", false);

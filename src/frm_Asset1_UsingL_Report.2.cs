@@ -99,7 +99,11 @@ namespace MiriZa {
                     msExcel msExcel1 = new msExcel();
                     // Uses the same template and working file as the asset report, so both
                     // overwrite one working copy.
-                    File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Using.xls", new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Using.xls", new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     msExcel1.Open(new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", "Sheet1", false);
                     // 17 rows fit from row 4. Extra rows are inserted at row 11 before writing,
                     // e.g. 25 records insert 8.

@@ -112,7 +112,11 @@ namespace MiriZa
                     int lint_p = 4;
                     Naga_OfficeLib1.msOffice.msExcel ic_Excel = new Naga_OfficeLib1.msOffice.msExcel();
                     // The template stays untouched. Its "_p" copy is overwritten on every print.
-                    System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Using.xls", new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Using.xls", new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     ic_Excel.Open(new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", "Sheet1", false);
                     // Rows are inserted only past 17 records; for example, 25 records insert 8
                     // rows.

@@ -349,7 +349,11 @@ namespace MiriZa
                 msExcel nEx = new msExcel();
                 // Fills a copy of the template, overwriting any earlier copy, so the template
                 // itself stays unfilled.
-                File.Copy(new ProjectPublicDatas().getPathReport()  + "Asset_Report.xls", new ProjectPublicDatas().getPathReport()  + "Asset_Report_p.xls", true);
+                if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport()  + "Asset_Report.xls", new ProjectPublicDatas().getPathReport()  + "Asset_Report_p.xls", true, true))
+                {
+                    MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                    return;
+                }
                 nEx.Open(new ProjectPublicDatas().getPathReport() + "Asset_Report_p.xls", "Sheet1" ,false );
                 int nRR = 0;
                 int nRR1 = 0;

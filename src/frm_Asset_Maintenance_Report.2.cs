@@ -126,7 +126,11 @@ namespace MiriZa
 
                     //Report
 
-                    System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Maintenance.xls", new ProjectPublicDatas().getPathReport() + "MO_Maintenance_p.xls", true);
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "MO_Maintenance.xls", new ProjectPublicDatas().getPathReport() + "MO_Maintenance_p.xls", true, true))
+                    {
+                        MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                        return;
+                    }
                     m_Excel.Open(new ProjectPublicDatas().getPathReport() + "MO_Maintenance_p.xls", "Sheet1", false);
 
                     // The template has room for 17 rows. Extra rows are inserted at row 11 so

@@ -98,7 +98,11 @@ namespace MiriZa
             string pPathAndNameOld = (new ProjectPublicDatas()).getPathReport() + "VCAssetOut1_p.xls";
             string pPathAndNameNew = (new ProjectPublicDatas()).getPathReport() + "VCAssetOut1.xls";
             // Overwrite is true, so any earlier printout under the scratch name is replaced.
-            File.Copy(pPathAndNameNew, pPathAndNameOld, true);
+            if (!new Naga_OfficeLib1.Naga_File().CopyFile(pPathAndNameNew, pPathAndNameOld, true, true))
+            {
+                MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                return;
+            }
             wr_Lib1.msOffice.msExcel p3 = new msExcel();
             p3.Open(pPathAndNameOld, "Sheet1", false);
             p3.Cells(2, 5, "วันที่ " + (new ThaiDate()).getThaiDate());//ใส่วันที่

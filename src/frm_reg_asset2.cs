@@ -1243,7 +1243,11 @@ namespace MiriZa
             string f_org_path = new ProjectPublicDatas().getPathReport() + "AS_ID.doc";
             // The template is copied over the working file every time (overwrite true). Word edits
             // only the copy, and each print starts from an unfilled template.
-            System.IO.File.Copy(f_org_path, f_path,true);
+            if (!new Naga_OfficeLib1.Naga_File().CopyFile(f_org_path, f_path, true, true))
+            {
+                MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                return;
+            }
 
             //open f_path in microsoft word
             wr_pw.Open(f_path, false);

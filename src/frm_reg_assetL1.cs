@@ -791,7 +791,11 @@ namespace MiriZa
                 string pathfile1 = new ProjectPublicDatas().getPathReport() + "AS_ID_p" + icount.ToString() + ".doc";
                 string pathfile1_2 = new ProjectPublicDatas().getPathReport() + "AS_ID.doc";
 
-                File.Copy(pathfile1_2, pathfile1, true);
+                if (!new Naga_File().CopyFile(pathfile1_2, pathfile1, true, true))
+                {
+                    MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                    return;
+                }
                 ms_word1.Open(pathfile1, false);
                 //
                 ms_word1.Replace("[Asset_id]", "หมายเลขครุภัณฑ์ " + cAsset_id[i].ToString().Trim());

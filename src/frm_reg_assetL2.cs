@@ -428,7 +428,11 @@ namespace MiriZa
             msWord lib = new msWord();
             string FileReport = new ProjectPublicDatas().getPathReport() + "AS_ID_p.doc";
             string FileReport2 = new ProjectPublicDatas().getPathReport() + "AS_ID.doc";
-            File.Copy(FileReport2, FileReport, true); 
+            if (!new Naga_OfficeLib1.Naga_File().CopyFile(FileReport2, FileReport, true, true))
+            {
+                MessageBox.Show(this, "สำเนาแฟ้มไม่ได้");
+                return;
+            }
             lib.Open(FileReport,false );
 
             lib.Replace("[Asset_id]", "หมายเลขครุภัณฑ์ " +  this.txt_asset_id.Text.Trim());
