@@ -161,7 +161,7 @@ namespace MiriZa
             {
                 dataGridView1.Rows.Remove(dataGridView1.SelectedRows[0]);
             }
-            if (dataGridView1.SelectedCells.Count > 0)
+            else if (dataGridView1.SelectedCells.Count > 0)
             {
                 dataGridView1.Rows.Remove(dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex]);
             }
@@ -453,7 +453,7 @@ lst + ") ) and h_Chk not in ('x','X') \r\n) b on rtrim(a.Asset_Lot_No) = rtrim(b
                     string sLst1 = "";          // Refer_Date
                     string sLst2 = "";          // VC_No
                     string sLst3 = "";          // VC_Date
-                    string sLst4 = "";
+                    string sLst4 = dataGridView1.Rows[0].Cells[3].Value.ToString().Trim();
                     double aPrice = 0;
                     double aNum = 0;
                     double aSum = 0;
@@ -461,9 +461,9 @@ lst + ") ) and h_Chk not in ('x','X') \r\n) b on rtrim(a.Asset_Lot_No) = rtrim(b
                     int addrow = 0;
                     // Table 2 gets extra rows only when there are more than five items. For
                     // example, 8 items add 3 rows.
-                    if (ds.Tables[0].Rows.Count > 5)
+                    if (dataGridView1.RowCount > 5)
                     {
-                        addrow = ds.Tables[0].Rows.Count - 5;
+                        addrow = dataGridView1.RowCount - 5;
                     }
                     w1.InsertTableRows(2, 4, 1, addrow);
 
@@ -571,9 +571,8 @@ lst + ") ) and h_Chk not in ('x','X') \r\n) b on rtrim(a.Asset_Lot_No) = rtrim(b
                         r++;
                     }
                     BahtText bt = new BahtText();
-                    // This is the count of rows found in mis.Asset1 for the listed ids, which can
-                    // be fewer than the grid rows.
-                    w1.Replace("[number]", ds.Tables[0].Rows.Count.ToString("0"));
+                    // This is the number of grid rows, one per printed item.
+                    w1.Replace("[number]", dataGridView1.RowCount.ToString("0"));
                     w1.Replace("[total]", aGrandTotal.ToString("N2"));
                     // The grand total is the sum of price × quantity per line, for example 2 ×
                     // 1,500.00 + 1 × 800.00 = 3,800.00. It is written both as digits and in Thai

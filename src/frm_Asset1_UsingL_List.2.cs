@@ -125,6 +125,7 @@ namespace MiriZa
                         // The slip's item rows are marked void once, before the per-asset checks.
                         // The statement only takes effect if the batch reaches execution.
                         sql.AddStatement("update mis.Asset2_UsingSet  set  Chk='X',User_Delete='" + LogonDatas.cUserId + "',Date_Delete='" + new wr_Lib1.ThaiFunction.ThaiDate().getSDate() + "'  where Req_No='" + SqlText(listView1.SelectedItems[0].SubItems[0].Text.Trim()) + "' and Chk !='X' ");
+                        sql.AddStatement("update  mis.Asset2_Using  set  Chk ='X',User_Delete='" + LogonDatas.cUserId + "',Date_Delete='" + new wr_Lib1.ThaiFunction.ThaiDate().getSDate() + "'   where  Req_No ='" + SqlText(listView1.SelectedItems[0].SubItems[0].Text.Trim()) + "'");
                         for (int j = 0; j < ds.Tables[0].Rows.Count; j++)
                         {
                             DataSet d = db.DataSetSelect("select  *  from  mis.Asset2_Used  where Asset_Id ='" + SqlText(ds.Tables[0].Rows[j]["Asset_Id"].ToString().Trim()) + "'  order  by  Post_date");

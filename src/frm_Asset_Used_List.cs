@@ -80,7 +80,8 @@ namespace MiriZa
                             " ( select  * from  mis.Asset_BudgetType ) d  " +
                             " on  c.Budget_Id = d.BudgetType_Id " +
                             "  where  c.Asset_Id  = '" + SqlText(Asset_ID.Trim()) + "' " +
-                            " and  c.chk  not  in ('x','X') ";
+                            " and  c.chk  not  in ('x','X') " +
+                            " order by c.Post_date ";
             // Rows whose chk is x or X, in either case, are left out of the history.
             DataSet Dset = Dmis.DataSetSelect(tSql);
             if (Dset.Tables.Count > 0 && Dset.Tables[0].Rows.Count > 0)
