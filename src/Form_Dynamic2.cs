@@ -357,8 +357,9 @@ namespace MiriZa
 						}
 						if(cData.Tables.Count>0){
 							if(cData.Tables[0].Rows.Count>0){
-								if(cData.Tables[0].Rows[0][fil.Field_Name]!=null){
-									new wr_ComboBox().setValue(TB1, cData.Tables[0].Rows[0][fil.Field_Name].ToString().Substring(0,fil.Field_Length));
+								if(cData.Tables[0].Rows[0][fil.Field_Name]!=DBNull.Value){
+									String cCmbValue=cData.Tables[0].Rows[0][fil.Field_Name].ToString();
+									new wr_ComboBox().setValue(TB1, cCmbValue.Substring(0,Math.Min(cCmbValue.Length,fil.Field_Length)));
 								}
 							}
 						}
@@ -483,7 +484,7 @@ namespace MiriZa
 								}
 								if(cData.Tables.Count>0){
 									if(cData.Tables[0].Rows.Count>0){
-										if(cData.Tables[0].Rows[0][fil.Field_Name].ToString().Trim()==RD.Text.Trim()){
+										if(cData.Tables[0].Rows[0][fil.Field_Name].ToString().Trim()==fil.Field_ValueLists[j].ToString().Substring(0,fil.Field_Length).Trim()){
 											RD.Checked=true;
 										}else{
 											RD.Checked=false;
