@@ -280,7 +280,8 @@ namespace MiriZa
                         {
                             cDep = "สถาบันตัวอย่าง";
                         }
-                        nSum = nSum + Double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString());
+                        if (!(ds.Tables[0].Rows[i]["Asset_Price"] is DBNull))
+                            nSum = nSum + Double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString());
                         int n1 = i + 1;
                         string[] dateRetired = ds.Tables[0].Rows[i]["Regist_Date"].ToString().Split('-');
                         if (dateRetired.Length == 3)
@@ -731,7 +732,8 @@ order by a.ASType_Id, a.Asset_Id";
                         {
                             cDep = "สถาบันตัวอย่าง";
                         }
-                        nSum = nSum + Double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString());
+                        if (!(ds.Tables[0].Rows[i]["Asset_Price"] is DBNull))
+                            nSum = nSum + Double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString());
                         int n1 = i + 1;
                         string[] dateRetired = ds.Tables[0].Rows[i]["Regist_Date"].ToString().Split('-');
                         if (dateRetired.Length == 3)

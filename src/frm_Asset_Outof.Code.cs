@@ -903,6 +903,12 @@ namespace MiriZa
         /// </summary>
         private void bt_Save_Click(object sender, EventArgs e)
         {
+            double nAmount;
+            if (!double.TryParse(txt_Outof_Amount.Text, out nAmount))
+            {
+                MessageBox.Show(this, "กรุณาใส่จำนวนมูลค่าเป็นตัวเลขด้วยครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             DB_MIS1 ws = new DB_MIS1();
              if (MessageBox.Show(this, "คุณแน่ใจแล้วหรือที่จะบันทึกข้อมูลนี้", "แจ้งเตือน", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                         {

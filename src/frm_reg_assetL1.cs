@@ -861,6 +861,10 @@ namespace MiriZa
             //////
 
             int iFirst_id = SelectLastId() + 1;
+            if (cbb_asclass_id.Text.Trim().Length == 0)
+            {
+                return;
+            }
             int iLast_id = (iFirst_id + (int)Convert.ToDouble(txt_num.Text.Trim())) - 1;
 
             string cDepAssetCode1 = cbb_dep_id.Text.Trim().Substring(0, 2); 
