@@ -575,13 +575,21 @@ namespace MiriZa
             long nBufferSize = 1024 * 256;
             long nF = 0;
             long nP = 0;
-            nF = wsF.getFileSize(cSFile, cSFolder);
+            try
+            {
+                nF = wsF.getFileSize(cSFile, cSFolder);
+            }
+            catch
+            {
+                nF = 0;
+            }
             // Nothing is downloaded when the remote size is 0 or the destination would fall
             // outside cDFolder.
             if (nF > 0 && IsInFolder(cDFolder, cDFile))
             {
                 byte[] arBuf;
                 int nReadSize = 0;
+                System.IO.FileStream fs_m = null;
                 try
                 {
 
@@ -592,7 +600,7 @@ namespace MiriZa
                     {
                         System.IO.File.Delete(cDFolder + cDFile);
                     }
-                    System.IO.FileStream fs_m = new System.IO.FileStream(cDFolder + cDFile, System.IO.FileMode.Create);
+                    fs_m = new System.IO.FileStream(cDFolder + cDFile, System.IO.FileMode.Create);
                     while (true)
                     {
                         arBuf = wsF.getFile(cSFile, nP, nBufferSize, cSFolder);
@@ -625,7 +633,10 @@ namespace MiriZa
                 }
                 catch (Exception ex)
                 {
-
+                    if (fs_m != null)
+                    {
+                        fs_m.Close();
+                    }
                 }
 #pragma warning restore CS0168
 

@@ -264,18 +264,26 @@ namespace MiriZa
             Int64 nSizeFile = 0;
             Int64 nLenFile = 0;
 
-            nSizeFile = jFile.getFileSize(cSFile, cSFolder);            
+            try
+            {
+                nSizeFile = jFile.getFileSize(cSFile, cSFolder);
+            }
+            catch
+            {
+                nSizeFile = 0;
+            }
             if (nSizeFile > 0)
             {
                 byte[] buf;
                 int nLenBuf = 0;        
+                FileStream fs = null;
                 try
                 {
                     if (File.Exists(cDFolder + cDFile))
                     {
                         File.Delete(cDFolder + cDFile);
                     }
-                    FileStream fs = new FileStream(cDFolder + cDFile, FileMode.Create);
+                    fs = new FileStream(cDFolder + cDFile, FileMode.Create);
                     for (; ; )
                     {
                         buf = jFile.getFile(cSFile, nLenFile, nSizeBegin, cSFolder);
@@ -311,6 +319,10 @@ namespace MiriZa
                 }
                 catch
                 {
+                    if (fs != null)
+                    {
+                        fs.Close();
+                    }
                 }
             }
             jPG1.SetPos(100);

@@ -789,7 +789,14 @@ namespace MiriZa
             long nRead_Size = 262144;//262144 //Muti Read Size
             long nFile_Size = 0;
             long xSeek = 0;
-            nFile_Size = d.getFileSize(cSFile, cSFolder);
+            try
+            {
+                nFile_Size = d.getFileSize(cSFile, cSFolder);
+            }
+            catch
+            {
+                nFile_Size = 0;
+            }
 
             if (nFile_Size > 0)
             {
@@ -798,6 +805,7 @@ namespace MiriZa
                 int nLen = 0;
 
                 //Make File
+                System.IO.FileStream objfilestream = null;
                 try
                 {
                     if (System.IO.File.Exists(cDFolder + cDFile))
@@ -805,7 +813,7 @@ namespace MiriZa
                         System.IO.File.Delete(cDFolder + cDFile);
                     }
 
-                    System.IO.FileStream objfilestream = new System.IO.FileStream(cDFolder + cDFile, System.IO.FileMode.Create);
+                    objfilestream = new System.IO.FileStream(cDFolder + cDFile, System.IO.FileMode.Create);
                     while (true)
                     {
                         barr = d.getFile(cSFile, xSeek, nRead_Size, cSFolder);
@@ -843,7 +851,10 @@ namespace MiriZa
                 }
                 catch
                 {
-
+                    if (objfilestream != null)
+                    {
+                        objfilestream.Close();
+                    }
                 }
 
             }
