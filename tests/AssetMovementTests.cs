@@ -125,6 +125,22 @@ namespace MiriZa.Tests
         }
 
         [Fact]
+        public void Cancelling_a_withdrawal_whose_asset_has_no_history_cancels_the_slip()
+        {
+            string a = NewAsset("mis.Asset1", "ตู้"), no = "TU" + a;
+            Exec("insert into mis.Asset1_Using (Req_No,Req_Date,Dep_Id,Dep_Name,Actor_Name,Actor_Pos,Chk) values ('" + no + "','" + Year + "-03-01','91002','กองช่าง','นายช่าง ซ่อมดี',' ',' ')");
+            Exec("insert into mis.Asset1_UsingSet (Req_No,Asset_Id,SubDep_Name,Location_Name,Chk) values ('" + no + "','" + a + "','-','-',' ')");
+            var list = new frm_Asset1_Using_List();
+            list.Show();
+            Text(list, "txt_Serach", no);
+            Click(list, "btn_Serach_Click");
+            Get<ListView>(list, "listView1").Items[0].Selected = true;
+            using (new Dialogs(Seen(Yes))) Click(list, "btn_Delete_Click");
+            list.Close();
+            Assert.Equal("X", Rows("select Chk from mis.Asset1_Using where Req_No='" + no + "'")[0][0].ToString().Trim());
+        }
+
+        [Fact]
         public void Transfer_an_asset_with_its_photo_and_see_its_location_history()
         {
             string a = NewAsset("mis.Asset1", "เครื่องปรับอากาศ");

@@ -334,6 +334,20 @@ namespace MiriZa.Tests
         }
 
         [Fact]
+        public void A_type_without_a_counter_for_the_year_goes_on_from_its_last_one_and_gets_one()
+        {
+            Exec("update mis.AssetRunNo set BYear='" + (int.Parse(BYear) - 1) + "' where ASType_Id='" + Type1 + "'");
+            Purchase("77010021", 12000);
+            Purchase("77010022", 13000);
+            Register("77010021", 1).Close();
+            Register("77010022", 1).Close();
+            var a = Rows("select Asset_Id from mis.Asset1 where Asset_Lot_No in ('77010021','77010022') order by Asset_Id");
+            Assert.Equal(2, a.Count);
+            Assert.Equal(Type1 + "-" + BYear.Substring(2) + "777-002", a[1][0].ToString().Trim());
+            Assert.Equal(2, Convert.ToInt32(Rows("select No1 from mis.AssetRunNo where ASType_Id='" + Type1 + "' and BYear='" + BYear + "'")[0]["No1"]));
+        }
+
+        [Fact]
         public void Asset_numbers_run_on_per_type_and_year_and_empty_required_fields_are_refused()
         {
             AssetTypeTests.AddEquipmentType("7710-002-0001", "โต๊ะทดสอบ", "77.10", 7);

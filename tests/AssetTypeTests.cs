@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using MiriZa;
@@ -155,6 +156,17 @@ namespace MiriZa.Tests
             var bank = Rows("select * from mis.v_gf_SuppBank where tax_no='" + tax + "'");
             Assert.Equal("123-4-56789-0", bank[0]["acc_no"].ToString().Trim());
             Assert.Equal("ธนาคารทดสอบ", bank[0]["bank_name"].ToString().Trim());
+
+            // The same tax number saved again, answering No to the update: the one row stays as it was.
+            f = new FormAddSupplier();
+            f.Show();
+            Text(f, "tax_no", tax);
+            Text(f, "supp_name", "ชื่อใหม่");
+            Text(f, "supp_add", "2 ถนนทดสอบ");
+            Text(f, "owner_name", "นายทดสอบ ระบบ");
+            using (new Dialogs()) Click(f, "bt_save_Click");
+            f.Close();
+            Assert.Equal("ห้างหุ้นส่วนทดสอบ", Assert.Single(Rows("select * from mis.gf_Supplier where tax_no='" + tax + "'").Cast<DataRow>())["supp_name"].ToString().Trim());
         }
     }
 

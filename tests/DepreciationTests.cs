@@ -71,6 +71,7 @@ namespace MiriZa.Tests
             Asset("HD4", "HC.00", 2, 50, 3000, 1, "2560-10-01", "T9002");
             Asset("HD5", "01.00", 0, 0, 100000, 1, "2560-10-01", "T9002", lastPrice: 5, perYear: 5, total: 5, lastCal: "2565-09-30");
             Asset("HD6", "HB.00", 10, 10, 12000, 1, "2560-10-01", "T9002", outof: "2566-03-01");
+            Asset("HD10", "HB.00", 10, 10, 12000, 0, "2560-10-01", "T9002");
             Compute(new frm_Asset());
             // {per year, this year, accumulated}
             Assert.Equal(new[] { 6250.0, 6250, 37500 }, Stored("HD1"));       // 6 budget years 2561-2566
@@ -79,6 +80,7 @@ namespace MiriZa.Tests
             Assert.Equal(new[] { 1500.0, 0, 2999 }, Stored("HD4"));           // past its 2 years
             Assert.Equal(new[] { 5.0, 5, 5 }, Stored("HD5"));                 // land: not this form's
             Assert.Equal(new[] { 1200.0, 1200, 7200 }, Stored("HD6"));
+            Assert.Equal(new[] { 0.0, 0, 0 }, Stored("HD10"));                // no units, and the run goes on
             Assert.Equal("2566-09-30", TestUtil.Rows("select VD_Last_Cal from mis.Asset1 where Asset_Id='HD1'")[0][0].ToString().Trim());
         }
 

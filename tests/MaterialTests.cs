@@ -127,6 +127,27 @@ namespace MiriZa.Tests
         }
 
         [Fact]
+        public void A_negative_or_cleared_quantity_leaves_the_total_right()
+        {
+            Logon();
+            var f = new frm_meterial_out();
+            var g = Get<DataGridView>(f, "dataGridView1");
+            g.Rows.Add("TMIN1", "1", "กระดาษ 1", "5.00", "10.00", "0.00", "001", "0.00");
+            Call(f, "dataGridView1_CellBeginEdit", g, new DataGridViewCellCancelEventArgs(5, 0));
+            g.Rows[0].Cells[5].Value = "4";
+            Call(f, "dataGridView1_CellEndEdit", g, new DataGridViewCellEventArgs(5, 0));
+            Call(f, "dataGridView1_CellBeginEdit", g, new DataGridViewCellCancelEventArgs(5, 0));
+            g.Rows[0].Cells[5].Value = "-1";
+            using (new Dialogs()) Call(f, "dataGridView1_CellEndEdit", g, new DataGridViewCellEventArgs(5, 0));
+            Assert.Equal("0.00", Get<TextBox>(f, "txt_total").Text);
+            Call(f, "dataGridView1_CellBeginEdit", g, new DataGridViewCellCancelEventArgs(5, 0));
+            g.Rows[0].Cells[5].Value = null;
+            Call(f, "dataGridView1_CellEndEdit", g, new DataGridViewCellEventArgs(5, 0));
+            Assert.Equal("0.00", g.Rows[0].Cells[5].Value);
+            f.Dispose();
+        }
+
+        [Fact]
         public void A_received_line_splits_only_into_its_own_quantity()
         {
             var f = new frm_meterial_in_add1();
@@ -294,7 +315,22 @@ namespace MiriZa.Tests
             list.SetDatas("2570");
             Call(list, "frm_meterial_in_Load", list, EventArgs.Empty);
             Assert.Equal(1, Get<DataGridView>(list, "dataGridView1").Rows.Count);
+            // Another type picked with the type button for the stored line is saved.
+            Exec("delete from mis.Meterial where PGType_Id='TM0009'");
+            Exec("insert into mis.Meterial (PGType_Id,PGType_Name) values ('TM0009','วัสดุอื่นทดสอบ')");
+            list.Show();
+            var lg = Get<DataGridView>(list, "dataGridView1");
+            lg.CurrentCell = lg[7, 0];
+            using (new Dialogs(d =>
+            {
+                if (!(d is frm_meterial_type)) return false;
+                foreach (ListViewItem i in Get<ListView>(d, "listView1").Items) i.Selected = i.Text.Trim() == "TM0009";
+                Click(d, "btn_Ok_Click");
+                return true;
+            })) Click(list, "meterial_Click");
+            using (new Dialogs(Yes)) Click(list, "bt_Save_Click");
             list.Dispose();
+            Assert.Equal("TM0009", Rows("select PGType_Id from mis.Meterial_In where CutPaid_No='70000000' and dep_id='00101'")[0][0].ToString().Trim());
         }
 
         /// <summary>
@@ -324,6 +360,15 @@ namespace MiriZa.Tests
                 Assert.Equal("6.00", line.GetCell(4).StringCellValue);
                 Assert.Equal("30.00", line.GetCell(6).StringCellValue);
             }
+            // Every department ticked: the heading names the whole body, not the first row's department.
+            f = new frm_meterial_in2_report();
+            Call(f, "frm_report_meterial_in2_Load", f, EventArgs.Empty);
+            Text(f, "txt_Year", "2570");
+            Get<CheckBox>(f, "cb_ChekAll").Checked = true;
+            using (new Dialogs()) Click(f, "btn_Print2_Click");
+            f.Dispose();
+            using (var s = File.OpenRead(Report("MO_Meterial_p.xls")))
+                Assert.Equal("หน่วยงาน สถาบันตัวอย่าง", new HSSFWorkbook(s).GetSheet("Sheet1").GetRow(1).GetCell(0).StringCellValue);
         }
     }
 }
