@@ -217,10 +217,12 @@ namespace MiriZa
 					string cCutPaid_No = "",cCutPaid_Date = "",cReferNo = "",cReferDate = "",cSubDepName = Ds2.Tables[0].Rows[0]["SubDep_Name"].ToString().Trim();
 					double cAssetPrice =0,cAssetNum = 0,cSum =0,cTotal = 0;
 					int nTab = 0;
+					// An asset whose lot has several vouchers comes once per voucher; it is printed once.
+					int nAsset = Ds2.Tables[0].DefaultView.ToTable(true,"Asset_Id").Rows.Count;
 					// Only the item count above five is passed on as extra table rows; five or
 					// fewer items pass 0.
-					if(Ds2.Tables[0].Rows.Count > 5) {
-						nTab = Ds2.Tables[0].Rows.Count-5;
+					if(nAsset > 5) {
+						nTab = nAsset-5;
 					}
 					WMs.InsertTableRows(2,4,1,nTab);
 					// Item rows start at row 2 of table 2, one row per asset.
@@ -257,6 +259,7 @@ namespace MiriZa
 								cReferDate += Ds2.Tables[0].Rows[i]["VC_Date"].ToString().Trim();
 							}
 						}
+						if(i > 0 && Ds2.Tables[0].Rows[i]["Asset_Id"].ToString() == Ds2.Tables[0].Rows[i-1]["Asset_Id"].ToString()) continue;
 						//ยอดรวม
 						cSum = cAssetPrice*cAssetNum;
 						cTotal = cTotal+cSum;
@@ -268,7 +271,7 @@ namespace MiriZa
 						if(SneNo >= 0) {
 							xSneNo = Ds2.Tables[0].Rows[i]["Asset_Detail"].ToString().Trim().Substring(SneNo+1).Trim();
 						}
-						WMs.SetTableCell(2,nCell,1,(i+1).ToString("0"));
+						WMs.SetTableCell(2,nCell,1,(nCell-1).ToString("0"));
 						WMs.SetTableCell(2,nCell,2,Ds2.Tables[0].Rows[i]["Asset_Name"].ToString().Trim());
 						WMs.SetTableCell(2,nCell,3,Ds2.Tables[0].Rows[i]["Asset_Detail"].ToString().Trim());
 						WMs.SetTableCell(2,nCell,4,xSneNo);
@@ -281,7 +284,7 @@ namespace MiriZa
 						nCell++;
 					}
 					wr_Lib1.ThaiFunction.BahtText BahT = new wr_Lib1.ThaiFunction.BahtText();
-					WMs.Replace("[number]",Ds2.Tables[0].Rows.Count.ToString("0"));
+					WMs.Replace("[number]",nAsset.ToString("0"));
 					WMs.Replace("[total]",cTotal.ToString("N2"));
 					WMs.Replace("[total_name]",BahT.getBahtText(cTotal));
 					WMs.Replace("[cutpaid_no]",cCutPaid_No);

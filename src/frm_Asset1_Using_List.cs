@@ -254,11 +254,13 @@ namespace MiriZa
                     double c3;
                     double ctotal = 0;
                     int nrow = 0;
+                    // An asset whose lot has several vouchers comes once per voucher; it is printed once.
+                    int nAsset = dsData.Tables[0].DefaultView.ToTable(true, "Asset_Id").Rows.Count;
                     // The template table has room for five data rows, so only the rows beyond five
                     // are inserted. Seven assets insert two rows.
-                    if (dsData.Tables[0].Rows.Count > 5)
+                    if (nAsset > 5)
                     {
-                        nrow = dsData.Tables[0].Rows.Count - 5;
+                        nrow = nAsset - 5;
                     }
                     msWD.InsertTableRows(2, 4, 1, nrow);
                     // Row 1 of table 2 is the header, so data starts at row 2.
@@ -302,6 +304,7 @@ namespace MiriZa
 
                             }
                         }
+                        if (i > 0 && dsData.Tables[0].Rows[i]["Asset_Id"].ToString() == dsData.Tables[0].Rows[i - 1]["Asset_Id"].ToString()) continue;
                         c3 = c1 * c2;
                         ctotal = ctotal + c3;
                         msWD.Replace("[regist_date]", ChkDate(dsData.Tables[0].Rows[i]["Regist_Date"].ToString().Trim()));
@@ -313,7 +316,7 @@ namespace MiriZa
                         {
                             SNo = dsData.Tables[0].Rows[i]["Asset_Detail"].ToString().Trim().Substring(j + 1).Trim();
                         }
-                        msWD.SetTableCell(2, k, 1, (i + 1).ToString("0"));
+                        msWD.SetTableCell(2, k, 1, (k - 1).ToString("0"));
                         msWD.SetTableCell(2, k, 2, dsData.Tables[0].Rows[i]["Asset_Name"].ToString().Trim());
                         msWD.SetTableCell(2, k, 3, dsData.Tables[0].Rows[i]["Asset_Detail"].ToString().Trim());
                         msWD.SetTableCell(2, k, 4, SNo);
@@ -326,7 +329,7 @@ namespace MiriZa
                         k = k + 1;
                     }
                     wr_Lib1.ThaiFunction.BahtText ccc = new wr_Lib1.ThaiFunction.BahtText();
-                    msWD.Replace("[number]", dsData.Tables[0].Rows.Count.ToString("0"));
+                    msWD.Replace("[number]", nAsset.ToString("0"));
                     msWD.Replace("[total]", ctotal.ToString("N2"));
                     // ctotal is the sum of price × quantity over all rows, also written out in
                     // Thai words.
