@@ -231,14 +231,14 @@ namespace MiriZa
                 {
                     cDepId = "";
                 }
-                string cStopDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
-                string cStartDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
-                string cYear = cStopDate.Substring(0, 4);
-                if (int.Parse(cStopDate.Substring(5, 2)) > 9)
+                string cStartDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
+                string cStopDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
+                string cYear = cStartDate.Substring(0, 4);
+                if (int.Parse(cStartDate.Substring(5, 2)) > 9)
                 {
                     cYear = (int.Parse(cYear) + 1).ToString();
                 }
-                string Sql5 = "select a.*,b.BudgetType_Name from (\r\nselect a.*,b.ASType_Name from (\r\nselect a.*,Asset_InType_Name from (\r\nselect a.*, b.Asset_Name, b.Asset_Detail, b.Asset_Price, b.Asset_Num, b.Asset_Unit, b.Regist_Date, b.Used_Status, b.Budget_Id, b.Dep_id as h_Dep_id, b.Dep_Name as h_Dep_Name, b.SubDep_Name as h_SubDep_Name, b.Location_Name as h_Location_Name, b.Actor_Name as h_Actor_Name, b.Supp_Id, b.Supp_Name, b.Refer_Date, b.Refer_No, b.Regist_Year, b.ASClass_Id, b.ASType_Id, b.Asset_Lot_No, b.Old_Id, b.Regist_User, b.Outof_Date, b.Outof_Remark, b.Outof_Amount, b.Outof_User, b.Asset_Model, b.Asset_inType from (\r\nselect a.*,b.Req_Date,b.Dep_Id,b.Dep_Name,b.Actor_Name,b.Actor_Pos,b.User_Id,b.Chk as h_Chk from (select * from mis.Asset2_UsingSet) a left join mis.Asset2_Using b on a.Req_No=b.Req_No where b.Chk not in ('x','X') and b.Dep_Id like '" + cDepId + "%' and (b.Req_Date>='" + cStopDate + "' and b.Req_Date<='" + cStartDate + "')\r\n) a left join mis.Asset2 b on a.Asset_Id=b.Asset_Id\r\n) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id\r\n) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id\r\n) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id\r\n order by a.Req_Date,a.Req_No,a.Asset_Id";
+                string Sql5 = "select a.*,b.BudgetType_Name from (\r\nselect a.*,b.ASType_Name from (\r\nselect a.*,Asset_InType_Name from (\r\nselect a.*, b.Asset_Name, b.Asset_Detail, b.Asset_Price, b.Asset_Num, b.Asset_Unit, b.Regist_Date, b.Used_Status, b.Budget_Id, b.Dep_id as h_Dep_id, b.Dep_Name as h_Dep_Name, b.SubDep_Name as h_SubDep_Name, b.Location_Name as h_Location_Name, b.Actor_Name as h_Actor_Name, b.Supp_Id, b.Supp_Name, b.Refer_Date, b.Refer_No, b.Regist_Year, b.ASClass_Id, b.ASType_Id, b.Asset_Lot_No, b.Old_Id, b.Regist_User, b.Outof_Date, b.Outof_Remark, b.Outof_Amount, b.Outof_User, b.Asset_Model, b.Asset_inType from (\r\nselect a.*,b.Req_Date,b.Dep_Id,b.Dep_Name,b.Actor_Name,b.Actor_Pos,b.User_Id,b.Chk as h_Chk from (select * from mis.Asset2_UsingSet) a left join mis.Asset2_Using b on a.Req_No=b.Req_No where b.Chk not in ('x','X') and b.Dep_Id like '" + cDepId + "%' and (b.Req_Date>='" + cStartDate + "' and b.Req_Date<='" + cStopDate + "')\r\n) a left join mis.Asset2 b on a.Asset_Id=b.Asset_Id\r\n) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id\r\n) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id\r\n) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id\r\n order by a.Req_Date,a.Req_No,a.Asset_Id";
                 DataSet dsSearch5 = new DB_MIS1().DataSetSelect(Sql5);
                 if (dsSearch5.Tables.Count > 0 && dsSearch5.Tables[0].Rows.Count > 0)
                 {
@@ -303,14 +303,14 @@ namespace MiriZa
                 // Variable
                 string cDepId = cbb_Dep_Id.Text.Trim().Substring(0, 5);    if (cDepId == "00000") {cDepId = "";}
                 string cActorName = txt_Actor_Name.Text.Trim().Replace("'", "''");
-                string cStopDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
-                string cStartDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
-                string cYear = cStopDate.Substring(0, 4);
-                if (int.Parse(cStopDate.Substring(5, 2)) > 9)
+                string cStartDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
+                string cStopDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
+                string cYear = cStartDate.Substring(0, 4);
+                if (int.Parse(cStartDate.Substring(5, 2)) > 9)
                 {
                     cYear = (int.Parse(cYear) + 1).ToString();
                 }
-                string Sql6 = "select a.*,b.BudgetType_Name from (\r\nselect a.*,b.ASType_Name from (\r\nselect a.*,Asset_InType_Name from (\r\nselect a.*, b.Asset_Name, b.Asset_Detail, b.Asset_Price, b.Asset_Num, b.Asset_Unit, b.Regist_Date, b.Used_Status, b.Budget_Id, b.Dep_id as h_Dep_id, b.Dep_Name as h_Dep_Name, b.SubDep_Name as h_SubDep_Name, b.Location_Name as h_Location_Name, b.Actor_Name as h_Actor_Name, b.Supp_Id, b.Supp_Name, b.Refer_Date, b.Refer_No, b.Regist_Year, b.ASClass_Id, b.ASType_Id, b.Asset_Lot_No, b.Old_Id, b.Regist_User, b.Outof_Date, b.Outof_Remark, b.Outof_Amount, b.Outof_User, b.Asset_Model, b.Asset_inType from (\r\nselect a.*,b.Req_Date,b.Dep_Id,b.Dep_Name,b.Actor_Name,b.Actor_Pos,b.User_Id,b.Chk as h_Chk from (select * from mis.Asset2_UsingSet) a left join mis.Asset2_Using b on a.Req_No=b.Req_No where b.Chk not in ('x','X') and b.Dep_Id like '" + cDepId + "%' and b.Actor_Name like '" + cActorName + "%' and (b.Req_Date>='" + cStopDate + "' and b.Req_Date<='" + cStartDate + "')\r\n) a left join mis.Asset2 b on a.Asset_Id=b.Asset_Id\r\n) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id\r\n) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id\r\n) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id\r\n order by a.Req_Date,a.Req_No,a.Asset_Id";
+                string Sql6 = "select a.*,b.BudgetType_Name from (\r\nselect a.*,b.ASType_Name from (\r\nselect a.*,Asset_InType_Name from (\r\nselect a.*, b.Asset_Name, b.Asset_Detail, b.Asset_Price, b.Asset_Num, b.Asset_Unit, b.Regist_Date, b.Used_Status, b.Budget_Id, b.Dep_id as h_Dep_id, b.Dep_Name as h_Dep_Name, b.SubDep_Name as h_SubDep_Name, b.Location_Name as h_Location_Name, b.Actor_Name as h_Actor_Name, b.Supp_Id, b.Supp_Name, b.Refer_Date, b.Refer_No, b.Regist_Year, b.ASClass_Id, b.ASType_Id, b.Asset_Lot_No, b.Old_Id, b.Regist_User, b.Outof_Date, b.Outof_Remark, b.Outof_Amount, b.Outof_User, b.Asset_Model, b.Asset_inType from (\r\nselect a.*,b.Req_Date,b.Dep_Id,b.Dep_Name,b.Actor_Name,b.Actor_Pos,b.User_Id,b.Chk as h_Chk from (select * from mis.Asset2_UsingSet) a left join mis.Asset2_Using b on a.Req_No=b.Req_No where b.Chk not in ('x','X') and b.Dep_Id like '" + cDepId + "%' and b.Actor_Name like '" + cActorName + "%' and (b.Req_Date>='" + cStartDate + "' and b.Req_Date<='" + cStopDate + "')\r\n) a left join mis.Asset2 b on a.Asset_Id=b.Asset_Id\r\n) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id\r\n) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id\r\n) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id\r\n order by a.Req_Date,a.Req_No,a.Asset_Id";
                 DataSet dsSearch6 = new DB_MIS1().DataSetSelect(Sql6);
                 if (dsSearch6.Tables.Count > 0 && dsSearch6.Tables[0].Rows.Count > 0)
                 {
@@ -374,14 +374,14 @@ namespace MiriZa
                 Naga_Function naga_Function = new Naga_Function();
                 // Variable
                 string cDepId = cbb_Dep_Id.Text.Trim().Substring(0, 5);    if (cDepId == "00000") {cDepId = "";}
-                string cStopDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
-                string cStartDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
-                string cYear = cStopDate.Substring(0, 4);
-                if (int.Parse(cStopDate.Substring(5, 2)) > 9)
+                string cStartDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
+                string cStopDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
+                string cYear = cStartDate.Substring(0, 4);
+                if (int.Parse(cStartDate.Substring(5, 2)) > 9)
                 {
                     cYear = (int.Parse(cYear) + 1).ToString();
                 }
-                string Sql3 = "select a.*,b.BudgetType_Name from (\r\nselect a.*,b.ASType_Name from (\r\nselect a.*,Asset_InType_Name from (\r\nselect a.*, b.Asset_Name, b.Asset_Detail, b.Asset_Price, b.Asset_Num, b.Asset_Unit, b.Regist_Date, b.Used_Status, b.Budget_Id, b.Dep_id as h_Dep_id, b.Dep_Name as h_Dep_Name, b.SubDep_Name as h_SubDep_Name, b.Location_Name as h_Location_Name, b.Actor_Name as h_Actor_Name, b.Supp_Id, b.Supp_Name, b.Refer_Date, b.Refer_No, b.Regist_Year, b.ASClass_Id, b.ASType_Id, b.Asset_Lot_No, b.Old_Id, b.Regist_User, b.Outof_Date, b.Outof_Remark, b.Outof_Amount, b.Outof_User, b.Asset_Model, b.Asset_inType from (\r\nselect a.*,b.Req_Date,b.Dep_Id,b.Dep_Name,b.Actor_Name,b.Actor_Pos,b.User_Id,b.Chk as h_Chk from (select * from mis.Asset2_UsingSet) a left join mis.Asset2_Using b on a.Req_No=b.Req_No where b.Chk not in ('x','X') and b.Dep_Id like '" + cDepId + "%' and (b.Req_Date>='" + cStopDate + "' and b.Req_Date<='" + cStartDate + "')\r\n) a left join mis.Asset2 b on a.Asset_Id=b.Asset_Id\r\n) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id\r\n) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id\r\n) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id\r\n order by a.Req_Date,a.Req_No,a.Asset_Id";
+                string Sql3 = "select a.*,b.BudgetType_Name from (\r\nselect a.*,b.ASType_Name from (\r\nselect a.*,Asset_InType_Name from (\r\nselect a.*, b.Asset_Name, b.Asset_Detail, b.Asset_Price, b.Asset_Num, b.Asset_Unit, b.Regist_Date, b.Used_Status, b.Budget_Id, b.Dep_id as h_Dep_id, b.Dep_Name as h_Dep_Name, b.SubDep_Name as h_SubDep_Name, b.Location_Name as h_Location_Name, b.Actor_Name as h_Actor_Name, b.Supp_Id, b.Supp_Name, b.Refer_Date, b.Refer_No, b.Regist_Year, b.ASClass_Id, b.ASType_Id, b.Asset_Lot_No, b.Old_Id, b.Regist_User, b.Outof_Date, b.Outof_Remark, b.Outof_Amount, b.Outof_User, b.Asset_Model, b.Asset_inType from (\r\nselect a.*,b.Req_Date,b.Dep_Id,b.Dep_Name,b.Actor_Name,b.Actor_Pos,b.User_Id,b.Chk as h_Chk from (select * from mis.Asset2_UsingSet) a left join mis.Asset2_Using b on a.Req_No=b.Req_No where b.Chk not in ('x','X') and b.Dep_Id like '" + cDepId + "%' and (b.Req_Date>='" + cStartDate + "' and b.Req_Date<='" + cStopDate + "')\r\n) a left join mis.Asset2 b on a.Asset_Id=b.Asset_Id\r\n) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id\r\n) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id\r\n) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id\r\n order by a.Req_Date,a.Req_No,a.Asset_Id";
                 DataSet dsSearch3 = new DB_MIS1().DataSetSelect(Sql3);
                 if (dsSearch3.Tables.Count > 0 && dsSearch3.Tables[0].Rows.Count > 0)
                 {
@@ -439,14 +439,14 @@ namespace MiriZa
                 Naga_Function naga_Function = new Naga_Function();
                 // Variable
                 string cDepId = cbb_Dep_Id.Text.Trim().Substring(0, 5);    if (cDepId == "00000") {cDepId = "";}
-                string cStopDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
-                string cStartDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
-                string cYear = cStopDate.Substring(0, 4);
-                if (int.Parse(cStopDate.Substring(5, 2)) > 9)
+                string cStartDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
+                string cStopDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
+                string cYear = cStartDate.Substring(0, 4);
+                if (int.Parse(cStartDate.Substring(5, 2)) > 9)
                 {
                     cYear = (int.Parse(cYear) + 1).ToString();
                 }
-                string Sql4 = "select a.*,b.BudgetType_Name from (\r\nselect a.*,b.ASType_Name from (\r\nselect a.*,Asset_InType_Name from (\r\nselect a.*, b.Asset_Name, b.Asset_Detail, b.Asset_Price, b.Asset_Num, b.Asset_Unit, b.Regist_Date, b.Used_Status, b.Budget_Id, b.Dep_id as h_Dep_id, b.Dep_Name as h_Dep_Name, b.SubDep_Name as h_SubDep_Name, b.Location_Name as h_Location_Name, b.Actor_Name as h_Actor_Name, b.Supp_Id, b.Supp_Name, b.Refer_Date, b.Refer_No, b.Regist_Year, b.ASClass_Id, b.ASType_Id, b.Asset_Lot_No, b.Old_Id, b.Regist_User, b.Outof_Date, b.Outof_Remark, b.Outof_Amount, b.Outof_User, b.Asset_Model, b.Asset_inType from (\r\nselect a.*,b.Req_Date,b.Dep_Id,b.Dep_Name,b.Actor_Name,b.Actor_Pos,b.User_Id,b.Chk as h_Chk from (select * from mis.Asset2_UsingSet) a left join mis.Asset2_Using b on a.Req_No=b.Req_No where b.Chk not in ('x','X') and b.Dep_Id like '" + cDepId + "%' and (b.Req_Date>='" + cStopDate + "' and b.Req_Date<='" + cStartDate + "')\r\n) a left join mis.Asset2 b on a.Asset_Id=b.Asset_Id\r\n) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id\r\n) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id\r\n) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id\r\n order by a.Req_Date,a.Req_No,a.Asset_Id";
+                string Sql4 = "select a.*,b.BudgetType_Name from (\r\nselect a.*,b.ASType_Name from (\r\nselect a.*,Asset_InType_Name from (\r\nselect a.*, b.Asset_Name, b.Asset_Detail, b.Asset_Price, b.Asset_Num, b.Asset_Unit, b.Regist_Date, b.Used_Status, b.Budget_Id, b.Dep_id as h_Dep_id, b.Dep_Name as h_Dep_Name, b.SubDep_Name as h_SubDep_Name, b.Location_Name as h_Location_Name, b.Actor_Name as h_Actor_Name, b.Supp_Id, b.Supp_Name, b.Refer_Date, b.Refer_No, b.Regist_Year, b.ASClass_Id, b.ASType_Id, b.Asset_Lot_No, b.Old_Id, b.Regist_User, b.Outof_Date, b.Outof_Remark, b.Outof_Amount, b.Outof_User, b.Asset_Model, b.Asset_inType from (\r\nselect a.*,b.Req_Date,b.Dep_Id,b.Dep_Name,b.Actor_Name,b.Actor_Pos,b.User_Id,b.Chk as h_Chk from (select * from mis.Asset2_UsingSet) a left join mis.Asset2_Using b on a.Req_No=b.Req_No where b.Chk not in ('x','X') and b.Dep_Id like '" + cDepId + "%' and (b.Req_Date>='" + cStartDate + "' and b.Req_Date<='" + cStopDate + "')\r\n) a left join mis.Asset2 b on a.Asset_Id=b.Asset_Id\r\n) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id\r\n) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id\r\n) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id\r\n order by a.Req_Date,a.Req_No,a.Asset_Id";
                 DataSet dsSearch4 = new DB_MIS1().DataSetSelect(Sql4);
                 if (dsSearch4.Tables.Count > 0 && dsSearch4.Tables[0].Rows.Count > 0)
                 {
@@ -522,10 +522,10 @@ namespace MiriZa
                 {
                     cDepId = "";
                 }
-                string cStopDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
-                string cStartDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
-                string cYear = cStopDate.Substring(0, 4);
-                if (int.Parse(cStopDate.Substring(5, 2)) > 9)
+                string cStartDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
+                string cStopDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
+                string cYear = cStartDate.Substring(0, 4);
+                if (int.Parse(cStartDate.Substring(5, 2)) > 9)
                 {
                     cYear = (int.Parse(cYear) + 1).ToString();
                 }
@@ -542,7 +542,7 @@ namespace MiriZa
 select a.*,b.BudgetType_Name from (
 select a.*,b.ASType_Name from (
 select a.*,Asset_InType_Name from (
-select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStopDate + @"' and Regist_Date<='" + cStartDate + @"') and ASType_Id='" + cAssetId_Type + @"'
+select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStartDate + @"' and Regist_Date<='" + cStopDate + @"') and ASType_Id='" + cAssetId_Type + @"'
 ) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id
 ) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id
 ) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id
@@ -631,10 +631,10 @@ select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId 
                 {
                     cDepId = "";
                 }
-                string cStopDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
-                string cStartDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
-                string cYear = cStopDate.Substring(0, 4);
-                if (int.Parse(cStopDate.Substring(5, 2)) > 9)
+                string cStartDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
+                string cStopDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
+                string cYear = cStartDate.Substring(0, 4);
+                if (int.Parse(cStartDate.Substring(5, 2)) > 9)
                 {
                     cYear = (int.Parse(cYear) + 1).ToString();
                 }
@@ -652,7 +652,7 @@ select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId 
 select a.*,b.BudgetType_Name from (
 select a.*,b.ASType_Name from (
 select a.*,Asset_InType_Name from (
-select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStopDate + @"' and Regist_Date<='" + cStartDate + @"') and ASType_Id='" + cAssetId_Type + @"'
+select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStartDate + @"' and Regist_Date<='" + cStopDate + @"') and ASType_Id='" + cAssetId_Type + @"'
 ) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id
 ) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id
 ) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id
@@ -740,10 +740,10 @@ select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId 
                 {
                     cDepId = "";
                 }
-                string cStopDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
-                string cStartDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
-                string cYear = cStopDate.Substring(0, 4);
-                if (int.Parse(cStopDate.Substring(5, 2)) > 9)
+                string cStartDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
+                string cStopDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
+                string cYear = cStartDate.Substring(0, 4);
+                if (int.Parse(cStartDate.Substring(5, 2)) > 9)
                 {
                     cYear = (int.Parse(cYear) + 1).ToString();
                 }
@@ -751,7 +751,7 @@ select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId 
 select a.*,b.BudgetType_Name from (
 select a.*,b.ASType_Name from (
 select a.*,Asset_InType_Name from (
-select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStopDate + @"' and Regist_Date<='" + cStartDate + @"')
+select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStartDate + @"' and Regist_Date<='" + cStopDate + @"')
 ) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id
 ) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id
 ) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id
@@ -834,10 +834,10 @@ select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId 
                 {
                     cDepId = "";
                 }
-                string cStopDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
-                string cStartDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
-                string cYear = cStopDate.Substring(0, 4);
-                if (int.Parse(cStopDate.Substring(5, 2)) > 9)
+                string cStartDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
+                string cStopDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
+                string cYear = cStartDate.Substring(0, 4);
+                if (int.Parse(cStartDate.Substring(5, 2)) > 9)
                 {
                     cYear = (int.Parse(cYear) + 1).ToString();
                 }
@@ -855,7 +855,7 @@ select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId 
 select a.*,b.BudgetType_Name from (
 select a.*,b.ASType_Name from (
 select a.*,Asset_InType_Name from (
-select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStopDate + @"' and Regist_Date<='" + cStartDate + @"') and ASType_Id='" + cAssetId_Type + @"'
+select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStartDate + @"' and Regist_Date<='" + cStopDate + @"') and ASType_Id='" + cAssetId_Type + @"'
 ) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id
 ) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id
 ) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id
@@ -943,10 +943,10 @@ select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId 
                 {
                     cDepId = "";
                 }
-                string cStopDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
-                string cStartDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
-                string cYear = cStopDate.Substring(0, 4);
-                if (int.Parse(cStopDate.Substring(5, 2)) > 9)
+                string cStartDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
+                string cStopDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
+                string cYear = cStartDate.Substring(0, 4);
+                if (int.Parse(cStartDate.Substring(5, 2)) > 9)
                 {
                     cYear = (int.Parse(cYear) + 1).ToString();
                 }
@@ -954,7 +954,7 @@ select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId 
 select a.*,b.BudgetType_Name from (
 select a.*,b.ASType_Name from (
 select a.*,Asset_InType_Name from (
-select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStopDate + @"' and Regist_Date<='" + cStartDate + @"')
+select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStartDate + @"' and Regist_Date<='" + cStopDate + @"')
 ) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id
 ) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id
 ) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id
@@ -1035,10 +1035,10 @@ select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId 
                 {
                     cDepId = "";
                 }
-                string cStopDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
-                string cStartDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
-                string cYear = cStopDate.Substring(0, 4);
-                if (int.Parse(cStopDate.Substring(5, 2)) > 9)
+                string cStartDate = naga_Function.ConvDate(mtb_Start_Date.Text.Trim());
+                string cStopDate = naga_Function.ConvDate(mtb_Stop_Date.Text.Trim());
+                string cYear = cStartDate.Substring(0, 4);
+                if (int.Parse(cStartDate.Substring(5, 2)) > 9)
                 {
                     cYear = (int.Parse(cYear) + 1).ToString();
                 }
@@ -1056,7 +1056,7 @@ select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId 
 select a.*,b.BudgetType_Name from (
 select a.*,b.ASType_Name from (
 select a.*,Asset_InType_Name from (
-select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStopDate + @"' and Regist_Date<='" + cStartDate + @"') and ASType_Id='" + cAssetId_Type + @"'
+select * from mis.Asset2 where rtrim(Outof_Date)='' and Dep_Id like '" + cDepId + @"%' and (Regist_Date>='" + cStartDate + @"' and Regist_Date<='" + cStopDate + @"') and ASType_Id='" + cAssetId_Type + @"'
 ) a left join mis.Asset_InType b on a.Asset_InType=b.Asset_InType_id
 ) a left join mis.AssetTypeM b on a.ASType_Id=b.ASType_Id
 ) a left join mis.BudgetType b on a.Budget_Id=b.BudgetType_id
