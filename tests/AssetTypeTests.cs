@@ -9,7 +9,7 @@ using static MiriZa.Tests.TestUtil;
 namespace MiriZa.Tests
 {
     /// <summary>
-    /// Master data of the asset types (issue 14): equipment types, durable-material types and a
+    /// Master data of the asset types: equipment types, durable-material types and a
     /// supplier's bank account, through the forms the menu opens.
     /// </summary>
     public class AssetTypeTests
