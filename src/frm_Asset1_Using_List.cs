@@ -132,7 +132,6 @@ namespace MiriZa
                                         // asset with no history rows is skipped.
                                         if (ds.Tables[0].Rows.Count == 2)
                                         {
-                                            dm.AddStatement("update  mis.Asset1_Using  set  Chk ='X',User_Delete='" + SqlText(LogonDatas.cUserId) + "',Date_Delete='" + SqlText(new wr_Lib1.ThaiFunction.ThaiDate().getSDate()) + "'   where  Req_No ='" + SqlText(ds1.Tables[0].Rows[i]["Req_No"].ToString().Trim()) + "'");
                                             dm.AddStatement("delete  from  mis.Asset1_Used  where  Asset_Id ='" + SqlText(ds.Tables[0].Rows[0]["Asset_Id"].ToString().Trim()) + "'");
                                             // Row 0 is the earliest entry by Post_date. The asset
                                             // goes back to the department, location and holder
