@@ -616,6 +616,7 @@ namespace MiriZa
                         }
                         string cSql = "";
                     int lastId = SelectLastId();
+                    cAsset_id.Clear();
                     bool lChk = false;
                     int nX = 0;
                     int nY = 0;

@@ -1036,8 +1036,8 @@ namespace MiriZa
                         part1 = regis_date.Split('-');
                         // This turns a stored "yyyy-mm-dd" into "dd/mm/yyyy", so "2020-03-05"
                         // shows as "05/03/2020". If any date here fails to split into three parts,
-                        // the catch skips every assignment after it, and those boxes keep their
-                        // earlier values.
+                        // the catch skips every assignment after it, and those boxes stay blank.
+                        txt_regist_date.Text = txt_guarantee_end_date.Text = txt_refer_no.Text = txt_refer_date.Text = "";
                         txt_regist_date.Text = part1[2] + "/" + part1[1] + "/" + part1[0];
                         string[] part2;
                         string guarantee_end_date = ds.Tables[0].Rows[0]["Guarantee_End_Date"].ToString();
@@ -1102,7 +1102,7 @@ namespace MiriZa
                 txt_price.Focus();
                 return;
             }
-            if ((txt_actor_name.Text.Trim().Length <= 0) || (txt_asset_detail.Text.Trim().Length <= 0) || (txt_asset_name.Text.Trim().Length <= 0) || (txt_budget_year.Text.Trim().Length <= 0) || (txt_location_name.Text.Trim().Length <= 0) || (txt_price.Text.Trim().Length <= 0) || (txt_regist_date.Text.Trim().Length <= 0) || (txt_subdep_name.Text.Trim().Length <= 0) || (cbb_unit.Text.Trim().Length <= 0) || (cbb_asclass_id.Text.Trim().Length <= 0) || (cbb_budget_id.Text.Trim().Length <= 0) || (cbb_dep_id.Text.Trim().Length <= 0))
+            if ((txt_actor_name.Text.Trim().Length <= 0) || (txt_asset_detail.Text.Trim().Length <= 0) || (txt_asset_name.Text.Trim().Length <= 0) || (txt_budget_year.Text.Trim().Length <= 0) || (txt_location_name.Text.Trim().Length <= 0) || (txt_price.Text.Trim().Length <= 0) || (txt_regist_date.Text.Trim().Length <= 0) || (txt_subdep_name.Text.Trim().Length <= 0) || (cbb_unit.Text.Trim().Length <= 0) || (cbb_asclass_id.Text.Trim().Length <= 0) || (cbb_budget_id.Text.Trim().Length <= 0) || (cbb_dep_id.Text.Trim().Length <= 0) || (txt_guarantee_end_date.Text.Trim().Length <= 0) || (txt_refer_date.Text.Trim().Length <= 0) || (cbb_fund_id.Text.Trim().Length <= 0) || (cbb_used_status.Text.Trim().Length <= 0))
             {
                 MessageBox.Show("กรอกข้อมูลไม่ครบครับ", "รายการแจ้งเตือน");
                 return;
@@ -1113,6 +1113,7 @@ namespace MiriZa
 
                 string[] part1 = txt_regist_date.Text.Trim().Split('/');
                 string[] part2 = txt_guarantee_end_date.Text.Trim().Split('/');
+                string[] part3 = txt_refer_date.Text.Trim().Split('/');
                 string sql = "update mis.Asset1 set Asset_Name='" + SqlText(txt_asset_name.Text.Trim()) + "',";
                 sql = sql + "Asset_Detail='" + SqlText(txt_asset_detail.Text.Trim()) + "',";
                 sql = sql + "Asset_Price='" + SqlText(txt_price.Text) + "',";
@@ -1138,6 +1139,7 @@ namespace MiriZa
                 // into three parts on '/', or indexing part2 throws.
                 sql = sql + "Guarantee_End_Date='" + SqlText(part2[2]) + "-" + SqlText(part2[1].PadLeft(2,'0')) + "-" + SqlText(part2[0].PadLeft(2,'0')) + "',";
                 sql = sql + "Guarantee_Detail='" + SqlText(txt_guarantee_detail.Text.Trim()) + "',";
+                sql = sql + "Refer_Date='" + SqlText(part3[2]) + "-" + SqlText(part3[1].PadLeft(2,'0')) + "-" + SqlText(part3[0].PadLeft(2,'0')) + "',";
                 sql = sql + "Old_Id='" + SqlText(txt_old_id.Text) + "',";
                 // The status items start with their code digit, so "3 ชำรุด(รอซ่อมบำรุง)" saves
                 // "3".

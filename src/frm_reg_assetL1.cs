@@ -58,7 +58,7 @@ namespace MiriZa
             iReturn = 0;
             DataSet dataset1 = db_mis1.DataSetSelect("select a.*,b.Dep_Name,b.ASName,b.Remark,b.Chk from mis.AssetRunnoM2 a " +
                 " left join mis.AssetDepM b on a.Dep_Id=b.Dep_Id " +
-                "where a.BYear='" + txt_budget_year.Text.Trim() + "' and a.BudgetType_Id='" + cbb_budget_id.Text.Trim().Substring(0, 1) + "' and a.Dep_Id='" + cDepId2 +
+                "where a.BYear='" + SqlText(txt_budget_year.Text.Trim()) + "' and a.BudgetType_Id='" + cbb_budget_id.Text.Trim().Substring(0, 1) + "' and a.Dep_Id='" + cDepId2 +
                 "' and a.ASType_Id='" + cbb_astype_id.Text.Substring(0, 13) + "'  order by  a.BYear desc ");
             if (dataset1.Tables.Count > 0 && dataset1.Tables[0].Rows.Count > 0)
             {
@@ -337,6 +337,12 @@ namespace MiriZa
                 MessageBox.Show("กรอกข้อมูลไม่ครบครับ", "รายการแจ้งเตือน");
                 return;
             } //end if
+            double dPrice;
+            if (!double.TryParse(txt_price.Text, out dPrice))
+            {
+                MessageBox.Show("กรุณากรอกข้อมูลเป็นตัวเลขด้วยครับ", "รายการแจ้งเตือน");
+                return;
+            }
             // save confirm
             if (MessageBox.Show(
                 "คุณได้ตรวจสอบรายการที่จะบันทึกและพร้อมที่จะทำการบันทึกแล้ว ใช่หรือไม่",
@@ -356,6 +362,7 @@ namespace MiriZa
 
                 // Select Last Id
                 int iLast_id = SelectLastId();
+                cAsset_id.Clear();
                 bool lSqlSta = false;
                 //
                 int iRec_sql = 0, iRec_fail = 0;
@@ -413,13 +420,13 @@ namespace MiriZa
                             case "20.60": // ขลุย 
                             case "90.00": // เบ็ดเตล็ด
                                 cSql1 = cSql1 +
-                                " values ('" + cbb_astype_id.Text.Trim().Substring(0, 13).Trim() + "-" + txt_budget_year.Text.Trim().Substring(2) + cbb_budget_id.Text.Trim().Substring(0, 1) + cAssetChk + "-" + iTemp.ToString("000") + "',";
+                                " values ('" + SqlText(cbb_astype_id.Text.Trim().Substring(0, 13).Trim() + "-" + txt_budget_year.Text.Trim().Substring(2) + cbb_budget_id.Text.Trim().Substring(0, 1) + cAssetChk + "-" + iTemp.ToString("000")) + "',";
                                 cAsset_id.Add(txt_stop_id.Text = cbb_astype_id.Text.Trim().Substring(0, 13).Trim() + "-" + txt_budget_year.Text.Trim().Substring(2) + cbb_budget_id.Text.Trim().Substring(0, 1) + cAssetChk + "-" + iTemp.ToString("000"));
                                 iLastPatch = iTemp;
                                 break;
                             default:
                                 cSql1 = cSql1 +
-                                " values ('" + cbb_astype_id.Text.Trim().Substring(0, 13).Trim() + "-" + txt_budget_year.Text.Trim().Substring(2) + cbb_budget_id.Text.Trim().Substring(0, 1) + cAssetChk + "-" + iTemp.ToString("000") + "',";
+                                " values ('" + SqlText(cbb_astype_id.Text.Trim().Substring(0, 13).Trim() + "-" + txt_budget_year.Text.Trim().Substring(2) + cbb_budget_id.Text.Trim().Substring(0, 1) + cAssetChk + "-" + iTemp.ToString("000")) + "',";
                                 cAsset_id.Add(txt_stop_id.Text = cbb_astype_id.Text.Trim().Substring(0, 13).Trim() + "-" + txt_budget_year.Text.Trim().Substring(2) + cbb_budget_id.Text.Trim().Substring(0, 1) + cAssetChk + "-" + iTemp.ToString("000"));
                                 iLastPatch = iTemp;
                                 iLastPatch = iTemp;
@@ -449,7 +456,7 @@ namespace MiriZa
                         {
                             cSql1 = cSql1 + "'" + SqlText(txt_asset_detail.Text.Trim()) + "',";
                         }
-                        cSql1 = cSql1 + txt_price.Text + ",";
+                        cSql1 = cSql1 + dPrice.ToString() + ",";
                         // crate total_num,total_unit
                         cSql1 = cSql1 + "1,"; //Asset num
                         cSql1 = cSql1 + "'" + SqlText(cbb_unit.Text.Trim()) + "',";
@@ -506,11 +513,11 @@ namespace MiriZa
                         {
                             if (lChkAddRunno)
                             {
-                                genstatement1.AddStatement("insert into mis.AssetRunnoM2 values ('" + txt_budget_year.Text.Trim() + "','" + cbb_budget_id.Text.Trim().Substring(0, 1) + "','" + cDepId2 + "','" + cbb_asclass_id.Text.Substring(0, 5) + "','" + cbb_astype_id.Text.Substring(0, 13) + "','0','" + iLastPatch.ToString() + "','0','0')");
+                                genstatement1.AddStatement("insert into mis.AssetRunnoM2 values ('" + SqlText(txt_budget_year.Text.Trim()) + "','" + cbb_budget_id.Text.Trim().Substring(0, 1) + "','" + cDepId2 + "','" + cbb_asclass_id.Text.Substring(0, 5) + "','" + cbb_astype_id.Text.Substring(0, 13) + "','0','" + iLastPatch.ToString() + "','0','0')");
                             }
                             else
                             {
-                                genstatement1.AddStatement("update mis.AssetRunNoM2 set No2=" + iLastPatch.ToString() + " where  BYear='" + txt_budget_year.Text.Trim() + "' and BudgetType_Id='" + cbb_budget_id.Text.Trim().Substring(0, 1) + "' and Dep_Id='" + cDepId2 + "' and ASType_Id='" + cbb_astype_id.Text.Substring(0, 13) + "' and ASClass_Id='" + cbb_asclass_id.Text.Substring(0, 5) + "' ");
+                                genstatement1.AddStatement("update mis.AssetRunNoM2 set No2=" + iLastPatch.ToString() + " where  BYear='" + SqlText(txt_budget_year.Text.Trim()) + "' and BudgetType_Id='" + cbb_budget_id.Text.Trim().Substring(0, 1) + "' and Dep_Id='" + cDepId2 + "' and ASType_Id='" + cbb_astype_id.Text.Substring(0, 13) + "' and ASClass_Id='" + cbb_asclass_id.Text.Substring(0, 5) + "' ");
                             }
                             int iChkSql1 = db_mis1.SQLExecuteRun(genstatement1.Serialization());
                             if (iChkSql1 > 0)

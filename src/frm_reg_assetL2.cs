@@ -194,7 +194,9 @@ namespace MiriZa
                         // Expects each date column as three '-'-separated parts, year first, and
                         // shows them reversed as day/month/year. Any part that does not split into
                         // three throws. The empty catch then skips the rest of this block,
-                        // including Refer_No.
+                        // including Refer_No. The boxes are blanked first, so they never keep the
+                        // previous asset's dates.
+                        this.txt_regist_date.Text = this.txt_guarantee_end_date.Text = this.txt_refer_no.Text = this.txt_refer_date.Text = "";
                         try
                         {
                             string[] date1 = dset.Tables[0].Rows[0]["Regist_Date"].ToString().Split('-');
@@ -258,8 +260,6 @@ namespace MiriZa
 
         private void btn_save_Click(object sender, EventArgs e)
         {
-            // Fields not in this list, such as guarantee date, fund centre, usage status and
-            // acquisition method, may still be blank when the update is built.
             if (this.txt_actor_name.Text.Trim().Length <= 0 ||
             this.txt_asset_detail.Text.Trim().Length <= 0 ||
             this.txt_asset_name.Text.Trim().Length <= 0 ||
@@ -271,7 +271,10 @@ namespace MiriZa
             this.cbb_unit.Text.Trim().Length <= 0 ||
             this.cbb_asclass_id.Text.Trim().Length <= 0 ||
             this.cbb_budget_id.Text.Trim().Length <= 0 ||
-            this.cbb_dep_id.Text.Trim().Length <= 0
+            this.cbb_dep_id.Text.Trim().Length <= 0 ||
+            this.cbb_fund_id.Text.Trim().Length <= 0 || this.txt_guarantee_end_date.Text.Trim().Length <= 0 ||
+            this.txt_refer_date.Text.Trim().Length <= 0 ||
+            this.cbb_used_status.Text.Trim().Length <= 0 || this.cbb_Asset_inType.Text.Trim().Length <= 0
             )
             {
                 MessageBox.Show("กรอกข้อมูลไม่ครบครับ", "รายการแจ้งเตือน");
@@ -289,9 +292,10 @@ namespace MiriZa
                     // year-mm-dd with padding, e.g. "5/3/2020" becomes "2020-03-05". Fewer than
                     // three parts throws.
                     string[] x_gendDate = this.txt_guarantee_end_date.Text.Trim().Split('/');
+                    string[] x_referDate = this.txt_refer_date.Text.Trim().Split('/');
 
                     // Only the listed columns are written. Registration date and year, class,
-                    // type, lot and refer fields keep their stored values. Budget_Type_Id is
+                    // type, lot and refer number keep their stored values. Budget_Type_Id is
                     // looked up from the fund centre's first four characters, so that fund centre
                     // must have a row. Dep_Name is the department text after its first 5
                     // characters, e.g. "12345 Name" gives " Name" with the space kept. Used_Status
@@ -315,6 +319,7 @@ namespace MiriZa
                             "Supp_Name='" + SqlText(this.txt_supp_name.Text.Trim()) + "'," +
                             "Guarantee_End_Date='" + SqlText(x_gendDate[2]) + "-" + SqlText(x_gendDate[1].PadLeft(2, '0')) + "-" + SqlText(x_gendDate[0].PadLeft(2, '0')) + "'," +
                             "Guarantee_Detail='" + SqlText(this.txt_guarantee_detail.Text.Trim()) + "'," +
+                            "Refer_Date='" + SqlText(x_referDate[2]) + "-" + SqlText(x_referDate[1].PadLeft(2, '0')) + "-" + SqlText(x_referDate[0].PadLeft(2, '0')) + "'," +
                             "Old_Id='" + SqlText(this.txt_old_id.Text) + "'," +
                             "Used_Status='" + this.cbb_used_status.Text.Substring(0, 1) + "'," +
                             "Asset_inType='" + this.cbb_Asset_inType.Text.Substring(0, 1) + "' " +

@@ -135,10 +135,38 @@ namespace MiriZa.Tests
                 Click(e, "btn_find_asset_Click");
                 Assert.Equal(id, Get<TextBox>(e, "txt_asset_id").Text.Trim());
                 Text(e, "txt_location_name", "ห้อง 305");
+                Text(e, "txt_refer_date", "01/02/" + Year);
                 Click(e, "btn_save_Click");
             }
+            var saved = Rows("select * from mis.Asset1 where Asset_Id='" + id + "'")[0];
+            Assert.Equal("ห้อง 305", saved["Location_Name"].ToString().Trim());
+            Assert.Equal(Year + "-02-01", saved["Refer_Date"].ToString().Trim());
+
+            // A stored record without a guarantee date shows blank dates, not those shown before, and is not saved so.
+            Exec("update mis.Asset1 set Guarantee_End_Date=' ' where Asset_Id='" + id + "'");
+            Assert.Contains(FindWithBlankDatesAndSave(e, "7710-001"), s => s.Contains("กรอกข้อมูลไม่ครบครับ"));
             e.Close();
-            Assert.Equal("ห้อง 305", Rows("select * from mis.Asset1 where Asset_Id='" + id + "'")[0]["Location_Name"].ToString().Trim());
+        }
+
+        /// <summary>
+        /// Finds the asset again in its edit window (frm_reg_asset2 or frm_reg_assetL2), checks
+        /// that its dates came blank and saves; returns the messages shown.
+        /// </summary>
+        internal static System.Collections.Generic.List<string> FindWithBlankDatesAndSave(Form e, string key)
+        {
+            Text(e, "txt_find_asset", key);
+            var shown = new Dialogs(d => d is frm_find_asset2 ? Later(d, () =>
+            {
+                Get<ListBox>(d, "lv_result").SelectedIndex = 0;
+                Click(d, "lv_result_DoubleClick");
+            }) : Yes(d));
+            using (shown)
+            {
+                Click(e, "btn_find_asset_Click");
+                Assert.Equal("", Get<TextBox>(e, "txt_guarantee_end_date").Text + Get<TextBox>(e, "txt_refer_date").Text);
+                Click(e, "btn_save_Click");
+            }
+            return shown.Shown;
         }
 
         [Fact]

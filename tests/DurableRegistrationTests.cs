@@ -76,11 +76,12 @@ namespace MiriZa.Tests
         /// Registers the purchase of the cut-off number through frm_reg_assetL1: the purchase row
         /// picked in frm_find_buy1; when the purchase side left no description in gf_buy_Asset1,
         /// the type is picked in frm_find_asset_class and the rest typed in. The ids are issued
-        /// (for another budget year when year is given) and saved; returns the first and last id.
+        /// (for another budget year when year is given) and saved, in the window given or a new one;
+        /// returns the first and last id.
         /// </summary>
-        static string[] Register(string cut, string year = null)
+        static string[] Register(string cut, string year = null, frm_reg_assetL1 window = null)
         {
-            var f = new frm_reg_assetL1();
+            var f = window ?? new frm_reg_assetL1();
             f.Show();
             var dialogs = new Dialogs(d => d is frm_find_buy1 ? Later(d, () =>
             {
@@ -117,7 +118,7 @@ namespace MiriZa.Tests
             }
             Assert.Contains(dialogs.Shown, s => s.Contains("เพิ่มรายการเรียบร้อยแล้วครับ"));
             string[] ids = { Get<TextBox>(f, "txt_start_id").Text, Get<TextBox>(f, "txt_stop_id").Text };
-            f.Close();
+            if (window == null) f.Close();
             return ids;
         }
 
@@ -157,11 +158,34 @@ namespace MiriZa.Tests
                 Click(e, "btn_find_asset_Click");
                 Assert.Equal("เก้าอี้สำนักงาน", Get<TextBox>(e, "txt_asset_name").Text);
                 Text(e, "txt_location_name", "ห้องประชุม 2");
+                Text(e, "txt_refer_date", "01/02/" + BYear);
                 Click(e, "btn_save_Click");
             }
-            e.Close();
             Assert.Equal("ห้องประชุม 2", Rows("select Location_Name from mis.Asset2 where Asset_Id='" + Id("78", 2) + "'")[0][0]);
+            Assert.Equal(BYear + "-02-01", Rows("select Refer_Date from mis.Asset2 where Asset_Id='" + Id("78", 2) + "'")[0][0].ToString().Trim());
+
+            // A stored record without a guarantee date shows blank dates, not those shown before, and is not saved so.
+            Exec("update mis.Asset2 set Guarantee_End_Date=' ' where Asset_Id='" + Id("78", 2) + "'");
+            Assert.Contains(AssetRegistrationTests.FindWithBlankDatesAndSave(e, Id("78", 2)), s => s.Contains("กรอกข้อมูลไม่ครบครับ"));
+            e.Close();
             Assert.Equal("ห้อง 101", Rows("select Location_Name from mis.Asset2 where Asset_Id='" + Id("78", 1) + "'")[0][0]);
+        }
+
+        [Fact]
+        public void A_second_registration_in_one_window_shows_its_own_numbers_and_the_price_must_be_a_number()
+        {
+            Purchase("70780008", "78001", "ตู้ไม้", 3000, 1);
+            Purchase("70780009", "78001", "ตู้เหล็ก", 3200, 1);
+            var f = new frm_reg_assetL1();
+            Assert.Equal(new[] { Id("78", 1), Id("78", 1) }, Register("70780008", null, f));
+            Assert.Equal(new[] { Id("78", 2), Id("78", 2) }, Register("70780009", null, f));
+
+            var d = new Dialogs(Yes);
+            Text(f, "txt_price", "สามพัน");
+            using (d) Click(f, "btn_save_Click");
+            f.Close();
+            Assert.Contains(d.Shown, s => s.Contains("กรุณากรอกข้อมูลเป็นตัวเลขด้วยครับ"));
+            Assert.Equal(2, Rows("select * from mis.Asset2 where Asset_Lot_No in ('70780008','70780009')").Count);
         }
 
         [Fact]
