@@ -364,7 +364,7 @@ namespace MiriZa
 							}
 						}
 						if(SET==1 && fil.Field_ReadOnly_Edit){
-							TB1.Enabled=fil.Field_ReadOnly_Edit;
+							TB1.Enabled=!fil.Field_ReadOnly_Edit;
 						}
 					}
 					if(fil.Field_Type.ToString()=="date" || fil.Field_Type.ToString()=="thaidate") {
@@ -671,7 +671,7 @@ namespace MiriZa
 											if(cControl.GetType().ToString()=="System.Windows.Forms.RadioButton"){
 												String[] ccStr=cControl.ToString().Split(':');
 												object[] s=(object[])ccStr;
-												if(s[1].ToString().Trim()=="True"){
+												if(s[s.Length-1].ToString().Trim()=="True"){
 													if(fil.Field_ValueLists.Count>0){
 														for(int j1=0;j1<fil.Field_ValueLists.Count;j1++){
 															if(cControl.Text.Trim()==fil.Field_ValueLists[j1].ToString().Substring(2).Trim()){
@@ -696,7 +696,7 @@ namespace MiriZa
 									if(fil.Field_Type.ToString()=="bool"){										
 										String[] ccStr=this.Controls[j].ToString().Split(':');
 										object[] s=(object[])ccStr;
-										if(s[1].ToString().Trim()=="1"){
+										if(s[s.Length-1].ToString().Trim()=="1"){
 											sqls.AddField(fil.Field_Name.Trim(), "1");
 										}else{
 											sqls.AddField(fil.Field_Name.Trim(), "0");
@@ -823,7 +823,7 @@ namespace MiriZa
 												if(cControl.GetType().ToString()=="System.Windows.Forms.RadioButton"){
 													String[] ccStr=cControl.ToString().Split(':');
 													object[] s=(object[])ccStr;
-													if(s[1].ToString().Trim()=="True"){
+													if(s[s.Length-1].ToString().Trim()=="True"){
 														if(fil.Field_ValueLists.Count>0){
 															for(int j1=0;j1<fil.Field_ValueLists.Count;j1++){
 																if(cControl.Text.Trim()==fil.Field_ValueLists[j1].ToString().Substring(2).Trim()){
@@ -848,7 +848,7 @@ namespace MiriZa
 										if(fil.Field_Type.ToString()=="bool"){										
 											String[] ccStr=this.Controls[j].ToString().Split(':');
 											object[] s=(object[])ccStr;
-											if(s[1].ToString().Trim()=="1"){
+											if(s[s.Length-1].ToString().Trim()=="1"){
 												sqls.AddField(fil.Field_Name.Trim(), "1");
 											}else{
 												sqls.AddField(fil.Field_Name.Trim(), "0");

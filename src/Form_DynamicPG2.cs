@@ -864,7 +864,7 @@ namespace MiriZa
 										if (aRow.GetType().ToString()=="System.Windows.Forms.RadioButton")
 										{
 											aVal = aRow.ToString().Split(':');
-											if(aVal[1].ToString().Trim()=="True")
+											if(aVal[aVal.Length-1].ToString().Trim()=="True")
 											{
 												if(cFS.Field_ValueLists.Count>0)
 												{
@@ -900,7 +900,7 @@ namespace MiriZa
 								if(cFS.Field_Type.ToString()=="bool")
 								{
 									object[] aVal = this.Controls[k].ToString().Split(':');
-									if(aVal[1].ToString().Trim()=="1")
+									if(aVal[aVal.Length-1].ToString().Trim()=="1")
 									{
 										c1.AddField(cFS.Field_Name.Trim(), "1");
 									}
@@ -1106,7 +1106,7 @@ namespace MiriZa
 											if (aRow.GetType().ToString()=="System.Windows.Forms.RadioButton")
 											{
 												aVal = aRow.ToString().Split(':');
-												if(aVal[1].ToString().Trim()=="True")
+												if(aVal[aVal.Length-1].ToString().Trim()=="True")
 												{
 													if(cFS.Field_ValueLists.Count>0)
 													{
@@ -1144,7 +1144,7 @@ namespace MiriZa
 									if(cFS.Field_Type.ToString()=="bool")
 									{
 										object[] aVal = this.Controls[k].ToString().Split(':');
-										if(aVal[1].ToString().Trim()=="1")
+										if(aVal[aVal.Length-1].ToString().Trim()=="1")
 										{
 											c1.AddField(cFS.Field_Name.Trim(), "1");
 										}

@@ -30,5 +30,19 @@ namespace MiriZa.Tests
             Assert.Equal(1, r.Count);
             Assert.Equal("", r[0]["DocType_Stt"].ToString().Trim());
         }
+
+        [Fact]
+        public void A_dropdown_locked_for_editing_is_disabled_when_a_row_is_edited()
+        {
+            var f = (Form)Activator.CreateInstance(typeof(Form_Dynamic1).Assembly.GetType("MiriZa.Form_Asset_FSN1", true), true);
+            var add = new Form_Dynamic2(Get<Naga_Dynamic1Table>(f, "dt"), "", 0);
+            var edit = new Form_Dynamic2(Get<Naga_Dynamic1Table>(f, "dt"), "", 1);
+            Assert.True(add.Controls["ASGroup_Id"].Enabled);
+            Assert.False(edit.Controls["ASGroup_Id"].Enabled);
+            Assert.True(edit.Controls["Chk"].Enabled);
+            add.Dispose();
+            edit.Dispose();
+            f.Dispose();
+        }
     }
 }
