@@ -27,8 +27,8 @@ namespace MiriZa
             LoadDatas(txt_Serach.Text.Trim());
         }
         /// <summary>
-        /// Refills the grid from scratch with every record whose chk is not 'x' or 'X', highest
-        /// AFac_No first. An empty result leaves the grid empty.
+        /// Refills the grid from scratch with every record whose chk is not 'x' or 'X' and that
+        /// matches the key, if any, highest AFac_No first. An empty result leaves the grid empty.
         /// </summary>
         private void LoadDatas(string cKey)
         {
@@ -38,7 +38,8 @@ namespace MiriZa
 
             Naga_Function f = new Naga_Function();
             DB_MIS1 dB_MIS1 = new DB_MIS1();
-            System.Data.DataSet DataSet1 = dB_MIS1.DataSetSelect("select * from  mis.Asset1_Fac_Head where chk not in ('x','X') order by AFac_No Desc ");
+            string cSafeKey = cKey.Replace("'", "''");
+            System.Data.DataSet DataSet1 = dB_MIS1.DataSetSelect("select * from  mis.Asset1_Fac_Head where chk not in ('x','X') and ('" + cSafeKey + "'='' or AFac_No='" + cSafeKey + "' or Actor_Name like '%" + cSafeKey + "%' or Dep_Name like '%" + cSafeKey + "%') order by AFac_No Desc ");
             if (DataSet1.Tables.Count > 0 && DataSet1.Tables[0].Rows.Count > 0)
             {
 

@@ -91,10 +91,11 @@ namespace MiriZa
                 Naga_Function cnf = new Naga_Function();
 
                 DB_MIS1 db1 = new DB_MIS1();
+                string cSafeKey = cKey.Replace("'", "''");
 
                 if (bCommand == 0)
                 {
-                    DataSet ds1 = db1.DataSetSelect("select * from mis.AssetChecker2_Head order by BYear DESC,Check_No DESC ");
+                    DataSet ds1 = db1.DataSetSelect("select * from mis.AssetChecker2_Head where ('" + cSafeKey + "'='' or BYear='" + cSafeKey + "' or Check_No='" + cSafeKey + "' or Post_User like '%" + cSafeKey + "%') order by BYear DESC,Check_No DESC ");
 
                     if (ds1.Tables.Count > 0)
                     {
@@ -129,7 +130,7 @@ namespace MiriZa
                     {
                         // Command_Type is stored as the single digit of bCommand, so 3 becomes
                         // '3'.
-                        DataSet ds1 = db1.DataSetSelect("select * from mis.AssetSellComm1_Head where Command_Type='" + bCommand.ToString("0") + "' order by BYear DESC,Check_No DESC ");
+                        DataSet ds1 = db1.DataSetSelect("select * from mis.AssetSellComm1_Head where Command_Type='" + bCommand.ToString("0") + "' and ('" + cSafeKey + "'='' or BYear='" + cSafeKey + "' or Check_No='" + cSafeKey + "' or Command_Subject like '%" + cSafeKey + "%' or Post_User like '%" + cSafeKey + "%') order by BYear DESC,Check_No DESC ");
 
                         if (ds1.Tables.Count > 0)
                         {

@@ -165,6 +165,12 @@ namespace MiriZa.Tests
                 var dp = new Dialogs();
                 using (dp) Click(board, "btn_Print_Click");
                 Assert.True(File.Exists(Report(doc)), doc + " " + string.Join(" | ", dp.Shown));
+                Text(board, "txt_Serach", "2570");
+                Click(board, "btn_Serach_Click");
+                Assert.Equal(1, g.Rows.Count);
+                Text(board, "txt_Serach", "ไม่มีคำสั่งนี้");
+                Click(board, "btn_Serach_Click");
+                Assert.Equal(0, g.Rows.Count);
                 board.Dispose();
             }
             Assert.Equal(2, Rows("select * from mis.AssetChecker2_Item where BYear='2570'").Count);

@@ -171,6 +171,12 @@ namespace MiriZa.Tests
             row.Selected = true;
             File.Delete(Report("IVE_Report3_p.doc"));
             using (new Dialogs()) Click(board, "btn_Print_Click");
+            Text(board, "txt_Serach", "ผู้สอบทดสอบ");
+            Click(board, "btn_Serach_Click");
+            Assert.Contains(Get<DataGridView>(board, "dataGridView1").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[1].Value == no);
+            Text(board, "txt_Serach", "ไม่มีผู้สอบนี้");
+            Click(board, "btn_Serach_Click");
+            Assert.Equal(0, Get<DataGridView>(board, "dataGridView1").Rows.Count);
             board.Dispose();
             Assert.True(File.Exists(Report("IVE_Report3_p.doc")));
         }
