@@ -250,8 +250,8 @@ namespace MiriZa
         }
 
         /// <summary>
-        /// Load runs the first time the form is shown. The department list is only filled here for
-        /// Set 0.
+        /// Load runs the first time the form is shown. For Set 0 the department list that SetDatas
+        /// filled is filled here anew.
         /// </summary>
         private void frm_Asset_Used_Load(object sender, EventArgs e)
         {
@@ -265,6 +265,7 @@ namespace MiriZa
                 {
                     if (ds_d.Tables[0].Rows.Count > 0)
                     {
+                        cbb_Dep_Id_New.Items.Clear();
                         for (int i = 0; i < ds_d.Tables[0].Rows.Count; i++)
                         {
                             cbb_Dep_Id_New.Items.Add(ds_d.Tables[0].Rows[i][0].ToString() + "," + ds_d.Tables[0].Rows[i][1].ToString().Trim());

@@ -147,6 +147,7 @@ namespace MiriZa.Tests
             string photo = Path.GetTempFileName();
             File.WriteAllBytes(photo, new byte[] { 1, 2, 3 });
             int history = 0;
+            var deps = new List<object>();
             var find = new frm_Find_Asset_Used();
             find.Show();
             Text(find, "txt_Serach", a);
@@ -157,6 +158,7 @@ namespace MiriZa.Tests
                 f.Close();
             }) : f is frm_Asset_Used ? Later(f, () =>
             {
+                deps.AddRange(Get<ComboBox>(f, "cbb_Dep_Id_New").Items.Cast<object>());
                 Get<ComboBox>(f, "cbb_Dep_Id_New").Text = "91002,กองช่าง";
                 Text(f, "txt_SubDep_Name_New", "งานสถาปัตย์");
                 Text(f, "txt_Location_Name_New", "อาคาร 3");
@@ -178,6 +180,7 @@ namespace MiriZa.Tests
             find.Close();
 
             Assert.Equal(2, history);
+            Assert.Equal(deps.Distinct().Count(), deps.Count);
             var used = Rows("select * from mis.Asset1_Used where Asset_Id='" + a + "' order by Post_date");
             Assert.Equal("ห้องพัสดุ", used[0]["Location_Name"].ToString().Trim());
             Assert.Equal("อาคาร 3", used[1]["Location_Name"].ToString().Trim());
