@@ -1102,7 +1102,7 @@ namespace MiriZa
                 txt_price.Focus();
                 return;
             }
-            if ((txt_actor_name.Text.Trim().Length <= 0) || (txt_asset_detail.Text.Trim().Length <= 0) || (txt_asset_name.Text.Trim().Length <= 0) || (txt_budget_year.Text.Trim().Length <= 0) || (txt_location_name.Text.Trim().Length <= 0) || (txt_price.Text.Trim().Length <= 0) || (txt_regist_date.Text.Trim().Length <= 0) || (txt_subdep_name.Text.Trim().Length <= 0) || (cbb_unit.Text.Trim().Length <= 0) || (cbb_asclass_id.Text.Trim().Length <= 0) || (cbb_budget_id.Text.Trim().Length <= 0) || (cbb_dep_id.Text.Trim().Length <= 0) || (txt_guarantee_end_date.Text.Trim().Length <= 0) || (txt_refer_date.Text.Trim().Length <= 0) || (cbb_fund_id.Text.Trim().Length <= 0) || (cbb_used_status.Text.Trim().Length <= 0))
+            if ((txt_actor_name.Text.Trim().Length <= 0) || (txt_asset_detail.Text.Trim().Length <= 0) || (txt_asset_name.Text.Trim().Length <= 0) || (txt_budget_year.Text.Trim().Length <= 0) || (txt_location_name.Text.Trim().Length <= 0) || (txt_price.Text.Trim().Length <= 0) || (txt_regist_date.Text.Trim().Length <= 0) || (txt_subdep_name.Text.Trim().Length <= 0) || (cbb_unit.Text.Trim().Length <= 0) || (cbb_asclass_id.Text.Trim().Length <= 0) || (cbb_budget_id.Text.Trim().Length <= 0) || (cbb_dep_id.Text.Trim().Length <= 0) || (txt_guarantee_end_date.Text.Trim().Length <= 0) || (txt_refer_date.Text.Trim().Length <= 0) || (cbb_fund_id.Text.Trim().Length <= 0) || (cbb_used_status.Text.Trim().Length <= 0) || (cbb_Asset_inType.Text.Trim().Length <= 0))
             {
                 MessageBox.Show("กรอกข้อมูลไม่ครบครับ", "รายการแจ้งเตือน");
                 return;

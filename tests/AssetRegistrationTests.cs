@@ -142,6 +142,16 @@ namespace MiriZa.Tests
             Assert.Equal("ห้อง 305", saved["Location_Name"].ToString().Trim());
             Assert.Equal(Year + "-02-01", saved["Refer_Date"].ToString().Trim());
 
+            // A cancelled search clears the acquisition method; the save is then refused.
+            Text(e, "txt_find_asset", "7710-001");
+            var cancelled = new Dialogs(Yes);
+            using (cancelled)
+            {
+                Click(e, "btn_find_asset_Click");
+                Click(e, "btn_save_Click");
+            }
+            Assert.Contains(cancelled.Shown, s => s.Contains("กรอกข้อมูลไม่ครบครับ"));
+
             // A stored record without a guarantee date shows blank dates, not those shown before, and is not saved so.
             Exec("update mis.Asset1 set Guarantee_End_Date=' ' where Asset_Id='" + id + "'");
             Assert.Contains(FindWithBlankDatesAndSave(e, "7710-001"), s => s.Contains("กรอกข้อมูลไม่ครบครับ"));
