@@ -623,10 +623,10 @@ namespace MiriZa
 												sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.PadRight(fil.Field_Length).Substring(0,fil.Field_Length));// ใช้ตัดข้อความ
 											}
 											if(fil.Field_CharCase=="U"){
-												sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.Substring(0,fil.Field_Length).ToUpper());// ใช้ตัดข้อความ
+												sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.PadRight(fil.Field_Length).Substring(0,fil.Field_Length).ToUpper());// ใช้ตัดข้อความ
 											}
 											if(fil.Field_CharCase=="L"){
-												sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.Substring(0,fil.Field_Length).ToLower());// ใช้ตัดข้อความ
+												sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.PadRight(fil.Field_Length).Substring(0,fil.Field_Length).ToLower());// ใช้ตัดข้อความ
 											}																
 										}else{
 											System.Windows.Forms.MessageBox.Show(this, fil.Field_Alert,"แจ้งเตือน",MessageBoxButtons.OK,MessageBoxIcon.Hand);
@@ -702,7 +702,7 @@ namespace MiriZa
 											sqls.AddField(fil.Field_Name.Trim(), "0");
 										}
 									}
-									if(fil.Field_Type.ToString()=="thaidate"){
+									if(fil.Field_Type.ToString()=="date" || fil.Field_Type.ToString()=="thaidate"){
 										if(this.Controls[j].Text.Trim().Length==10){		
 											wr_Lib1.ThaiFunction.ThaiDate td=new wr_Lib1.ThaiFunction.ThaiDate();
 											if(!td.CheckThaiDate(this.Controls[j].Text.Trim())){
@@ -775,10 +775,10 @@ namespace MiriZa
 													}
 												}
 												if(fil.Field_CharCase=="U"){
-													sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.Trim().Substring(0,fil.Field_Length).ToUpper());// ใช้ตัดข้อความ
+													sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.Trim().PadRight(fil.Field_Length).Substring(0,fil.Field_Length).ToUpper());// ใช้ตัดข้อความ
 												}
 												if(fil.Field_CharCase=="L"){
-													sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.Trim().Substring(0,fil.Field_Length).ToLower());// ใช้ตัดข้อความ
+													sqls.AddField(fil.Field_Name.Trim(), this.Controls[j].Text.Trim().PadRight(fil.Field_Length).Substring(0,fil.Field_Length).ToLower());// ใช้ตัดข้อความ
 												}
 											}else{
 												System.Windows.Forms.MessageBox.Show(this,fil.Field_Alert,"แจ้งเตือน",MessageBoxButtons.OK,MessageBoxIcon.Hand);
@@ -854,7 +854,7 @@ namespace MiriZa
 												sqls.AddField(fil.Field_Name.Trim(), "0");
 											}
 										}
-										if(fil.Field_Type.ToString()=="thaidate"){
+										if(fil.Field_Type.ToString()=="date" || fil.Field_Type.ToString()=="thaidate"){
 											if(this.Controls[j].Text.Trim().Length>=10){		
 												wr_Lib1.ThaiFunction.ThaiDate td=new wr_Lib1.ThaiFunction.ThaiDate();
 												if(!td.CheckThaiDate(this.Controls[j].Text.Trim())){

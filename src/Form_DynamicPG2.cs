@@ -780,12 +780,12 @@ namespace MiriZa
 										
 										if(cFS.Field_CharCase=="U")
 										{
-											c1.AddField(cFS.Field_Name.Trim(), this.Controls[k].Text.Substring(0,cFS.Field_Length).ToUpper()  );
+											c1.AddField(cFS.Field_Name.Trim(), this.Controls[k].Text.PadRight(cFS.Field_Length).Substring(0,cFS.Field_Length).ToUpper()  );
 										}
 
 										if(cFS.Field_CharCase=="L")
 										{
-											c1.AddField(cFS.Field_Name.Trim(), this.Controls[k].Text.Substring(0,cFS.Field_Length).ToLower()  );										
+											c1.AddField(cFS.Field_Name.Trim(), this.Controls[k].Text.PadRight(cFS.Field_Length).Substring(0,cFS.Field_Length).ToLower()  );										
 										}
 									}
 									else
@@ -912,7 +912,7 @@ namespace MiriZa
 
 
 
-								if(cFS.Field_Type.ToString()=="thaidate")
+								if(cFS.Field_Type.ToString()=="date" || cFS.Field_Type.ToString()=="thaidate")
 								{
 									if(this.Controls[k].Text.Trim().Length==10)
 									{
@@ -1024,12 +1024,12 @@ namespace MiriZa
 										
 											if(cFS.Field_CharCase=="U")
 											{
-												c1.AddField(cFS.Field_Name.Trim(),this.Controls[k].Text.Trim().Substring(0,cFS.Field_Length).ToUpper());
+												c1.AddField(cFS.Field_Name.Trim(),this.Controls[k].Text.Trim().PadRight(cFS.Field_Length).Substring(0,cFS.Field_Length).ToUpper());
 											}
 
 											if(cFS.Field_CharCase=="L")
 											{
-												c1.AddField(cFS.Field_Name.Trim(),this.Controls[k].Text.Trim().Substring(0,cFS.Field_Length).ToLower());									
+												c1.AddField(cFS.Field_Name.Trim(),this.Controls[k].Text.Trim().PadRight(cFS.Field_Length).Substring(0,cFS.Field_Length).ToLower());									
 											}
 										}
 										else
@@ -1154,7 +1154,7 @@ namespace MiriZa
 										}
 									}
 
-									if(cFS.Field_Type.ToString()=="thaidate")
+									if(cFS.Field_Type.ToString()=="date" || cFS.Field_Type.ToString()=="thaidate")
 									{
 
 										if(this.Controls[k].Text.Trim().Length>=10)

@@ -44,5 +44,25 @@ namespace MiriZa.Tests
             edit.Dispose();
             f.Dispose();
         }
+
+        [Fact]
+        public void A_date_field_and_a_blank_upper_case_dropdown_are_saved_on_edit()
+        {
+            Exec("delete from mis.ContractColla where Contract_No='C-EDIT'");
+            Exec("insert into mis.ContractColla values (null,'2568-01-05','ซื้อครุภัณฑ์','C-EDIT',100,'1','2568-01-05','2569-01-05','เงินสด',' ',5,'0','05/01/2568','1234567890123','บริษัท ก','GF001')");
+            var f = (Form)Activator.CreateInstance(typeof(Form_Dynamic1).Assembly.GetType("MiriZa.Form_Asset_ContractC1", true), true);
+            var dt = Get<Naga_Dynamic1Table>(f, "dt");
+            foreach (Naga_Dynamic1FieldSets fs in dt.Table_FieldLists)
+            {
+                if (fs.Field_Name == "Guarantee_ReturnDate") fs.Field_Type = "date";
+                if (fs.Field_Name == "Chk") fs.Field_CharCase = "U";
+            }
+            var w = new Form_Dynamic2(dt, "C-EDIT", 1);
+            w.Controls["Guarantee_ReturnDate"].Text = "05/02/2569";
+            using (new Dialogs()) Click(w, "Save_Click");
+            Assert.Equal("2569-02-05", Rows("select Guarantee_ReturnDate from mis.ContractColla where Contract_No='C-EDIT'")[0][0].ToString());
+            w.Dispose();
+            f.Dispose();
+        }
     }
 }
