@@ -1013,6 +1013,9 @@ namespace MiriZa
                     wrcb.setValue(cbb_budget_id, ds.Tables[0].Rows[0]["Budget_Id"].ToString().Substring(0, 1));
                     wrcb.setValue(cbb_dep_id, ds.Tables[0].Rows[0]["Dep_id"].ToString().Substring(0, 5));
                     wrcb.setValue(cbb_fund_id, ds.Tables[0].Rows[0]["Fund_Id"].ToString().Substring(0, 4));
+                    // A status that the list lacks (4-6, set in the asset report) leaves the box
+                    // blank, not showing the previous asset's status.
+                    cbb_used_status.SelectedIndex = -1;
                     wrcb.setValue(cbb_used_status, ds.Tables[0].Rows[0]["Used_status"].ToString());
                     txt_asset_id.Text = ds.Tables[0].Rows[0]["Asset_Id"].ToString();
                     txt_budget_year.Text = ds.Tables[0].Rows[0]["Regist_Year"].ToString();

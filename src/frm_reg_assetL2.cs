@@ -171,6 +171,9 @@ namespace MiriZa
                         fm.setValue(this.cbb_dep_id, dset.Tables[0].Rows[0]["Dep_id"].ToString().Substring(0, 5));
                         fm.setValue(this.cbb_fund_id, dset.Tables[0].Rows[0]["Fund_Id"].ToString().Substring(0, 4));
 
+                        // A status that the list lacks (4-6, set in the asset report) leaves the
+                        // box blank, not showing the previous asset's status.
+                        this.cbb_used_status.SelectedIndex = -1;
                         fm.setValue(this.cbb_used_status, dset.Tables[0].Rows[0]["Used_status"].ToString());
                         this.txt_asset_id.Text = dset.Tables[0].Rows[0]["Asset_Id"].ToString();
                         this.txt_budget_year.Text = dset.Tables[0].Rows[0]["Regist_Year"].ToString();

@@ -152,15 +152,15 @@ namespace MiriZa.Tests
             }
             Assert.Contains(cancelled.Shown, s => s.Contains("กรอกข้อมูลไม่ครบครับ"));
 
-            // A stored record without a guarantee date shows blank dates, not those shown before, and is not saved so.
-            Exec("update mis.Asset1 set Guarantee_End_Date=' ' where Asset_Id='" + id + "'");
+            // A stored record without a guarantee date, and with a status the list lacks, shows them blank, not those shown before, and is not saved so.
+            Exec("update mis.Asset1 set Guarantee_End_Date=' ', Used_Status='4' where Asset_Id='" + id + "'");
             Assert.Contains(FindWithBlankDatesAndSave(e, "7710-001"), s => s.Contains("กรอกข้อมูลไม่ครบครับ"));
             e.Close();
         }
 
         /// <summary>
         /// Finds the asset again in its edit window (frm_reg_asset2 or frm_reg_assetL2), checks
-        /// that its dates came blank and saves; returns the messages shown.
+        /// that its dates and status came blank and saves; returns the messages shown.
         /// </summary>
         internal static System.Collections.Generic.List<string> FindWithBlankDatesAndSave(Form e, string key)
         {
@@ -173,7 +173,7 @@ namespace MiriZa.Tests
             using (shown)
             {
                 Click(e, "btn_find_asset_Click");
-                Assert.Equal("", Get<TextBox>(e, "txt_guarantee_end_date").Text + Get<TextBox>(e, "txt_refer_date").Text);
+                Assert.Equal("", Get<TextBox>(e, "txt_guarantee_end_date").Text + Get<TextBox>(e, "txt_refer_date").Text + Get<ComboBox>(e, "cbb_used_status").Text);
                 Click(e, "btn_save_Click");
             }
             return shown.Shown;

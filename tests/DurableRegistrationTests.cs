@@ -164,8 +164,8 @@ namespace MiriZa.Tests
             Assert.Equal("ห้องประชุม 2", Rows("select Location_Name from mis.Asset2 where Asset_Id='" + Id("78", 2) + "'")[0][0]);
             Assert.Equal(BYear + "-02-01", Rows("select Refer_Date from mis.Asset2 where Asset_Id='" + Id("78", 2) + "'")[0][0].ToString().Trim());
 
-            // A stored record without a guarantee date shows blank dates, not those shown before, and is not saved so.
-            Exec("update mis.Asset2 set Guarantee_End_Date=' ' where Asset_Id='" + Id("78", 2) + "'");
+            // A stored record without a guarantee date, and with a status the list lacks, shows them blank, not those shown before, and is not saved so.
+            Exec("update mis.Asset2 set Guarantee_End_Date=' ', Used_Status='4' where Asset_Id='" + Id("78", 2) + "'");
             Assert.Contains(AssetRegistrationTests.FindWithBlankDatesAndSave(e, Id("78", 2)), s => s.Contains("กรอกข้อมูลไม่ครบครับ"));
             e.Close();
             Assert.Equal("ห้อง 101", Rows("select Location_Name from mis.Asset2 where Asset_Id='" + Id("78", 1) + "'")[0][0]);
