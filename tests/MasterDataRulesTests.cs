@@ -14,7 +14,7 @@ namespace MiriZa.Tests
         public void A_new_row_saves_with_an_optional_dropdown_left_unselected()
         {
             Exec("delete from mis.Asset_DocType where DocType_Id='Z9'");
-            var f = (Form)Activator.CreateInstance(typeof(Form_Dynamic1).Assembly.GetType("MiriZa.Form_AssetDocType", true), true);
+            var f = MasterDataTests.New("Form_AssetDocType");
             using (new Dialogs()) f.Show();
             using (new Dialogs(w =>
             {
@@ -34,7 +34,7 @@ namespace MiriZa.Tests
         [Fact]
         public void A_dropdown_locked_for_editing_is_disabled_when_a_row_is_edited()
         {
-            var f = (Form)Activator.CreateInstance(typeof(Form_Dynamic1).Assembly.GetType("MiriZa.Form_Asset_FSN1", true), true);
+            var f = MasterDataTests.New("Form_Asset_FSN1");
             var add = new Form_Dynamic2(Get<Naga_Dynamic1Table>(f, "dt"), "", 0);
             var edit = new Form_Dynamic2(Get<Naga_Dynamic1Table>(f, "dt"), "", 1);
             Assert.True(add.Controls["ASGroup_Id"].Enabled);
@@ -50,7 +50,7 @@ namespace MiriZa.Tests
         {
             Exec("delete from mis.ContractColla where Contract_No='C-EDIT'");
             Exec("insert into mis.ContractColla values (null,'2568-01-05','ซื้อครุภัณฑ์','C-EDIT',100,'1','2568-01-05','2569-01-05','เงินสด',' ',5,'0','05/01/2568','1234567890123','บริษัท ก','GF001')");
-            var f = (Form)Activator.CreateInstance(typeof(Form_Dynamic1).Assembly.GetType("MiriZa.Form_Asset_ContractC1", true), true);
+            var f = MasterDataTests.New("Form_Asset_ContractC1");
             var dt = Get<Naga_Dynamic1Table>(f, "dt");
             foreach (Naga_Dynamic1FieldSets fs in dt.Table_FieldLists)
             {

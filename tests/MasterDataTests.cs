@@ -30,7 +30,7 @@ namespace MiriZa.Tests
         }
 
         /// <summary>Creates a master-data form (the classes are internal to the program).</summary>
-        static Form New(string name) => (Form)Activator.CreateInstance(typeof(Form_Dynamic1).Assembly.GetType("MiriZa." + name, true), true);
+        internal static Form New(string name) => (Form)Activator.CreateInstance(typeof(Form_Dynamic1).Assembly.GetType("MiriZa." + name, true), true);
 
         /// <summary>Opens a list form as frm_main does (its empty-list message, if any, is closed).</summary>
         static Form Open(string name)
